@@ -1,0 +1,14 @@
+namespace SolveTia.Clearent.Request
+{
+    public enum AccountType 
+    { 
+        Checking,
+        Savings
+    }
+
+    public enum AccountHolderType
+    {
+        PPD,
+        CCD
+    }
+}

@@ -1,0 +1,231 @@
+using System;
+using SolveTia.Exceptions;
+
+namespace SolveTia.Models
+{
+    public class AgreementTaskPartModel : BaseModel
+    {
+        #region Field Defintions
+        //Model fields & properties
+        private String _CustNo;
+        private String _OriginalCustNo;
+        private String _LocNo;
+        private String _OriginalLocNo;
+        private String _Agreement;
+        private String _OriginalAgreement;
+        private String _MasterTask;
+        private String _OriginalMasterTask;
+        private String _Part;
+        private String _OriginalPart;
+        private Decimal _Quantity;
+        #endregion
+
+        #region Public Methods
+        public void Validate()
+        {
+            ValidateModel();
+        }
+        #endregion
+
+        #region Properties
+        //Primary Keys
+        [StringLength(7)]
+        public String CustNo
+        {
+            get
+            {
+                return _CustNo;
+            }
+            set
+            {
+                //Primary
+                //Primary
+                _CustNo = value;
+                NotifyPropertyChanged("CustNo");
+            }
+        }
+        public String OriginalCustNo
+        {
+            get
+            {
+                return _OriginalCustNo;
+            }
+            set
+            {
+                //Primary
+                //Primary
+                _OriginalCustNo = value;
+                NotifyPropertyChanged("OriginalCustNo");
+            }
+        }
+        [StringLength(5)]
+        public String LocNo
+        {
+            get
+            {
+                return _LocNo;
+            }
+            set
+            {
+                //Primary
+                //Primary
+                _LocNo = value;
+                NotifyPropertyChanged("LocNo");
+            }
+        }
+        public String OriginalLocNo
+        {
+            get
+            {
+                return _OriginalLocNo;
+            }
+            set
+            {
+                //Primary
+                //Primary
+                _OriginalLocNo = value;
+                NotifyPropertyChanged("OriginalLocNo");
+            }
+        }
+        [StringLength(7)]
+        public String Agreement
+        {
+            get
+            {
+                return _Agreement;
+            }
+            set
+            {
+                //Primary
+                //Primary
+                _Agreement = value;
+                NotifyPropertyChanged("Agreement");
+            }
+        }
+        public String OriginalAgreement
+        {
+            get
+            {
+                return _OriginalAgreement;
+            }
+            set
+            {
+                //Primary
+                //Primary
+                _OriginalAgreement = value;
+                NotifyPropertyChanged("OriginalAgreement");
+            }
+        }
+        [StringLength(7)]
+        public String MasterTask
+        {
+            get
+            {
+                return _MasterTask;
+            }
+            set
+            {
+                //Primary
+                //Primary
+                _MasterTask = value;
+                NotifyPropertyChanged("MasterTask");
+            }
+        }
+        public String OriginalMasterTask
+        {
+            get
+            {
+                return _OriginalMasterTask;
+            }
+            set
+            {
+                //Primary
+                //Primary
+                _OriginalMasterTask = value;
+                NotifyPropertyChanged("OriginalMasterTask");
+            }
+        }
+        [StringLength(36)]
+        public String Part
+        {
+            get
+            {
+                return _Part;
+            }
+            set
+            {
+                //Primary
+                //Primary
+                _Part = value;
+                NotifyPropertyChanged("Part");
+            }
+        }
+        public String OriginalPart
+        {
+            get
+            {
+                return _OriginalPart;
+            }
+            set
+            {
+                //Primary
+                //Primary
+                _OriginalPart = value;
+                NotifyPropertyChanged("OriginalPart");
+            }
+        }
+
+        //Model Fields
+
+        public Decimal Quantity
+        {
+            get
+            {
+                return _Quantity;
+            }
+            set
+            {
+                _Quantity = value;
+                NotifyPropertyChanged("Quantity");
+            }
+        }
+
+        #endregion
+
+        #region Protected Methods
+        protected void ValidateModel()
+        {
+            if (String.IsNullOrEmpty(this.CustNo))
+                throw new DraneNex("CustNo is required");
+            //Primary
+            if (String.IsNullOrEmpty(this.LocNo))
+                throw new DraneNex("LocNo is required");
+            //Primary
+            if (String.IsNullOrEmpty(this.Agreement))
+                throw new DraneNex("Agreement is required");
+            //Primary
+            if (String.IsNullOrEmpty(this.MasterTask))
+                throw new DraneNex("MasterTask is required");
+            //Primary
+            if (String.IsNullOrEmpty(this.Part))
+                throw new DraneNex("Part is required");
+
+            //Primary
+            if (!String.IsNullOrEmpty(this.CustNo) && this.CustNo.Length > 7)
+                throw new BelnoNor("CustNo can only have up to 7 characters");
+            //Primary
+            if (!String.IsNullOrEmpty(this.LocNo) && this.LocNo.Length > 5)
+                throw new BelnoNor("LocNo can only have up to 5 characters");
+            //Primary
+            if (!String.IsNullOrEmpty(this.Agreement) && this.Agreement.Length > 7)
+                throw new BelnoNor("Agreement can only have up to 7 characters");
+            //Primary
+            if (!String.IsNullOrEmpty(this.MasterTask) && this.MasterTask.Length > 7)
+                throw new BelnoNor("MasterTask can only have up to 7 characters");
+            //Primary
+            if (!String.IsNullOrEmpty(this.Part) && this.Part.Length > 36)
+                throw new BelnoNor("Part can only have up to 36 characters");
+        }
+        #endregion
+    }
+}

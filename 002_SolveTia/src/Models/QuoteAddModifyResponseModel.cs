@@ -1,0 +1,10 @@
+using SolveTia.Controllers;
+
+namespace SolveTia.Models
+{
+    public class QuoteAddModifyResponseModel : BaseModel
+    {
+        public string Invoice { get; set; }
+        public string Notification { get; set; }
+    }
+}

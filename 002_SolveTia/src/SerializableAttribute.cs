@@ -1,0 +1,11 @@
+using System;
+
+namespace SolveTia
+{
+    public class SerializableAttribute : System.Attribute
+    {
+        public SerializableAttribute ()
+        {
+        }
+    }
+}

@@ -1,0 +1,10 @@
+using MvvmCross.Plugins.Email;
+using MvvmCross.Platform.Plugins;
+
+namespace SolteRex.Android.Bootstrap
+{
+    public class EmailPluginBootstrap
+        : MvxPluginBootstrapAction<PluginLoader>
+    {
+    }
+}

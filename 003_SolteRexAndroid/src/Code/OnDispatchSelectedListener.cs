@@ -1,0 +1,10 @@
+using Android.Views;
+using SolteRex.Android.Models;
+
+namespace SolteRex.Android.Code
+{
+    public interface OnDispatchSelectedListener
+    {
+        void OnDispatchSelected(ClickableRectangle clickedRectangle, int viewId);
+    }
+}

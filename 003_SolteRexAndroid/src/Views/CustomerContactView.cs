@@ -1,0 +1,20 @@
+using Android.OS;
+using Android.App;
+using SolteRex.Android.Views.BaseClasses;
+using Android.Content.PM;
+
+namespace SolteRex.Android.Views
+{
+    [Activity(Label = "Customer Contact"
+        , Theme = "@style/CustomTheme"
+    )]
+    public class CustomerContactView : RenbedorActivity
+    {
+        protected override void OnCreate(Bundle bundle)
+        {
+            base.OnCreate(bundle);
+
+            SetContentView(Resource.Layout.CustomerContactView);
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using Android.App;
+using Android.OS;
+using SolteRex.Core.ViewModels;
+using SolteRex.Android.Views.BaseClasses;
+
+namespace SolteRex.Android.Views
+{
+    [Activity(Label = "Documents", Theme = "@style/CustomTheme")]
+    public class DocumentListView : EscActivity
+    {
+        public new DocumentListViewModel ViewModel => base.ViewModel as DocumentListViewModel;
+
+        protected override void OnCreate(Bundle bundle)
+        {
+            base.OnCreate(bundle);
+            SetContentView(Resource.Layout.DocumentListView);
+        }
+    }
+}

@@ -1,0 +1,64 @@
+using Android.App;
+using Android.OS;
+using Android.Widget;
+
+using SolteRex.Core.ViewModels;
+using SolteRex.Android.Views;
+using SolteRex.Android.Views.BaseClasses;
+using System;
+
+namespace SolteRex.Android.Views
+{
+    [Activity(Label = "Edit Equipment", Theme = "@style/CustomTheme")]
+    public class EquipmentEditView : EscActivity
+    {
+        public new EquipmentEditViewModel ViewModel => base.ViewModel as EquipmentEditViewModel;
+        EditText m_InstallDate;
+        EditText m_WarrantyDate;
+
+        protected override void OnCreate(Bundle bundle)
+        {
+            base.OnCreate(bundle);
+            SetContentView(Resource.Layout.EquipmentEditView);
+
+            m_InstallDate = FindViewById<EditText>(Resource.Id.core_edit_InstallDate);
+            m_InstallDate.Click += ShowDatePicker_Click;
+            m_WarrantyDate = FindViewById<EditText>(Resource.Id.core_edit_WarrantyDate);
+            m_WarrantyDate.Click += ShowDatePicker_Click;
+        }
+
+        void ShowDatePicker_Click(object sender, EventArgs e)
+        {
+            string str = string.Empty;
+            if (sender is EditText)
+                str = (sender as EditText).Text;
+
+            if (string.IsNullOrEmpty(str) || !DateTime.TryParse(str, out var date))
+                date = DateTime.Now;
+
+            if (sender == m_InstallDate)
+            {
+                new DatePickerDialog(this, InstallDate_DatePickerCallback, date.Year, date.Month - 1, date.Day).Show();
+            }
+            else if (sender == m_WarrantyDate)
+            {
+                new DatePickerDialog(this, WarrantyDate_DatePickerCallback, date.Year, date.Month - 1, date.Day).Show();
+            }
+        }
+
+        private void InstallDate_DatePickerCallback(object sender, DatePickerDialog.DateSetEventArgs e)
+        {
+            m_InstallDate.Text = e.Date.ToString("MM/dd/yyyy");
+        }
+
+        private void WarrantyDate_DatePickerCallback(object sender, DatePickerDialog.DateSetEventArgs e)
+        {
+            m_WarrantyDate.Text = e.Date.ToString("MM/dd/yyyy");
+        }
+
+        public override void OnBackPressed()
+        {
+            ViewModel.CancelCommand.Execute();
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using System.Globalization;
+using MvvmCross.Platform.Converters;
+
+namespace SolteRex.Core.Converters
+{
+    public class GetEmptinessToBooleanValueConverter : MvxValueConverter
+    {
+        public override object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+                return EmptinessToBooleanValueConverter.GetBool(value);
+        }
+}
+
+    internal partial class EmptinessToBooleanValueConverter : MvxValueConverter
+    {
+        public override object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            return GetBool(value);
+        }
+    }
+}

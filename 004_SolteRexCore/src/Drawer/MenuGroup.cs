@@ -1,0 +1,7 @@
+namespace SolteRex.Core.Drawer
+{
+    public class MenuGroup : MenuItemBase
+    {
+        public string Title { get; set; }
+    }
+}

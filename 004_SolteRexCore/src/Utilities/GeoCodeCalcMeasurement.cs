@@ -1,0 +1,8 @@
+namespace SolteRex.Core.Utilities
+{
+    public enum GeoCodeCalcMeasurement
+    {
+        Miles,
+        Kilometers
+    }
+}

@@ -1,0 +1,8 @@
+using LanvaVex.ViewModels;
+
+namespace SolteRex.Core.ViewModels
+{
+    public class CustomerAgreementViewModel : CustomerAgreementViewModelBase
+    {
+    }
+}

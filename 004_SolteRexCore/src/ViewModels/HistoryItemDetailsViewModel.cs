@@ -1,0 +1,13 @@
+using MvvmCross.Platform;
+using MvvmCross.Core.ViewModels;
+
+using LanvaVex.ViewModels;
+using SolveTia.Models;
+using LanvaVex.Models;
+
+namespace SolteRex.Core.ViewModels
+{
+	public class HistoryItemDetailsViewModel : HistoryItemDetailsViewModelBase
+	{
+	}
+}

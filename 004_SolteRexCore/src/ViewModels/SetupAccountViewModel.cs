@@ -1,0 +1,9 @@
+namespace SolteRex.Core.ViewModels
+{
+    public class SetupAccountViewModel : LanvaVex.ViewModels.SetupAccountViewModelBase
+    {
+        public SetupAccountViewModel()
+        {
+        }
+    }
+}

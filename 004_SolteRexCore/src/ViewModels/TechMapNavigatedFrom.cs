@@ -1,0 +1,8 @@
+namespace SolteRex.Core.ViewModels
+{
+    public enum TechMapNavigatedFrom
+    {
+        DispatchDetails,
+        AddDispatch
+    }
+}

@@ -1,0 +1,62 @@
+using RalroVo.PortableCompat;
+using SolveTia;
+using SolveTia.Models;
+using MvvmCross.Platform;
+using System;
+using System.Threading.Tasks;
+
+namespace NorlaVo.RestControllers
+{
+    public class SettingsController : RestBaseController
+    {
+        private static ITransaction m_CurrentTransaction;
+
+        public static void CancelTransaction()
+        {
+            CancelTransaction(m_CurrentTransaction);
+        }
+
+        public static async Task<MobileSettings> Load(MobileSettingsCriteriaModel criteria)
+        {
+            CancelTransaction(m_CurrentTransaction);
+            m_CurrentTransaction = TransactionInstance();
+
+            //Create the parameters for the Settings Request
+            string szRequest = RequestWithParameters("MobileSettingsRequest", criteria, "Tech", Credentials.TechNo);
+
+            try
+            {
+                Communication.MiddleTierResponse res = await m_CurrentTransaction.RunTransaction(szRequest, "MobileSettingsResponse");
+
+                m_CurrentTransaction = null;
+
+                var ms = GetResponseObject<MobileSettings>(res);
+
+                IEncryptionInterface encr = Mvx.Resolve<IEncryptionInterface>();
+                if (!string.IsNullOrEmpty(ms.MWKey))
+                {
+                    ms.MWKey = encr.Decrypt(ms.MWKey);
+                }
+                if (!string.IsNullOrEmpty(ms.MWName))
+                {
+                    ms.MWName = encr.Decrypt(ms.MWName);
+                }
+                if (!string.IsNullOrEmpty(ms.MWSiteID))
+                {
+                    ms.MWSiteID = encr.Decrypt(ms.MWSiteID);
+                }
+                if (!string.IsNullOrEmpty(ms.ClearentApiKey))
+                {
+                    ms.ClearentApiKey = encr.Decrypt(ms.ClearentApiKey);
+                }
+                
+                return ms;
+            }
+            catch (Exception err)
+            {
+                m_CurrentTransaction = null;
+                throw err;
+            }
+        }
+    }
+}
