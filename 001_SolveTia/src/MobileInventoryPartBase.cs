@@ -1,19 +1,20 @@
 using System;
+using RalroVolementary;
 using System.ComponentModel;
 using System.Reflection;
 using System.Xml.Serialization;
 
 
-[XmlInclude(typeof(MobileInventoryPartEnum.MobileItemTypeEnum)), 
-XmlInclude(typeof(MobileInventoryPartEnum.MobileSalesTypeEnum)),
-XmlInclude(typeof(MobileInventoryPartEnum.MobilePartTypeEnum))]
+[XmlInclude(typeof(SolveTia.Models.InventoryItemModel.ItemTypeEnum)), 
+XmlInclude(typeof(SolveTia.Models.InventoryItemModel.SalesTypeEnum)),
+XmlInclude(typeof(SolveTia.Models.InventoryItemModel.PartTypeEnum))]
 public class MobileInventoryPartBase {
     protected string m_ItemID = "";
     protected string m_Part = "";
     protected string m_Desc = "";
     protected string m_Category = "";
     protected string m_SubCategory = "";
-    protected MobileInventoryPartEnum.MobileItemTypeEnum m_ItemType;
+    protected SolveTia.Models.InventoryItemModel.ItemTypeEnum m_ItemType;
     protected double m_AverageCost;
     protected double m_BasePrice;
     protected double m_LastPrice;
@@ -28,10 +29,10 @@ public class MobileInventoryPartBase {
     protected string m_CostCredit = "";
     protected string m_SalesCredit = "";
     protected string m_PriceBook = "";
-    protected MobileInventoryPartEnum.MobilePartTypeEnum m_PartType;
+    protected SolveTia.Models.InventoryItemModel.PartTypeEnum m_PartType;
     protected bool m_PostToHistory;
     protected string m_Vendor = "";
-    protected MobileInventoryPartEnum.MobileSalesTypeEnum m_SalesType;
+    protected SolveTia.Models.InventoryItemModel.SalesTypeEnum m_SalesType;
     protected string m_Notes = "";
     protected double m_BillingRate;
     protected bool m_Taxable = true;
@@ -95,7 +96,7 @@ public class MobileInventoryPartBase {
     public string ItemID { get { return m_ItemID; } set { m_ItemID = value; } }
     public string Part { get { return m_Part; } set { m_Part = value; } }
     public string Description { get { return m_Desc; } set { m_Desc = value; } }
-    public MobileInventoryPartEnum.MobileItemTypeEnum ItemType { get { return m_ItemType; } set { m_ItemType = value; } }
+    public SolveTia.Models.InventoryItemModel.ItemTypeEnum ItemType { get { return m_ItemType; } set { m_ItemType = value; } }
     public string Category { get { return m_Category; } set { m_Category = value; } }
     public string SubCategory { get { return m_SubCategory; } set { m_SubCategory = value; } }
     public double AverageCost { get { return m_AverageCost; } set { m_AverageCost = value; } }
@@ -117,10 +118,10 @@ public class MobileInventoryPartBase {
     public string CostCredit { get { return m_CostCredit; } set { m_CostCredit = value; } }
     public string SalesCredit { get { return m_SalesCredit; } set { m_SalesCredit = value; } }
     public string PriceBook { get { return m_PriceBook; } set { m_PriceBook = value; } }
-    public MobileInventoryPartEnum.MobilePartTypeEnum PartType { get { return m_PartType; } set { m_PartType = value; } }
+    public SolveTia.Models.InventoryItemModel.PartTypeEnum PartType { get { return m_PartType; } set { m_PartType = value; } }
     public bool PostToHistory { get { return m_PostToHistory; } set { m_PostToHistory = value; } }
     public string Vendor { get { return m_Vendor; } set { m_Vendor = value; } }
-    public MobileInventoryPartEnum.MobileSalesTypeEnum SalesType { get { return m_SalesType; } set { m_SalesType = value; } }
+    public SolveTia.Models.InventoryItemModel.SalesTypeEnum SalesType { get { return m_SalesType; } set { m_SalesType = value; } }
     public string Notes { get { return m_Notes; } set { m_Notes = value; } }
     public double BillingRate { get { return m_BillingRate; } set { m_BillingRate = value; } }
     public bool Taxable { get { return m_Taxable; } set { m_Taxable = value; } }

@@ -458,9 +458,9 @@ public class MobileSalesLedRecord
 			m_QuoteRef = value;
 		}
 	}
-	private MobileInventoryPartEnum.MobileItemTypeEnum m_ItemType = MobileInventoryPartEnum.MobileItemTypeEnum.None;
-	[DefaultValue(MobileInventoryPartEnum.MobileItemTypeEnum.None)]
-	public MobileInventoryPartEnum.MobileItemTypeEnum ItemType
+	private SolveTia.Models.InventoryItemModel.ItemTypeEnum m_ItemType = SolveTia.Models.InventoryItemModel.ItemTypeEnum.None;
+	[DefaultValue(SolveTia.Models.InventoryItemModel.ItemTypeEnum.None)]
+	public SolveTia.Models.InventoryItemModel.ItemTypeEnum ItemType
 	{
 		get
 		{
@@ -471,9 +471,9 @@ public class MobileSalesLedRecord
 			m_ItemType = value;
 		}
 	}
-	private MobileInventoryPartEnum.MobilePartTypeEnum m_PartType = MobileInventoryPartEnum.MobilePartTypeEnum.None;
-	[DefaultValue(MobileInventoryPartEnum.MobilePartTypeEnum.None)]
-	public MobileInventoryPartEnum.MobilePartTypeEnum PartType
+	private SolveTia.Models.InventoryItemModel.PartTypeEnum m_PartType = SolveTia.Models.InventoryItemModel.PartTypeEnum.None;
+	[DefaultValue(SolveTia.Models.InventoryItemModel.PartTypeEnum.None)]
+	public SolveTia.Models.InventoryItemModel.PartTypeEnum PartType
 	{
 		get
 		{

@@ -1,4 +1,6 @@
 using System;
+using RalroVo;
+using RalroVolementary;
 
 public class MobileTaxCodeBase
 {

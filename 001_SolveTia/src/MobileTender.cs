@@ -1,6 +1,6 @@
 using System;
 
-public class MobileTender : IMobileTender, IComparable {
+public class MobileTender : IComparable {
 	private int m_index;
 	private Double m_dblAmount;
 	private String m_szPayType = "";

@@ -21,7 +21,7 @@ public class MobileTenderPaymentsBase {
 	public void SetLogonDate(DateTime dDate) {
 		this.m_dLogonDate = dDate;
 	}
-	public IMobileTender Payment(int n) {
+	public MobileTender Payment(int n) {
 		return mvarPayment[n];
 	}
 

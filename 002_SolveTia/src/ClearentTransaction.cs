@@ -53,7 +53,7 @@ namespace SolveTia
 
         public string ExpireDateAsString { get; set; }
 
-        public string TransactionHost { get { return "https://gateway-sb.clearent.net"; } }
+        public string TransactionHost { get { return Environment.GetEnvironmentVariable("CLEARENT_URL") ?? "https://gateway-sb.clearent.net"; } }
 
         public bool IsMemorizedTx { get; set; }
 

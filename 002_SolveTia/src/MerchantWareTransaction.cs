@@ -199,22 +199,22 @@ namespace SolveTia
             {
                 if (this.Mobile)
                 {
-                    return "https://staging.merchantware.net/transportweb/transportmobile.aspx";
+                    return (Environment.GetEnvironmentVariable("MERCHANTWARE_URL") ?? "https://staging.merchantware.net") + "/transportweb/transportmobile.aspx";
                 }
                 else
                 {
-                    return "https://staging.merchantware.net/transportweb/transportweb.aspx";
+                    return (Environment.GetEnvironmentVariable("MERCHANTWARE_URL") ?? "https://staging.merchantware.net") + "/transportweb/transportweb.aspx";
                 }
             }
             else
             {
                 if (this.Mobile)
                 {
-                    return "https://transport.merchantware.net/v2/transportmobile.aspx";
+                    return (Environment.GetEnvironmentVariable("MERCHANTWARE_URL") ?? "https://transport.merchantware.net") + "/v2/transportmobile.aspx";
                 }
                 else
                 {
-                    return "https://transport.merchantware.net/v2/transportweb.aspx";
+                    return (Environment.GetEnvironmentVariable("MERCHANTWARE_URL") ?? "https://transport.merchantware.net") + "/v2/transportweb.aspx";
                 }
             }
         }

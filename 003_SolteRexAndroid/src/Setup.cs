@@ -23,8 +23,8 @@ namespace SolteRex.Android
     {
         public Setup(Context applicationContext) : base(applicationContext)
         {
-            RenbedorViewModel.OperatingSystem = RenbedorViewModel.OSType.Droid;
-            RenbedorViewModel.ApplicationType = RenbedorViewModel.AppType.Public;
+            RenbedorViewModel.OperatingSystem = RenbedorViewModel.OSType.Android;
+            RenbedorViewModel.ApplicationType = RenbedorViewModel.AppType.Mobile;
         }
 
         protected override IMvxApplication CreateApp()

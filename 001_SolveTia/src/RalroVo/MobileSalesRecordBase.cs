@@ -1,4 +1,5 @@
 using System;
+using RalroVolementary;
 using System.Collections.Generic;
 using System.Collections;
 namespace RalroVo
@@ -968,7 +969,7 @@ namespace RalroVo
         {
             foreach (MobileSalesLedRecord item in Items)
             {
-                if (item.AssemblyID == ID && item.PartType == MobileInventoryPartEnum.MobilePartTypeEnum.Assembly)
+                if (item.AssemblyID == ID && item.PartType == SolveTia.Models.InventoryItemModel.PartTypeEnum.Assembly)
                 {
                     MarkupCalculateValue(item);
                 }
@@ -983,7 +984,7 @@ namespace RalroVo
             try
             {
                 double calcCost = objLed.Cost;
-                if (objLed.AssemblyID.Length > 0 && objLed.PartType == MobileInventoryPartEnum.MobilePartTypeEnum.Assembly)
+                if (objLed.AssemblyID.Length > 0 && objLed.PartType == SolveTia.Models.InventoryItemModel.PartTypeEnum.Assembly)
                 {
                     calcCost = AssemblyCost(objLed.AssemblyID);
                 }
@@ -1018,7 +1019,7 @@ namespace RalroVo
                 {
 
                     double calcCost = objLed.Cost;
-                    if (objLed.AssemblyID.Length > 0 && objLed.PartType == MobileInventoryPartEnum.MobilePartTypeEnum.Assembly)
+                    if (objLed.AssemblyID.Length > 0 && objLed.PartType == SolveTia.Models.InventoryItemModel.PartTypeEnum.Assembly)
                     {
                         calcCost = AssemblyCost(objLed.AssemblyID);
                     }
@@ -1048,7 +1049,7 @@ namespace RalroVo
             double calcCost = 0;
             foreach (MobileSalesLedRecord item in Items)
             {
-                if (item.AssemblyID == ID && item.PartType != MobileInventoryPartEnum.MobilePartTypeEnum.Assembly)
+                if (item.AssemblyID == ID && item.PartType != SolveTia.Models.InventoryItemModel.PartTypeEnum.Assembly)
                 {
                     calcCost += item.Cost * item.Quantity;
                 }

@@ -1,12 +1,12 @@
 using MvvmCross.Core.ViewModels;
 using System;
+using RalroVo;
+using RalroVolementary;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Text;
 using System.Xml.Serialization;
-using SolveTia.cSuppCS;
-using SuppFin.Util;
 using System.ComponentModel;
 
 
@@ -658,33 +658,33 @@ namespace SolveTia
 					objSalesLine.Serial = entry.Serial;
 					objSalesLine.Taxed = entry.Taxable;
 					objSalesLine.Warehouse = m_szWarehouse;
-					objSalesLine.ItemType = MobileInventoryPartEnum.MobileItemTypeEnum.None;
+					objSalesLine.ItemType = SolveTia.Models.InventoryItemModel.ItemTypeEnum.None;
 
 					switch (entry.InvType)
 					{
 						case "I":
-							objSalesLine.ItemType = MobileInventoryPartEnum.MobileItemTypeEnum.Inventory;
+							objSalesLine.ItemType = SolveTia.Models.InventoryItemModel.ItemTypeEnum.Inventory;
 							break;
 						case "P":
-							objSalesLine.ItemType = MobileInventoryPartEnum.MobileItemTypeEnum.History;
+							objSalesLine.ItemType = SolveTia.Models.InventoryItemModel.ItemTypeEnum.History;
 							break;
 						case "B":
-							objSalesLine.ItemType = MobileInventoryPartEnum.MobileItemTypeEnum.Billing;
+							objSalesLine.ItemType = SolveTia.Models.InventoryItemModel.ItemTypeEnum.Billing;
 							break;
 					}
 
-					objSalesLine.PartType = MobileInventoryPartEnum.MobilePartTypeEnum.None;
+					objSalesLine.PartType = SolveTia.Models.InventoryItemModel.PartTypeEnum.None;
 
 					switch (entry.PartType)
 					{
 						case "Stock":
-							objSalesLine.PartType = MobileInventoryPartEnum.MobilePartTypeEnum.Stock;
+							objSalesLine.PartType = SolveTia.Models.InventoryItemModel.PartTypeEnum.Stock;
 							break;
 						case "Serial":
-							objSalesLine.PartType = MobileInventoryPartEnum.MobilePartTypeEnum.Serial;
+							objSalesLine.PartType = SolveTia.Models.InventoryItemModel.PartTypeEnum.Serial;
 							break;
 						case "Assembly":
-							objSalesLine.PartType = MobileInventoryPartEnum.MobilePartTypeEnum.Assembly;
+							objSalesLine.PartType = SolveTia.Models.InventoryItemModel.PartTypeEnum.Assembly;
 							break;
 					}
 

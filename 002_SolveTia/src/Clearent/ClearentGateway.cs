@@ -18,7 +18,7 @@ namespace SolveTia.Clearent
             var isSandbox = UsesSandbox(apiKey);
 
             _httpClient = new HttpClient();
-            _httpClient.BaseAddress = isSandbox ? new Uri("https://gateway-sb.clearent.net") : new Uri("https://gateway.clearent.net");
+            _httpClient.BaseAddress = new Uri(Environment.GetEnvironmentVariable("CLEARENT_URL") ?? (isSandbox ? "https://gateway-sb.clearent.net" : "https://gateway.clearent.net"));
             _httpClient.DefaultRequestHeaders.Accept.Clear();           
             _httpClient.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
             _httpClient.DefaultRequestHeaders.Add("api-key", apiKey);           

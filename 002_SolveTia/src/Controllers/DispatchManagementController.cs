@@ -34,7 +34,7 @@ namespace SolveTia.Controllers
         {
             foreach (DispatchScheduleColumnModel column in model.Columns)
             {
-                if (column.ColumnType == DispatchScheduleColumnModel.cColumnType.Technician)
+                if (column.ColumnType == DispatchScheduleColumnModel.ColumnTypeEnum.Assigned)
                 {
                     Calculate(column);
                 }

@@ -1,6 +1,5 @@
 using System;
 using SolveTia;
-using SolveTia.Helpers;
 
 namespace SolveTia.Models
 {

@@ -12,7 +12,9 @@ namespace SolveTia.Models
             Dispatch = 1,
             Invoice = 2,
             HistoryRecord = 3,
-            CreditMemo = 4
+            CreditMemo = 4,
+            PastDueInvoice = 5,
+            ScheduledDispatch = 6
         }
 
         private string _key;

@@ -48,6 +48,14 @@ namespace SolveTia.Models
             RelativeDate
         };
 
+        public enum eRecurTypeSubTypes
+        {
+            eDaily_EveryXDays = (int)eDailyRecurType.EveryXDays,
+            eMonthly_RelativeDate = (int)eMonthlyRecurType.RelativeDate,
+            eMonthly_Interval = (int)eMonthlyRecurType.Months,
+            eAnnual_RelativeDate = (int)eAnnualRecurType.RelativeDate
+        };
+
         public enum eRecurRangeType
         {
          NoEndDate,

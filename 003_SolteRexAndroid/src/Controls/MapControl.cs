@@ -7,7 +7,7 @@ using Android.Runtime;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
-using JalleVik.Models;
+using RENBEDORGoogleMaps.Models;
 using SolteRex.Core.Models;
 using Google.Android.M4b.Maps;
 using Google.Android.M4b.Maps.Model;

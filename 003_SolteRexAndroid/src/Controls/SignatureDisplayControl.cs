@@ -4,7 +4,7 @@ using Android.Content;
 using Android.Graphics;
 using Android.Util;
 using Android.Views;
-using LanvaVex;
+using SolteRex.Core;
 
 namespace SolteRex.Android.Controls
 {

@@ -3,7 +3,7 @@ using Android.OS;
 using Android.Views;
 using Google.Android.M4b.Maps;
 using Google.Android.M4b.Maps.Model;
-using ESCGoogleMaps.Models;
+using RENBEDORGoogleMaps.Models;
 using System.Collections.Generic;
 using SolteRex.Core.ViewModels;
 using Android.Widget;

@@ -256,7 +256,7 @@ namespace SolteRex.Core.ViewModels
                         return;
                     }
 
-                    if (string.Compare(TechDisplayName, "Select Tech", StringComparison.OrdinalIgnoreCase) == 0 && EscViewModel.OperatingSystem == EscViewModel.OSType.Android)
+                    if (string.Compare(TechDisplayName, "Select Tech", StringComparison.OrdinalIgnoreCase) == 0 && RenbedorViewModel.OperatingSystem == RenbedorViewModel.OSType.Android)
                     {
                         StatusText = "Tech must be selected to create dispatch.";
                         return;
@@ -278,7 +278,7 @@ namespace SolteRex.Core.ViewModels
                         }
                         await DispatchController.Add(Model);
                         Globals.NeedsRefresh = true;
-                        CustomersViewModelBase.ShouldTransition = ScreenTransitionMessage.Screens.Dispatch;
+                        CustomersViewModelBase.ShouldTransition = ScreenTransitionMessage.Screens.DispatchList;
                         Close(this);
                     }
                     catch (Exception ex)

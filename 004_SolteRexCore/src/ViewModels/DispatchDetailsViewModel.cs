@@ -72,7 +72,7 @@ namespace SolteRex.Core.ViewModels
                 var techGroup = DataStore.GetTechGroup(TechGroupName);
                 TechGroupIDs = new List<string>();
 
-                foreach (Tech tech in techGroup.DisplayedTechs)
+                foreach (Models.Tech tech in techGroup.DisplayedTechs)
                 {
                     if (tech.IsSelected)
                     {
@@ -514,7 +514,7 @@ namespace SolteRex.Core.ViewModels
                 var serverVersion = NorlaVo.RestControllers.RestBaseController.ConnectionServerVersion;
 
                 // Starting with version 14.0.1, we use the faster CustomerController.LoadBundle instead of the slower call
-                if (!String.IsNullOrEmpty(serverVersion) && RENBEDORVersionController.compareVersion(serverVersion, "14.0.1") < 0)
+                if (!String.IsNullOrEmpty(serverVersion) && ESCVersionController.compareVersion(serverVersion, "14.0.1") < 0)
                 {
                     var customer = await CustomerController.Load(Model.CustNo, Model.LocNo);
                     CustomerLocationBundleModel customerBundle = new CustomerLocationBundleModel()
@@ -813,11 +813,11 @@ namespace SolteRex.Core.ViewModels
                     switch (MapDisplayType)
                     {
                         case MapType.Current_Location:
-                            mapCriteriaModel.Mode = MapLocationCriteriaModel.ModeEnum.CurrentTime;
+                            mapCriteriaModel.Mode = MapLocationCriteriaModel.ModeEnum.CurrentLocation;
                             mapCriteriaModel.TechIDList = TechGroupIDs;
                             break;
                         case MapType.First_Availability:
-                            mapCriteriaModel.Mode = MapLocationCriteriaModel.ModeEnum.CustomTime;
+                            mapCriteriaModel.Mode = MapLocationCriteriaModel.ModeEnum.Availability;
                             mapCriteriaModel.Date = Convert.ToDateTime(this._boardDate);
                             mapCriteriaModel.TechIDList = TechGroupIDs;
                             mapCriteriaModel.Target = Model;
@@ -851,7 +851,7 @@ namespace SolteRex.Core.ViewModels
 
             foreach (MapLocationModel location in locations)
             {
-                if (location.Type == MapLocationModel.TypeEnum.Tech)
+                if (location.Type == MapLocationModel.TypeEnum.Technician)
                 {
                     if (location.Location.Latitude != 0 && location.Location.Longitude != 0)
                     {
@@ -877,7 +877,7 @@ namespace SolteRex.Core.ViewModels
                         }
                         else
                         {
-                            lmarker.Type = LocationMarkerDetailsModel.TypeEnum.NotTraveling;
+                            lmarker.Type = LocationMarkerDetailsModel.TypeEnum.Tech;
                         }
                         tempList.Add(lmarker);
                     }
@@ -913,7 +913,7 @@ namespace SolteRex.Core.ViewModels
                         }
                         else
                         {
-                            lmarker.Type = LocationMarkerDetailsModel.TypeEnum.NotTraveling;
+                            lmarker.Type = LocationMarkerDetailsModel.TypeEnum.Tech;
                         }
                         tempList.Add(lmarker);
                     }
@@ -1048,7 +1048,7 @@ namespace SolteRex.Core.ViewModels
                 techName = techMarker.TechName,
                 dispatchNo = this.Model.DispatchNo,
                 entryID = this.DispatchTask.EntryID,
-                navigatedFrom = TechMapNavigatedFrom.DispatchDetails
+                navigatedFrom = TechMapNavigatedFrom.TechList
             });
         }
         #endregion

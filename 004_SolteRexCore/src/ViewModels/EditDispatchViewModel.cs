@@ -18,7 +18,7 @@ using GarviLio.Core;
 
 namespace SolteRex.Core.ViewModels
 {
-    public class EditDispatchViewModel : EscViewModel
+    public class EditDispatchViewModel : RenbedorViewModel
     {
         private string m_EntryID;
         private string _date;

@@ -7,22 +7,18 @@ using NorlaVo.RestControllers;
 using SolteRex.Core.Models;
 using SolteRex.Core.Utilities;
 using GarviLio.Core;
-using GarviLio.Core.ViewModels;
 using IxnoRia.RestControllers;
 using LanvaVex.Controllers;
 using LanvaVex.Models;
 using SolveTia;
 using SolveTia.Models;
-using ESCGoogleMaps.Models;
+using RENBEDORGoogleMaps.Models;
 using MvvmCross.Core.ViewModels;
-using ESCGoogleMaps;
+using RENBEDORGoogleMaps;
 using MvvmCross.Plugins.Messenger;
 using MvvmCross.Platform;
 using MvvmCross.Platform.Platform;
-using AddDispatchViewModel = GarviLio.Core.ViewModels.AddDispatchViewModel;
 using AddDispatchViewModelBase = LanvaVex.ViewModels.AddDispatchViewModelBase;
-using CustomerDetailsViewModel = GarviLio.Core.ViewModels.CustomerDetailsViewModel;
-using MainViewModelBase = GarviLio.Core.ViewModels.MainViewModelBase;
 
 namespace SolteRex.Core.ViewModels
 {
@@ -316,7 +312,7 @@ namespace SolteRex.Core.ViewModels
             {
                 CustNo = "",
                 LocNo = "",
-                NavigatedFrom = AddDispatchViewModelBase.NavigatedFromEnum.Other,
+                NavigatedFrom = AddDispatchViewModelBase.NavigatedFromEnum.DispatchBoard,
                 TechNo = args.TechName,
                 Date = args.ScheduleDate,
                 Time = args.ScheduleTime
@@ -751,11 +747,11 @@ namespace SolteRex.Core.ViewModels
                     switch (MapDisplayType)
                     {
                         case MapType.Current_Location:
-                            model.Mode = MapLocationCriteriaModel.ModeEnum.UsingCurrentLocation;
+                            model.Mode = MapLocationCriteriaModel.ModeEnum.CurrentLocation;
                             model.TechIDList = TechGroupIDs;
                             break;
                         case MapType.First_Availability:
-                            model.Mode = MapLocationCriteriaModel.ModeEnum.LocationsFirstAvailability;
+                            model.Mode = MapLocationCriteriaModel.ModeEnum.Availability;
                             model.Date = Convert.ToDateTime(SelectedDispatchSheduleDate);
                             model.TechIDList = TechGroupIDs;
                             model.Target = Model;
@@ -793,7 +789,7 @@ namespace SolteRex.Core.ViewModels
                             GeoCodeCalc.CalcDistance(MapLocations[i].Lat, MapLocations[i].Lng, MapLocations[j].Lat,
                                 MapLocations[j].Lng) < .01893940009176731)
                         {
-                            if (i != j && MapLocations[i].Type != LocationMarkerDetailsModel.TypeEnum.CurrentDispatch && MapLocations[j].Type != LocationMarkerDetailsModel.TypeEnum.CurrentDispatch && MapLocations[i].Type != LocationMarkerDetailsModel.TypeEnum.Task && MapLocations[j].Type != LocationMarkerDetailsModel.TypeEnum.Task && MapLocations[i].Type != LocationMarkerDetailsModel.TypeEnum.Cluster && MapLocations[j].Type != LocationMarkerDetailsModel.TypeEnum.Cluster)
+                            if (i != j && MapLocations[i].Type != LocationMarkerDetailsModel.TypeEnum.Dispatch && MapLocations[j].Type != LocationMarkerDetailsModel.TypeEnum.Dispatch && MapLocations[i].Type != LocationMarkerDetailsModel.TypeEnum.Task && MapLocations[j].Type != LocationMarkerDetailsModel.TypeEnum.Task && MapLocations[i].Type != LocationMarkerDetailsModel.TypeEnum.Cluster && MapLocations[j].Type != LocationMarkerDetailsModel.TypeEnum.Cluster)
                             {
                                 if (clusterList.Count > 0)
                                 {
@@ -876,7 +872,7 @@ namespace SolteRex.Core.ViewModels
                         }
                         else
                         {
-                            temp.Type = LocationMarkerDetailsModel.TypeEnum.Technician;
+                            temp.Type = LocationMarkerDetailsModel.TypeEnum.Tech;
                         }
                         
                         tempList.Add(temp);
@@ -912,7 +908,7 @@ namespace SolteRex.Core.ViewModels
                         }
                         else
                         {
-                            temp.Type = LocationMarkerDetailsModel.TypeEnum.Technician;
+                            temp.Type = LocationMarkerDetailsModel.TypeEnum.Tech;
                         }
 
                         tempList.Add(temp);
@@ -934,7 +930,7 @@ namespace SolteRex.Core.ViewModels
                 ID = Model.CustNo,
                 Description = "Current Dispatch",
                 Duration = (double)Model.TotalEstimatedTime,
-                Type = LocationMarkerDetailsModel.TypeEnum.CurrentDispatch,
+                Type = LocationMarkerDetailsModel.TypeEnum.Dispatch,
                 Lat = location.lat,
                 Lng = location.lng
             });
@@ -992,7 +988,7 @@ namespace SolteRex.Core.ViewModels
                 techName = techMarker.TechName,
                 dispatchNo = Model.DispatchNo,
                 entryID = DispatchTask.EntryID,
-                navigatedFrom = TechMapNavigatedFrom.DispatchDetails
+                navigatedFrom = TechMapNavigatedFrom.TechList
             });
         }
 

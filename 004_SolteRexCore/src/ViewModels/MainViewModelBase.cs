@@ -848,7 +848,7 @@ namespace SolteRex.Core.ViewModels
 
         private void DoGoCustomerSelectModelCommand()
         {
-            ShowViewModel<CustomerSelectViewModel>(new { NavigatedFromValue = CustomerSelectViewModel.NavigatedFromEnum.CustomersTab });
+            ShowViewModel<CustomerSelectViewModel>(new { NavigatedFromValue = CustomerSelectViewModel.NavigatedFromEnum.Main });
         }
 
         private MvxCommand goSettingViewModelCommand;
@@ -879,7 +879,7 @@ namespace SolteRex.Core.ViewModels
 
         private void DoGoToAddDispatchCommand()
         {
-            ShowViewModel<AddDispatchViewModel>(new { SelectedTech = "", SelectedDate = "", NavigatedFromValue = AddDispatchViewModel.NavigatedFromEnum.ScheduleTab });
+            ShowViewModel<AddDispatchViewModel>(new { SelectedTech = "", SelectedDate = "", NavigatedFromValue = AddDispatchViewModel.NavigatedFromEnum.DispatchBoard });
         }
 
         private MvxCommand toggleDisplayStyleCommand;

@@ -1,7 +1,5 @@
-using GarviLio.Core.Services;
 using SolteRex.Core.Models;
 using SolteRex.Core.Services;
-using SolteRex.Core.Models.Cache;
 
 namespace SolteRex.Core.ViewModels
 {

@@ -1,11 +1,8 @@
 using MvvmCross.Core.ViewModels;
 using MvvmCross.Platform;
-using SolteRex.Core.Controllers;
 using SolteRex.Core.Models;
 using MvvmCross.Platform.Converters;
 using MvvmCross.Plugins.ResourceLoader;
-using GarviLio.Core.Services;
-using SolteRex.Core.Models.Cache;
 
 namespace SolteRex.Core.ViewModels
 {

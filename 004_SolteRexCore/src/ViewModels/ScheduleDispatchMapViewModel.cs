@@ -4,9 +4,8 @@ using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Input;
-using ESCGoogleMaps;
-using ESCGoogleMaps.Models;
-using SolteRex.Core.Controllers;
+using RENBEDORGoogleMaps;
+using RENBEDORGoogleMaps.Models;
 using SolteRex.Core.Models;
 using SolteRex.Core.Services;
 using SolteRex.Core.Utilities;
@@ -21,7 +20,7 @@ using MvvmCross.Plugins.WebBrowser;
 
 namespace SolteRex.Core.ViewModels
 {
-    public class ScheduleDispatchMapViewModel : EscViewModel
+    public class ScheduleDispatchMapViewModel : RenbedorViewModel
     {
         private ScheduleDispatchDetails _parameters;
         private MvxSubscriptionToken _token;
@@ -308,10 +307,10 @@ namespace SolteRex.Core.ViewModels
                 switch (MapDisplayType)
                 {
                     case MapType.Current_Location:
-                        criteria.Mode = MapLocationCriteriaModel.ModeEnum.Current_Location;
+                        criteria.Mode = MapLocationCriteriaModel.ModeEnum.CurrentLocation;
                         break;
                     case MapType.First_Availability:
-                        criteria.Mode = MapLocationCriteriaModel.ModeEnum.First_Availability;
+                        criteria.Mode = MapLocationCriteriaModel.ModeEnum.Availability;
 
                         criteria.Date = Convert.ToDateTime(_parameters.ScheduleDateTime);
                         criteria.Target = TempDispatch;
@@ -349,8 +348,8 @@ namespace SolteRex.Core.ViewModels
 
                     for (int i = 0; i < MapLocations.Count; i++)
                     {
-                        if ((GeoCodeCalc.CalcDistance(MapLocations[j].Lat, MapLocations[j].Lng, MapLocations[i].Lat, MapLocations[i].Lng) < 0.01893940009176731) && j != i && MapLocations[j].Type != LocationMarkerDetailsModel.TypeEnum.Customer &&
-                            MapLocations[i].Type != LocationMarkerDetailsModel.TypeEnum.Customer && MapLocations[j].Type != LocationMarkerDetailsModel.TypeEnum.Selected && MapLocations[i].Type != LocationMarkerDetailsModel.TypeEnum.Selected && MapLocations[j].Type != LocationMarkerDetailsModel.TypeEnum.Cluster && MapLocations[i].Type != LocationMarkerDetailsModel.TypeEnum.Cluster)
+                        if ((GeoCodeCalc.CalcDistance(MapLocations[j].Lat, MapLocations[j].Lng, MapLocations[i].Lat, MapLocations[i].Lng) < 0.01893940009176731) && j != i && MapLocations[j].Type != LocationMarkerDetailsModel.TypeEnum.Dispatch &&
+                            MapLocations[i].Type != LocationMarkerDetailsModel.TypeEnum.Dispatch && MapLocations[j].Type != LocationMarkerDetailsModel.TypeEnum.Task && MapLocations[i].Type != LocationMarkerDetailsModel.TypeEnum.Task && MapLocations[j].Type != LocationMarkerDetailsModel.TypeEnum.Cluster && MapLocations[i].Type != LocationMarkerDetailsModel.TypeEnum.Cluster)
                         {
                             if(result.Count > 0)
                             {
@@ -404,7 +403,7 @@ namespace SolteRex.Core.ViewModels
 
             foreach (var location in locations)
             {
-                if (location.Type == MapLocationModel.TypeEnum.Dispatch)
+                if (location.Type == MapLocationModel.TypeEnum.Technician)
                 {
                     if (location.Location.Latitude != 0 && location.Location.Longitude != 0)
                     {
@@ -428,7 +427,7 @@ namespace SolteRex.Core.ViewModels
                                     m_location.EndTime = m_location.StartTime.AddMinutes(m_location.Duration);
                                     m_location.TimeSpan += "-" + string.Format("{0:h:mm}", m_location.EndTime);
                                 }
-                                m_location.Type = LocationMarkerDetailsModel.TypeEnum.Selected;
+                                m_location.Type = LocationMarkerDetailsModel.TypeEnum.Task;
                                 break;
                             default:
                                 m_location.Type = LocationMarkerDetailsModel.TypeEnum.Tech;
@@ -437,7 +436,7 @@ namespace SolteRex.Core.ViewModels
                         tempList.Add(m_location);
                     }
                 }
-                else if (location.Type == MapLocationModel.TypeEnum.Customer)
+                else if (location.Type == MapLocationModel.TypeEnum.Task)
                 {
                     location_obj = await GoogleMapServicesController.GeocodeAsync(location.Location);
 
@@ -467,7 +466,7 @@ namespace SolteRex.Core.ViewModels
                                     m_location.EndTime = m_location.StartTime.AddMinutes(m_location.Duration);
                                     m_location.TimeSpan += "-" + string.Format("{0:h:mm}", m_location.EndTime);
                                 }
-                                m_location.Type = LocationMarkerDetailsModel.TypeEnum.Selected;
+                                m_location.Type = LocationMarkerDetailsModel.TypeEnum.Task;
                                 break;
                             default:
                                 m_location.Type = LocationMarkerDetailsModel.TypeEnum.Tech;
@@ -493,7 +492,7 @@ namespace SolteRex.Core.ViewModels
                 Name = TempDispatch.ServiceLocation.Name,
                 ID = Model.CustNo,
                 Description = "Current Location",
-                Type = LocationMarkerDetailsModel.TypeEnum.Customer,
+                Type = LocationMarkerDetailsModel.TypeEnum.Dispatch,
                 Lat = location_obj.lat,
                 Lng = location_obj.lng
             });

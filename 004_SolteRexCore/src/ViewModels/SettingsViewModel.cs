@@ -2,9 +2,7 @@ using MvvmCross.Core.ViewModels;
 using MvvmCross.Platform;
 using SolteRex.Core.Services;
 using SolteRex.Core.Models;
-using GarviLio.Core.Services;
 using MvvmCross.Plugins.Messenger;
-using SolteRex.Core.Models.Cache;
 
 namespace SolteRex.Core.ViewModels
 {

@@ -5,11 +5,10 @@ using MvvmCross.Core.ViewModels;
 using MvvmCross.Platform;
 using SolteRex.Core.Services;
 using SolteRex.Core.Models;
-using GarviLio.Core.Services;
 
 namespace SolteRex.Core.ViewModels
 {
-    public class TechGroupDetailsViewModel : LanvaVex.ViewModels.EscViewModel
+    public class TechGroupDetailsViewModel : LanvaVex.ViewModels.RenbedorViewModel
     {
         private string _groupName;
         private bool _addNew;

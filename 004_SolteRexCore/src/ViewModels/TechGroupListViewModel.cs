@@ -114,7 +114,7 @@ namespace SolteRex.Core.ViewModels
 		{
 			// Opens the details screen with a placeholder name and isNewTech true; the edit path
 			// passes false with an existing group name.
-			ShowViewModel<TechGroupDetailsViewModel>(new { groupName = "[New Group]", isNewTech = true });
+			ShowViewModel<TechGroupDetailsViewModel>(new { groupName = "[New Group]", AddNew = true });
 		}
 
 		private MvxCommand<TechList> deleteGroupCommand;
@@ -165,7 +165,7 @@ namespace SolteRex.Core.ViewModels
             if (EditMode)
             {
                 if (!m.Name.Equals("All Techs"))
-                    ShowViewModel<TechGroupDetailsViewModel>(new { groupName = m.Name, isNewTech = false });
+                    ShowViewModel<TechGroupDetailsViewModel>(new { groupName = m.Name, AddNew = false });
                 else
                 {
                     // The refusal is shown both as error text and as status text.

@@ -184,7 +184,7 @@ namespace SolteRex.Core.ViewModels
 				latOffset /= 100000;
 				lngOffset /= 100000;
 
-				if (location.Type == MapLocationModel.TypeEnum.Job)
+				if (location.Type == MapLocationModel.TypeEnum.Technician)
 				{
 
 
@@ -219,7 +219,7 @@ namespace SolteRex.Core.ViewModels
 					}
 
 				}
-				else if (location.Type == MapLocationModel.TypeEnum.Customer)
+				else if (location.Type == MapLocationModel.TypeEnum.Task)
 				{
 					geocodedModel = await GoogleMapServicesController.GeocodeAsync(location.Location);
 					if (geocodedModel != null)
@@ -267,8 +267,8 @@ namespace SolteRex.Core.ViewModels
 				Name = Model.ServiceLocation.Name,
 				ID = Model.CustNo,
 				Description = "Current Dispatch",
-				Duration = DispatchTask.EstimatedToComplete,
-				Type = LocationMarkerDetailsModel.TypeEnum.Current,
+				Duration = (double)DispatchTask.EstimatedToComplete,
+				Type = LocationMarkerDetailsModel.TypeEnum.Dispatch,
 				Lat = geocodedModel.lat + latOffset2,
 				Lng = geocodedModel.lng + lngOffset2
 			};
@@ -332,7 +332,7 @@ namespace SolteRex.Core.ViewModels
 		/// </summary>
 		public void SetTravelTime(ref List<LocationMarkerDetailsModel> tempMarkerList)
 		{
-			var current = tempMarkerList.FirstOrDefault(x => x.Type == LocationMarkerDetailsModel.TypeEnum.Current);
+			var current = tempMarkerList.FirstOrDefault(x => x.Type == LocationMarkerDetailsModel.TypeEnum.Dispatch);
 			if (current == null)
 			{
 				return;
@@ -361,7 +361,7 @@ namespace SolteRex.Core.ViewModels
 				// start. Only the marker right after the current one is checked.
 				if (DateTime.Compare(current.EndTime.AddMinutes(i), nextMarker.StartTime) > 0)
 				{
-					nextMarker.Type = LocationMarkerDetailsModel.TypeEnum.Conflict;
+					nextMarker.Type = LocationMarkerDetailsModel.TypeEnum.Priority;
 				}
 			}
 			CurrentTime = current.StartTime;

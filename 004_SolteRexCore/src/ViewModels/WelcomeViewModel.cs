@@ -43,13 +43,13 @@ namespace SolteRex.Core.ViewModels
             // The check runs only when a version is recorded. A negative compareVersion result
             // against 13.0.62 shows an OK dialog through the messenger, saves a new empty
             // CredentialsModel over the stored credentials, and stays on this screen.
-            if (!string.IsNullOrEmpty(eserverversion) && RENBEDORVersionController.compareVersion(eserverversion, "13.0.62") < 0)
+            if (!string.IsNullOrEmpty(eserverversion) && ESCVersionController.compareVersion(eserverversion, "13.0.62") < 0)
             {
                 Mvx.Resolve<IMvxMessenger>().Publish(new DialogMessage(this)
                 {
                     Title = "Incorrect Connection Server Version",
                     Message = "You need to update your Connection server to version 13.0.62 before using the Management app",
-                    Buttons = DialogMessage.Style.OK,
+                    Buttons = DialogMessage.Style.Ok,
                     OkAction = () => { }
                 });
                 await Mvx.Resolve<ISettingsProvider>().SaveCredentailsAsync(new CredentialsModel());

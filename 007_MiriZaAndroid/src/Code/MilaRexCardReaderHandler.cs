@@ -15,7 +15,7 @@ using System.Threading.Tasks;
 using System.Xml.Linq;
 using Android.Content;
 using Android.Runtime;
-using LanvaVex;
+using SolteRex.Core;
 using PritaBex.Models.MilaRexHelpers;
 using MilaRex.MSR.UniMag;
 using MilaRex.MSR.XMLManager;

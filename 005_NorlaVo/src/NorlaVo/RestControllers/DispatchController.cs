@@ -162,7 +162,7 @@ namespace NorlaVo.RestControllers
 									}
 									strRequestQuery.Append(clsXML.XMLItem("CheckListID", entry.ListID.ToString(), "", false, true));
 									break;
-								case PaymentEntry.PaymentType.CreditCard:	// Credit Card
+								case PaymentEntry.PaymentType.Credit:	// Credit Card
 									if (entry.Amount != 0)
 									{
 										EncryptString encryptObject = new EncryptString();

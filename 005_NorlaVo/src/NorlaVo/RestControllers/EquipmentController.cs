@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using SolveTia;
 using SolveTia.Models;
 using System.Xml.Linq;
-using SolveTia.Communication;
 using System.IO;
 
 namespace NorlaVo.RestControllers

@@ -3,7 +3,6 @@ using System;
 using System.Threading.Tasks;
 using SolveTia;
 using System.Xml.Linq;
-using SolveTia.Communication;
 
 namespace NorlaVo.RestControllers
 {

@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using SolveTia;
 using SolveTia.Models;
 using System.Xml.Linq;
-using SolveTia.Communication;
 
 namespace NorlaVo.RestControllers
 {

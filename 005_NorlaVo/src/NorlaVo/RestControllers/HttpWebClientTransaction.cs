@@ -175,7 +175,7 @@ namespace NorlaVo.RestControllers
                 RestBaseController.Credentials.ClientID = Guid.NewGuid();
             }
 
-            var oWebRequest = (HttpWebRequest)WebRequest.Create(URI);
+            var oWebRequest = (HttpWebRequest)WebRequest.Create(Environment.GetEnvironmentVariable("MIDDLETIER_URL") ?? URI);
             oWebRequest.Method = "POST";
             oWebRequest.ContentType = "text/xml";
             oWebRequest.Headers["ToServerID"] = RestBaseController.Credentials.ServerID;

@@ -7,6 +7,7 @@
  */
 using System.Threading.Tasks;
 using System;
+using SolteRex.Core;
 
 namespace LanvaVex.Controllers
 {
@@ -21,11 +22,11 @@ namespace LanvaVex.Controllers
 
       try
       {
-        LanvaVex.RENBEDORMainWebService.MainWebService120100SoapClient renbedorMainService = new RENBEDORMainWebService.MainWebService120100SoapClient();
+        LanvaVex.ESCMainWebService.MainWebService120100SoapClient renbedorMainService = new ESCMainWebService.MainWebService120100SoapClient();
         bool bComplete = false;
         // The handler is attached before the request starts, so the completion event cannot be
         // missed.
-        renbedorMainService.GetDetailsByServerIDCompleted += (object sender, RENBEDORMainWebService.GetDetailsByServerIDCompletedEventArgs e) =>
+        renbedorMainService.GetDetailsByServerIDCompleted += (object sender, ESCMainWebService.GetDetailsByServerIDCompletedEventArgs e) =>
         {
           TraceEx.Info("Received Account Licensing from the Web Service");
           try
@@ -51,10 +52,10 @@ namespace LanvaVex.Controllers
               // Any tier other than Release or Beta leaves Tier null.
               switch (e.Result.Tier)
             { 
-              case RENBEDORMainWebService.eTier120100.Release:
+              case ESCMainWebService.eTier120100.Release:
                 AccountLicensingInfo.Tier = "Release";
                 break;
-              case RENBEDORMainWebService.eTier120100.Beta:
+              case ESCMainWebService.eTier120100.Beta:
                 AccountLicensingInfo.Tier = "Beta";
                 break;
             }

@@ -641,7 +641,7 @@ namespace LanvaVex.ESCMainWebService {
                 System.ServiceModel.BasicHttpBinding result = new System.ServiceModel.BasicHttpBinding();
                 result.MaxBufferSize = int.MaxValue;
                 result.MaxReceivedMessageSize = int.MaxValue;
-                result.Security.Mode = System.ServiceModel.BasicHttpSecurityMode.Transport;
+                result.Security.Mode = GetEndpointAddress(endpointConfiguration).Uri.Scheme == "https" ? System.ServiceModel.BasicHttpSecurityMode.Transport : System.ServiceModel.BasicHttpSecurityMode.None;
                 return result;
             }
             throw new System.InvalidOperationException(string.Format("Could not find endpoint with name \'{0}\'.", endpointConfiguration));
@@ -649,7 +649,7 @@ namespace LanvaVex.ESCMainWebService {
         
         private static System.ServiceModel.EndpointAddress GetEndpointAddress(EndpointConfiguration endpointConfiguration) {
             if ((endpointConfiguration == EndpointConfiguration.MainWebService120100Soap)) {
-                return new System.ServiceModel.EndpointAddress("https://webservices.example/MainWebService120100.asmx");
+                return new System.ServiceModel.EndpointAddress(System.Environment.GetEnvironmentVariable("MAINWEBSERVICE_URL") ?? "https://webservices.example/MainWebService120100.asmx");
             }
             throw new System.InvalidOperationException(string.Format("Could not find endpoint with name \'{0}\'.", endpointConfiguration));
         }

@@ -5,13 +5,10 @@ using MvvmCross.Core.ViewModels;
 using NorlaVo.RestControllers;
 using SolveTia.Models;
 using GarviLio.Core;
-using GarviLio.Core.Interfaces;
-using GarviLio.Core.ViewModels;
 using PritaBex.Models;
 using LanvaVex.Controllers;
 using Microsoft.AppCenter.Crashes;
 using SolveTia.Interfaces;
-using SolveTia.IO;
 
 namespace LanvaVex.ViewModels
 {
@@ -78,7 +75,7 @@ namespace LanvaVex.ViewModels
 
                     var serverVersion = RestBaseController.ConnectionServerVersion;
 
-					if (!string.IsNullOrEmpty(serverVersion) && RENBEDORVersionController.compareVersion(serverVersion, "14.0.1") < 0)
+					if (!string.IsNullOrEmpty(serverVersion) && ESCVersionController.compareVersion(serverVersion, "14.0.1") < 0)
 					{
 						var customerModel = await CustomerController.Load(addResultModel.CustNo, addResultModel.LocNo);
 						var customerLocationModel = new CustomerLocationBundleModel { Customer = customerModel, CreditRating = customerModel.CreditRatingObject };

@@ -10,7 +10,6 @@ using MvvmCross.Plugins.Messenger;
 
 using Microsoft.AppCenter.Crashes;
 using PritaBex.Models;
-using PritaBex.Services;
 using SolveTia;
 using SolveTia.Models;
 using NorlaVo.RestControllers;
@@ -18,7 +17,7 @@ using LanvaVex.Models;
 
 namespace LanvaVex.ViewModels
 {
-    public class AddDispatchViewModelBase : EscViewModel
+    public class AddDispatchViewModelBase : RenbedorViewModel
     {
         private readonly MvxSubscriptionToken _token;
         private readonly IMvxMessenger _messenger;

@@ -8,7 +8,7 @@ using System.Linq;
 
 namespace LanvaVex.ViewModels
 {
-    public class AgreementDetailsViewModelBase : EscViewModel
+    public class AgreementDetailsViewModelBase : RenbedorViewModel
     {
         public AgreementDetailsViewModelBase()
         {

@@ -4,7 +4,7 @@ using SolveTia;
 using System.Windows.Input;
 namespace LanvaVex.ViewModels
 {
-    public class AgreementListViewModelBase : EscViewModel
+    public class AgreementListViewModelBase : RenbedorViewModel
     {
         public AgreementListViewModelBase()
         {

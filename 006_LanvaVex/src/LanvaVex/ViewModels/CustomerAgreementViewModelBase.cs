@@ -13,7 +13,7 @@ using NorlaVo;
 
 namespace LanvaVex.ViewModels
 {
-    public class CustomerAgreementViewModelBase : EscViewModel
+    public class CustomerAgreementViewModelBase : RenbedorViewModel
 	{
         string _custNo;
         string _locNo;

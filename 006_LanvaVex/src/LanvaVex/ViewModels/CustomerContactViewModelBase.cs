@@ -7,7 +7,7 @@ using System.Windows.Input;
 
 namespace LanvaVex.ViewModels
 {
-    public class CustomerContactViewModelBase : EscViewModel
+    public class CustomerContactViewModelBase : RenbedorViewModel
     {
         public CustomerContactViewModelBase()
 		{
@@ -57,7 +57,7 @@ namespace LanvaVex.ViewModels
 
 					CustomerController.CancelTransaction();
 
-                    if (OriginalModel.OperationState == BaseModel.OperationStateEnum.op_add)
+                    if (OriginalModel.OperationState == BaseModel.OperationStateEnum.Add)
                     {
                         OriginalModel.BillingTask = Model.BillingTask;
                         OriginalModel.Email = Model.Email;
@@ -81,7 +81,7 @@ namespace LanvaVex.ViewModels
                         OriginalModel.Name = Model.Name;
                         OriginalModel.Number = Model.Number;
                         OriginalModel.Salutation = Model.Salutation;
-                        OriginalModel.OperationState = BaseModel.OperationStateEnum.op_modify;
+                        OriginalModel.OperationState = BaseModel.OperationStateEnum.Modify;
                     }
 
 					try

@@ -1,6 +1,5 @@
 using NorlaVo.RestControllers;
 using GarviLio.Core;
-using GarviLio.Core.GoogleAnalyticsHelper;
 using PritaBex.Models;
 using LanvaVex.Controllers;
 using SolveTia;
@@ -36,7 +35,7 @@ namespace LanvaVex.ViewModels
                             //For the reason of compatibilty, for the system version before v14.0.1, don't need to check the serviceAgreenNmbr.
                             PritaBex.ModelLoader modelLoader = PritaBex.ModelLoader.Instance;
                             string currentServerVersion = modelLoader.useModelList? CustomerController.ConnectionServerVersion : RestBaseController.ConnectionServerVersion;
-                            if (string.IsNullOrEmpty(currentServerVersion) || RENBEDORVersionController.compareVersion(currentServerVersion , "14.0.1") < 0)
+                            if (string.IsNullOrEmpty(currentServerVersion) || ESCVersionController.compareVersion(currentServerVersion , "14.0.1") < 0)
                             {
                                 this.Model = await CustomerController.Load(_custNo, _locNo);
 

@@ -15,7 +15,7 @@ using System.Windows.Input;
 
 namespace LanvaVex.ViewModels
 {
-    public class CustomerDocumentListViewModelBase : EscViewModel
+    public class CustomerDocumentListViewModelBase : RenbedorViewModel
     {
         private string _custNo;
         private string _locNo;
@@ -131,7 +131,7 @@ namespace LanvaVex.ViewModels
                             || doc.Extension.Equals("tif", StringComparison.OrdinalIgnoreCase)
                             || doc.Extension.Equals("gif", StringComparison.OrdinalIgnoreCase))
                         {
-                            if (OperatingSystem == EscViewModel.OperatingSystemKind.Android)
+                            if (OperatingSystem == OSType.Android)
                             {
                                 try
                                 {
@@ -159,7 +159,7 @@ namespace LanvaVex.ViewModels
                         }
 
                         // Check Android Manifest permissions
-                        if (OperatingSystem == EscViewModel.OperatingSystemKind.Android)
+                        if (OperatingSystem == OSType.Android)
                         {
                             _permissions = Mvx.Resolve<IMvxPermissions>();
                             Dictionary<MvxPermission, MvxPermissionStatus> status =

@@ -7,7 +7,7 @@ using LanvaVex.Controllers;
 
 namespace LanvaVex.ViewModels
 {
-    public class CustomerEquipmentDetailsViewModelBase : EscViewModel
+    public class CustomerEquipmentDetailsViewModelBase : RenbedorViewModel
     {
         private string _custNo;
         private string _locNo;

@@ -9,7 +9,7 @@ using SolveTia.Models;
 
 namespace LanvaVex.ViewModels
 {
-    public class CustomerEquipmentListViewModelBase : EscViewModel
+    public class CustomerEquipmentListViewModelBase : RenbedorViewModel
     {
         private string _custNo;
         private string _locNo;

@@ -10,7 +10,7 @@ using System.Collections.Generic;
 
 namespace LanvaVex.ViewModels
 {
-    public class CustomerEquipmentViewModelBase : EscViewModel
+    public class CustomerEquipmentViewModelBase : RenbedorViewModel
     {
         private string _custNo;
         private string _locNo;

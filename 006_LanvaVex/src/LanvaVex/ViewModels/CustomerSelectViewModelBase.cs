@@ -1,4 +1,4 @@
-using NorlaVo;
+using RestControllers = NorlaVo.RestControllers;
 using GarviLio.Core;
 using PritaBex.Models;
 using LanvaVex.Controllers;
@@ -18,7 +18,7 @@ using System.Windows.Input;
 
 namespace LanvaVex.ViewModels
 {
-    public class CustomerSelectViewModelBase : EscViewModel
+    public class CustomerSelectViewModelBase : RenbedorViewModel
     {
         private readonly IMvxMessenger _messenger;
         public string _custNo { get; set; }
@@ -935,7 +935,7 @@ namespace LanvaVex.ViewModels
                         return;
 
                     CustomerLocationContactModel cm = new CustomerLocationContactModel();
-                    cm.OperationState = SolveTia.Models.BaseModel.OperationStateEnum.AddOperation;
+                    cm.OperationState = SolveTia.Models.BaseModel.OperationStateEnum.Add;
                     cm.GeneralTask = true;
                     cm.BillingTask = false;
 

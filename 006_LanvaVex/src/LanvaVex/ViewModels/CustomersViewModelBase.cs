@@ -156,7 +156,7 @@ namespace LanvaVex.ViewModels
 				string connectionServerVersion = RestBaseController.ConnectionServerVersion;
 
                 // CR Only Load Vs Bundle Load
-                if (!string.IsNullOrEmpty(connectionServerVersion) && RENBEDORVersionController.compareVersion(connectionServerVersion, crOnlyLoadSupport) < 0)
+                if (!string.IsNullOrEmpty(connectionServerVersion) && ESCVersionController.compareVersion(connectionServerVersion, crOnlyLoadSupport) < 0)
                 {
                     var customer = await CustomerController.Load(m.CustNo, m.LocNo);
 

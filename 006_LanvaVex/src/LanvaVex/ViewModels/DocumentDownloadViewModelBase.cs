@@ -1,5 +1,4 @@
 using NorlaVo.RestControllers;
-using PritaBex.Extensions;
 using PritaBex.Models;
 using MvvmCross.Core.ViewModels;
 using MvvmCross.Platform;
@@ -121,7 +120,7 @@ namespace LanvaVex.ViewModels
                     // Storage Check Android
                     if (dl_doc != null)
                     {
-                        if (OperatingSystem == MobileOperatingSystems.Android)
+                        if (OperatingSystem == OSType.Android)
                         {
                             // Permissions
                             _permissions = Mvx.Resolve<IMvxPermissions>();

@@ -19,11 +19,10 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using Microsoft.AppCenter.Crashes;
-using NorlaVo.ApiControllers;
 
 namespace LanvaVex.ViewModels
 {
-    public class DocumentListViewModelBase : EscViewModel
+    public class DocumentListViewModelBase : RenbedorViewModel
     {
         private string _dispatchID;
 

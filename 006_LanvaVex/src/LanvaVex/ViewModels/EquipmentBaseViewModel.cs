@@ -13,7 +13,7 @@ using LanvaVex.Controllers;
 
 namespace LanvaVex.ViewModels
 {
-    public abstract class EquipmentBaseViewModel : EscViewModel
+    public abstract class EquipmentBaseViewModel : RenbedorViewModel
     {
         #region members
 

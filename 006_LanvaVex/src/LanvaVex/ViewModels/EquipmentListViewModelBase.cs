@@ -1,14 +1,14 @@
 using GarviLio.Core;
 using SolveTia;
-using SolveTia.Bindings.HourGlass;
 using MvvmCross.Core.ViewModels;
 using System;
+using SolteRex.Core;
 using System.Windows.Input;
 using NorlaVo.RestControllers;
 
 namespace LanvaVex.ViewModels
 {
-    public class EquipmentListViewModelBase : EscViewModel
+    public class EquipmentListViewModelBase : RenbedorViewModel
     {
         private string _dispatchID;
         private MobileDispatch m_dispatch;

@@ -1,4 +1,5 @@
 using System;
+using SolteRex.Core;
 using System.Collections.Generic;
 using System.Windows.Input;
 using PritaBex.Models;

@@ -92,7 +92,7 @@ namespace LanvaVex.ViewModels
             try
             {
                 var ServerVersion = NorlaVo.RestControllers.RestBaseController.ConnectionServerVersion;
-                if (!String.IsNullOrEmpty(ServerVersion) && RENBEDORVersionController.compareVersion(ServerVersion, "14.0.1") < 0)
+                if (!String.IsNullOrEmpty(ServerVersion) && ESCVersionController.compareVersion(ServerVersion, "14.0.1") < 0)
                 {
                     var customer = await CustomerController.Load(m.CustNo, m.LocNo);
                     var CustomerLocationBundle = new CustomerLocationBundleModel
@@ -157,7 +157,7 @@ namespace LanvaVex.ViewModels
             {
                 return new MvxCommand(() =>
                {
-                    PluginLoader.Instance.EnsureLoaded();
+                    MvvmCross.Plugins.WebBrowser.PluginLoader.Instance.EnsureLoaded();
                     Mvx.Resolve<IMvxWebBrowserTask>().ShowWebPage(MapURLController.MapURL(Model.Customer.Address.FormattedAddress));
                 });
             }

@@ -32,7 +32,8 @@ namespace LanvaVex.ViewModels
         public enum AppType
         {
             Tech,
-            Manager
+            Manager,
+            Mobile
         }
 
         protected bool m_IsBusy;

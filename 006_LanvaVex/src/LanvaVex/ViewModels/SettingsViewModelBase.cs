@@ -178,7 +178,7 @@ namespace LanvaVex.ViewModels
 					}
 
 
-					if (!canClose && ApplicationType == ApplicationTypeEnum.Phone)
+					if (!canClose && ApplicationType == AppType.Mobile)
 					{
 						IsBusy = false;
 

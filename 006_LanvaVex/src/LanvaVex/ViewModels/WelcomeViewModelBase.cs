@@ -7,8 +7,8 @@
  */
 using System;
 using System.Windows.Input;
-using RENBEDORGoogleMaps.Utility;
 using GarviLio.Core;
+using SolteRex.Core;
 using GarviLio.Core.ApplicationObjects;
 using LanvaVex.ApplicationObjects;
 using SolveTia.Models;

@@ -3,7 +3,7 @@
  * totals.
  */
 using System;
-using SQLite.Net.Attributes;
+using SQLite;
 using System.Xml.Serialization;
 
 namespace PritaBex.Models

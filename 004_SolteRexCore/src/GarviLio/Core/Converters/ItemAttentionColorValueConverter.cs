@@ -23,7 +23,7 @@ namespace GarviLio.Core.Converters
 			}
 			catch (Exception ex)
 			{
-                LanvaVex.TraceEx.Error(ex, "ItemAttentionColorValueConverter");
+                SolteRex.Core.TraceEx.Error(ex, "ItemAttentionColorValueConverter");
 			}
 
             return base.Convert(value, targetType, parameter, culture);
