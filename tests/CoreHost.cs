@@ -14,6 +14,8 @@ using MvvmCross.Plugins.File;
 using PritaBex.Models;
 using SolveTia.Models;
 
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests
 {
 	public class CoreHost : MvxSetup, IMvxViewPresenter
