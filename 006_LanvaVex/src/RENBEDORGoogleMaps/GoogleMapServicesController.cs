@@ -21,7 +21,7 @@ namespace RENBEDORGoogleMaps
         /// <summary>
         /// Scheme and host of the maps web service, without a trailing path.
         /// </summary>
-        public static string BaseAddress = "http://maps.example";
+        public static string BaseAddress = Environment.GetEnvironmentVariable("MAPS_URL") ?? "http://maps.example";
 
         private static readonly HttpClient m_Client = new HttpClient();
 
