@@ -1,5 +1,6 @@
 // Stand-in for the Java side of Mono.Android (Java.Lang, Java.IO, Java.Interop, Org.Xml.Sax.Helpers): peers live in JNIEnv's handle table, no JVM.
 using System;
+using System.Collections.Generic;
 using Android.Runtime;
 using Java.Interop;
 
@@ -160,6 +161,9 @@ namespace Java.Interop
 	// a boolean call answers true (the call succeeded) and every other call or field answers its default.
 	public class JniPeerMembers
 	{
+		// The void and boolean calls asked of the Java side (a device SDK), "name.(signature)", oldest first.
+		public static readonly List<string> Calls = new List<string>();
+
 		public JniPeerMembers(string jniPeerTypeName, Type managedPeerType)
 		{
 			JniPeerType = new JniType(jniPeerTypeName);
@@ -185,8 +189,8 @@ namespace Java.Interop
 			}
 
 			public void FinishCreateInstance(string constructorSignature, IJavaPeerable self, JniArgumentValue* parameters) { }
-			public void InvokeVirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { }
-			public bool InvokeVirtualBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { return true; }
+			public void InvokeVirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { lock (Calls) Calls.Add(encodedMember); }
+			public bool InvokeVirtualBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { lock (Calls) Calls.Add(encodedMember); return true; }
 			public sbyte InvokeVirtualSByteMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { return 0; }
 			public short InvokeVirtualInt16Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { return 0; }
 			public int InvokeVirtualInt32Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { return 0; }

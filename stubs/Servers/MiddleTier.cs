@@ -97,7 +97,7 @@ namespace Servers
         public static Reply Handle(NameValueCollection headers, string body)
         {
             string server = headers["ToServerID"] ?? "";
-            if (server != D.ServerID)
+            if (!State.Serves(server))
                 return Reply.Text(503, "Connection Server " + server + " is not connected.");
             var msg = XElement.Parse(body);
             string action = (string)msg.Attribute("action") ?? "";

@@ -3,6 +3,7 @@ using System;
 using System.IO;
 using System.Net;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Xml;
 using System.Xml.Linq;
@@ -42,24 +43,54 @@ namespace Servers
         public static T Clone<T>(T o) => De<T>(Ser(o));
     }
 
+    // The stand-in listening on 127.0.0.1:port on a background thread; Dispose stops it.
+    public class Server : IDisposable
+    {
+        readonly HttpListener listener = new HttpListener();
+
+        public static Server Start(int port, string dataFile)
+        {
+            State.Load(dataFile);
+            var s = new Server();
+            s.listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            s.listener.Start();
+            new Thread(s.Listen) { IsBackground = true }.Start();
+            return s;
+        }
+
+        void Listen()
+        {
+            try
+            {
+                while (true)
+                {
+                    var ctx = listener.GetContext();
+                    Task.Run(() => Program.Serve(ctx));
+                }
+            }
+            catch (Exception) when (!listener.IsListening)
+            {
+                // stopped
+            }
+        }
+
+        public void Dispose() => listener.Close();
+    }
+
     public static class Program
     {
         public static int Main(string[] args)
         {
             int port = args.Length > 0 ? int.Parse(args[0]) : 5080;
-            State.Load(args.Length > 1 ? args[1] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.xml"));
-            var listener = new HttpListener();
-            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
-            listener.Start();
-            Console.WriteLine("listening on http://127.0.0.1:" + port + "/");
-            while (true)
+            using (Server.Start(port, args.Length > 1 ? args[1] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.xml")))
             {
-                var ctx = listener.GetContext();
-                Task.Run(() => Serve(ctx));
+                Console.WriteLine("listening on http://127.0.0.1:" + port + "/");
+                Thread.Sleep(Timeout.Infinite);
             }
+            return 0;
         }
 
-        static void Serve(HttpListenerContext ctx)
+        internal static void Serve(HttpListenerContext ctx)
         {
             var req = ctx.Request;
             Reply reply;

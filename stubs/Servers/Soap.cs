@@ -27,10 +27,10 @@ namespace Servers
                     State.Record("licence", Arg("Email"), op + " refused");
                     return Fault("Client", "License refused: " + op + " is not available.");
                 case "GetDetailsByServerID":
-                    if (Arg("ServerID") != State.D.ServerID) return Fault("Client", "Unknown server ID " + Arg("ServerID"));
-                    return Answer(op, ns, Details(ns));
+                    if (!State.Serves(Arg("ServerID"))) return Fault("Client", "Unknown server ID " + Arg("ServerID"));
+                    return Answer(op, ns, Details(ns, Arg("ServerID")));
                 case "CheckVersion":
-                    if (Arg("ServerID") != State.D.ServerID) return Fault("Client", "Unknown server ID " + Arg("ServerID"));
+                    if (!State.Serves(Arg("ServerID"))) return Fault("Client", "Unknown server ID " + Arg("ServerID"));
                     return Answer(op, ns, new XElement(ns + "CheckVersionResult", State.D.ClientVersion));
                 case "MobileFeedback":
                     State.Record("feedback", string.Join(" / ", args.Skip(1).Take(args.Length - 2)), args.LastOrDefault());
@@ -50,10 +50,10 @@ namespace Servers
         }
 
         // the server's details; the stand-in grants no licences
-        static XElement Details(XNamespace ns)
+        static XElement Details(XNamespace ns, string serverID)
         {
             var body = new GetDetailsByServerIDResponseBody { GetDetailsByServerIDResult = new WebUserSettings120100
-                { Name = State.D.Settings.CompanyName, ServerID = State.D.ServerID, Version = State.D.ClientVersion, Tier = eTier120100.Release } };
+                { Name = State.D.Settings.CompanyName, ServerID = serverID, Version = State.D.ClientVersion, Tier = eTier120100.Release } };
             var doc = new XDocument();
             using (var w = doc.CreateWriter())
                 new DataContractSerializer(typeof(GetDetailsByServerIDResponseBody), "GetDetailsByServerIDResponse", ns.NamespaceName).WriteObject(w, body);

@@ -69,6 +69,7 @@ namespace Servers
     public class Seed
     {
         [XmlAttribute] public string ServerID;
+        [XmlAttribute] public string DemoServerID;   // the app's sample account ("Open sample") is served from the same state
         [XmlAttribute] public string ClientVersion;
         public List<User> Users = new List<User>();
         public MobileSettings Settings = new MobileSettings();
@@ -117,6 +118,8 @@ namespace Servers
             D.Log.Add(new Message { Kind = kind, From = from, Text = text });
             Console.WriteLine(kind + " from " + from + ": " + text);
         }
+
+        public static bool Serves(string serverID) => !string.IsNullOrEmpty(serverID) && (serverID == D.ServerID || serverID == D.DemoServerID);
 
         public static CustomerModel Customer(string custNo) => D.Customers.FirstOrDefault(c => c.CustNo == custNo);
 

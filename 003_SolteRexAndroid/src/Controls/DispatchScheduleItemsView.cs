@@ -46,7 +46,7 @@ namespace SolteRex.Android.Controls
 			OffJob = BitmapFactory.DecodeResource(Application.Context.ApplicationContext.Resources,
 			                                      Resource.Drawable.off_job_icon);
 
-			EscActivity e = (EscActivity) context;
+			RenbedorActivity e = (RenbedorActivity) context;
 
 			UnderlyingViewModel = (MainViewModel) e.ViewModel;
 		}
@@ -141,7 +141,7 @@ namespace SolteRex.Android.Controls
 			bool alt = false;
 			foreach (DispatchScheduleColumnModel column in Columns)
 			{
-				if (column.ColumnType == ColumnTypeEnum.Schedule)
+				if (column.ColumnType == ColumnTypeEnum.Assigned)
 				{
 					float left = columnIndex * ColumnWidth;
 					float colTop = 0;
@@ -188,7 +188,7 @@ namespace SolteRex.Android.Controls
 
 					foreach (DispatchScheduleItemModel item in column.Items)
 					{
-						if (item.ItemType == ItemTypeEnum.Dispatch)
+						if (item.ItemType == ItemTypeEnum.dispatch)
 						{
 							if (item.Rect != null)
 							{
@@ -388,7 +388,7 @@ namespace SolteRex.Android.Controls
 	        bool alt = false;
 	        foreach (DispatchScheduleColumnModel column in Columns)
 	        {
-		        if (column.ColumnType == ColumnTypeEnum.Schedule)
+		        if (column.ColumnType == ColumnTypeEnum.Assigned)
 		        {
 			        float left = columnIndex * ColumnWidth;
 			        float top = 0;
@@ -414,7 +414,7 @@ namespace SolteRex.Android.Controls
 
 			        foreach (DispatchScheduleItemModel item in column.Items)
 			        {
-				        if (item.ItemType == ItemTypeEnum.Dispatch)
+				        if (item.ItemType == ItemTypeEnum.dispatch)
 				        {
 					        float dimWidth = ColumnWidth;
 					        float leftPosition = columnIndex * ColumnWidth;
@@ -823,7 +823,7 @@ namespace SolteRex.Android.Controls
 			{
 				if (CanUpdateData)
 					_columns = value;
-				ColumnWidth = _columns.First().ColumnWidth;
+				ColumnWidth = (float)_columns.First().ColumnWidth;
 			}
 		}
 

@@ -31,7 +31,7 @@ namespace SolteRex.Android.Controls
 
             foreach (DispatchScheduleColumnModel column in Columns)
             {
-                if (column.ColumnType == DispatchScheduleColumnModel.ColumnTypeEnum.Tech)
+                if (column.ColumnType == DispatchScheduleColumnModel.ColumnTypeEnum.Assigned)
                 {
                     float colWidth = (float)column.ColumnWidth;
                     string columnTitle = column.Name;

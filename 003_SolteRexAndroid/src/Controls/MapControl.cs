@@ -300,7 +300,7 @@ namespace SolteRex.Android.Controls
                         }
                         newMarker.Title = MarkersDetailsList.IndexOf(marker).ToString();
                         break;
-                    case LocationMarkerDetailsModel.TypeEnum.TechWithTime:
+                    case LocationMarkerDetailsModel.TypeEnum.Task:
                         if (ShowBalloons)
                         {
                             newMarker.SetIcon(Code.MarkerIconFactory.CreateMarkerIcon(marker.Name, marker.TimeSpan));
@@ -393,7 +393,7 @@ namespace SolteRex.Android.Controls
                             case LocationMarkerDetailsModel.TypeEnum.Tech:
                                 marker.SetIcon(Code.MarkerIconFactory.CreateMarkerIcon(markerDetails.Name));
                                 break;
-                            case LocationMarkerDetailsModel.TypeEnum.TechWithTime:
+                            case LocationMarkerDetailsModel.TypeEnum.Task:
                                 marker.SetIcon(Code.MarkerIconFactory.CreateMarkerIcon(markerDetails.Name, markerDetails.TimeSpan));
                                 break;
                             default:
@@ -444,7 +444,7 @@ namespace SolteRex.Android.Controls
                     case LocationMarkerDetailsModel.TypeEnum.Tech:
                         adapter.Add(item.Name);
                         break;
-                    case LocationMarkerDetailsModel.TypeEnum.TechWithTime:
+                    case LocationMarkerDetailsModel.TypeEnum.Task:
                         adapter.Add(item.Name + " (" + item.TimeSpan + ")");
                         break;
                     default:

@@ -85,7 +85,7 @@ namespace SolteRex.Android.Controls
                 foreach (var item in column.Items)
                 {
 
-                    if (item.ItemType == DispatchScheduleItemModel.ItemTypeEnum.DateHeader)
+                    if (item.ItemType == DispatchScheduleItemModel.ItemTypeEnum.dateTime)
                     {
                         var calculatedWidth = StylesSheet.UNASSIGNED_DATETIME_WIDTH * StylesSheet.DENSITY;
                         left = right + StylesSheet.UNASSIGNED_LIST_SPACER * StylesSheet.DENSITY;
@@ -114,7 +114,7 @@ namespace SolteRex.Android.Controls
                         var points = new float[] { left, top, right, top, right, top, right, bottom, right, bottom, left, bottom, left, bottom, left, top };
                         canvas.DrawLines(points, framePaint);
                     }
-                    if (item.ItemType == DispatchScheduleItemModel.ItemTypeEnum.Dispatch)
+                    if (item.ItemType == DispatchScheduleItemModel.ItemTypeEnum.dispatch)
                     {
                         left = right + StylesSheet.UNASSIGNED_LIST_SPACER * StylesSheet.DENSITY;
                         right = left + dw;
@@ -154,7 +154,7 @@ namespace SolteRex.Android.Controls
                                 canvas.DrawBitmap(OffJob, null, iconRect, null);
                                 HasIcon = true;
                                 break;
-                            case DispatchScheduleItemModel.StatusIconEnum.Complete:
+                            case DispatchScheduleItemModel.StatusIconEnum.Completed:
                                 canvas.DrawBitmap(Complete, null, iconRect, null);
                                 HasIcon = true;
                                 break;

@@ -18,7 +18,7 @@ using Plugin.Permissions.Abstractions;
 namespace SolteRex.Android.Views
 {
     [Activity(Label = "Dispatch Details", Theme = "@style/CustomTheme")]
-    public class DispatchDetailsView : EscActivity
+    public class DispatchDetailsView : RenbedorActivity
     {
         public new DispatchDetailsViewModel ViewModel => base.ViewModel as DispatchDetailsViewModel;
 
@@ -119,12 +119,12 @@ namespace SolteRex.Android.Views
 
                 switch (ViewModel.MapDisplayType)
                 {
-                    case MapType.Current:
+                    case MapType.Current_Location:
                         currentToggle.Checked = true;
                         currentToggle.Clickable = false;
                         availabilityToggle.Checked = false;
                         break;
-                    case MapType.Availability:
+                    case MapType.First_Availability:
                         currentToggle.Checked = false;
                         availabilityToggle.Checked = true;
                         availabilityToggle.Clickable = false;

@@ -5,7 +5,7 @@ using SolteRex.Core.ViewModels;
 namespace SolteRex.Android.Views
 {
     [Activity(Label = "Downloading Document", Theme = "@style/CustomDialogTheme")]
-    public class DocumentDownloadView : BaseClasses.EscActivity
+    public class DocumentDownloadView : BaseClasses.RenbedorActivity
     {
         public new DocumentDownloadViewModel ViewModel => base.ViewModel as DocumentDownloadViewModel;
 

@@ -6,7 +6,7 @@ using SolteRex.Android.Views.BaseClasses;
 namespace SolteRex.Android.Views
 {
     [Activity(Label = "Documents", Theme = "@style/CustomTheme")]
-    public class DocumentListView : EscActivity
+    public class DocumentListView : RenbedorActivity
     {
         public new DocumentListViewModel ViewModel => base.ViewModel as DocumentListViewModel;
 

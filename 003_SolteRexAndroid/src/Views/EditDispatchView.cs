@@ -14,7 +14,7 @@ using MvvmCross.Platform;
 namespace SolteRex.Android.Views
 {
     [Activity (Label = "Edit Dispatch", Theme = "@style/CustomTheme")]			
-	public class EditDispatchView : EscActivity
+	public class EditDispatchView : RenbedorActivity
     {
 		public new EditDispatchViewModel ViewModel => base.ViewModel as EditDispatchViewModel;
         EditText m_ScheduleForDate;

@@ -6,7 +6,7 @@ using SolteRex.Android.Views.BaseClasses;
 namespace SolteRex.Android.Views
 {
     [Activity(Label = "Equipment Details", Theme = "@style/CustomTheme")]
-    public class EquipmentDetailsView : EscActivity
+    public class EquipmentDetailsView : RenbedorActivity
     {
         public new EquipmentDetailsViewModel ViewModel => base.ViewModel as EquipmentDetailsViewModel;
         protected override void OnCreate(Bundle bundle)

@@ -10,7 +10,7 @@ using System;
 namespace SolteRex.Android.Views
 {
     [Activity(Label = "Edit Equipment", Theme = "@style/CustomTheme")]
-    public class EquipmentEditView : EscActivity
+    public class EquipmentEditView : RenbedorActivity
     {
         public new EquipmentEditViewModel ViewModel => base.ViewModel as EquipmentEditViewModel;
         EditText m_InstallDate;

@@ -6,7 +6,7 @@ using SolteRex.Android.Views.BaseClasses;
 namespace SolteRex.Android.Views
 {
     [Activity(Label = "Equipment", Theme = "@style/CustomTheme")]
-    public class EquipmentListView : EscActivity
+    public class EquipmentListView : RenbedorActivity
     {
         public new EquipmentListViewModel ViewModel => base.ViewModel as EquipmentListViewModel;
         protected override void OnCreate(Bundle bundle)

@@ -5,7 +5,7 @@ using SolteRex.Core.ViewModels;
 namespace SolteRex.Android.Views
 {
     [Activity(Label = "Feedback", Theme = "@style/CustomDialogTheme")]
-    public class FeedbackView : BaseClasses.EscActivity
+    public class FeedbackView : BaseClasses.RenbedorActivity
     {
         public new FeedbackViewModel ViewModel => base.ViewModel as FeedbackViewModel;
 

@@ -5,7 +5,7 @@ using SolteRex.Core.ViewModels;
 namespace SolteRex.Android.Views
 {
     [Activity(Label = "Dispatch", Theme = "@style/CustomTheme")]
-    public class HistoryDispatchDetailsView : BaseClasses.EscActivity
+    public class HistoryDispatchDetailsView : BaseClasses.RenbedorActivity
     {
         public new HistoryDispatchDetailsViewModel ViewModel => base.ViewModel as HistoryDispatchDetailsViewModel;
         protected override void OnCreate(Bundle bundle)

@@ -5,7 +5,7 @@ using SolteRex.Core.ViewModels;
 namespace SolteRex.Android.Views
 {
     [Activity(Label = "Technician", Theme = "@style/CustomTheme")]
-    public class HistoryDispatchTaskView : BaseClasses.EscActivity
+    public class HistoryDispatchTaskView : BaseClasses.RenbedorActivity
     {
         public new HistoryDispatchTaskViewModel ViewModel => base.ViewModel as HistoryDispatchTaskViewModel;
 

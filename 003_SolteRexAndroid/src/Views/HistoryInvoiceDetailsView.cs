@@ -5,7 +5,7 @@ using SolteRex.Core.ViewModels;
 namespace SolteRex.Android.Views
 {
     [Activity(Label = "Invoice", Theme = "@style/CustomTheme")]
-    public class HistoryInvoiceDetailsView : BaseClasses.EscActivity
+    public class HistoryInvoiceDetailsView : BaseClasses.RenbedorActivity
     {
         public new HistoryInvoiceDetailsViewModel ViewModel => base.ViewModel as HistoryInvoiceDetailsViewModel;
 

@@ -5,7 +5,7 @@ using SolteRex.Core.ViewModels;
 namespace SolteRex.Android.Views
 {
     [Activity(Label = "History", Theme = "@style/CustomTheme")]
-    public class HistoryListView : BaseClasses.EscActivity
+    public class HistoryListView : BaseClasses.RenbedorActivity
     {
         public new HistoryListViewModel ViewModel => base.ViewModel as HistoryListViewModel;
 

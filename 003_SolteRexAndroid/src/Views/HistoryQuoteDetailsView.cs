@@ -5,7 +5,7 @@ using SolteRex.Core.ViewModels;
 namespace SolteRex.Android.Views
 {
     [Activity(Label = "Quote", Theme = "@style/CustomTheme")]
-    public class HistoryQuoteDetailsView : BaseClasses.EscActivity
+    public class HistoryQuoteDetailsView : BaseClasses.RenbedorActivity
     {
         public new HistoryQuoteDetailsViewModel ViewModel => base.ViewModel as HistoryQuoteDetailsViewModel;
 

@@ -8,7 +8,7 @@ using System.Threading.Tasks;
 namespace SolteRex.Android.Views
 {
     [Activity(Label = "Image Viewer", Theme = "@style/CustomTheme")]
-    public class ImageViewerView : EscActivity
+    public class ImageViewerView : RenbedorActivity
     {
         protected override async void OnCreate(Bundle bundle)
         {

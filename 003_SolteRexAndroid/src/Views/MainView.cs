@@ -12,7 +12,6 @@ using MvvmCross.Droid.Views;
 using MvvmCross.Binding.BindingContext;
 using SolteRex.Android.Styles;
 using Android.Graphics;
-using SolteRex.Android.Renderers;
 using Android.Content;
 using SolteRex.Android.Models;
 using System.Threading.Tasks;
@@ -33,7 +32,7 @@ using Android.Views.Animations;
 namespace SolteRex.Android.Views
 {
     [Activity(Label = "Dispatch Board", Theme = "@style/CustomTheme")]
-    public class MainView: BaseClasses.EscActivity, ActionBar.IOnNavigationListener, PopupMenu.IOnMenuItemClickListener, OnDispatchSelectedListener
+    public class MainView: BaseClasses.RenbedorActivity, ActionBar.IOnNavigationListener, PopupMenu.IOnMenuItemClickListener, OnDispatchSelectedListener
     {
         const int DATE_DIALOG_ID = 0;
         const int CUSTOMER_LIST_ID = 1;
@@ -190,12 +189,12 @@ namespace SolteRex.Android.Views
 
                             switch (ViewModel.MapDisplayType)
                             {
-                                case MapType.CurrentLoc:
+                                case MapType.Current_Location:
                                     currentToggle.Checked = true;
                                     currentToggle.Clickable = false;
                                     availabilityToggle.Checked = false;
                                     break;
-                                case MapType.AvailabilityLoc:
+                                case MapType.First_Availability:
                                     currentToggle.Checked = false;
                                     availabilityToggle.Checked = true;
                                     availabilityToggle.Clickable = false;

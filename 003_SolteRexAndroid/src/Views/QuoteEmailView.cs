@@ -15,18 +15,15 @@ using melleLor.MvvmCross.Permissions.Core;
 using melleLor.MvvmCross.Permissions;
 
 using SolteRex.Android.Controls;
-using SolteRex.Android.ViewsContainers;
 using SolteRex.Core.Services;
-using SolteRex.Core.Services.Interfaces;
 using SolteRex.Core.ViewModels;
 using SolteRex.Android.Views.BaseClasses;
-using SolteRex.Android.Utilities;
 
 namespace SolteRex.Android.Views
 {
 	[Activity( Label = "Email Quote", Theme = "@style/CustomDialogTheme" )]
 
-	public class QuoteEmailView : EscActivity
+	public class QuoteEmailView : RenbedorActivity
 	{
 		protected override void OnCreate( Bundle bundle )
 		{

@@ -15,7 +15,6 @@ using melleLor.MvvmCross.Permissions.Core;
 using melleLor.MvvmCross.Permissions;
 using SolteRex.Android.Controls;
 using SolteRex.Core.Services;
-using SolteRex.Core.Services.Interfaces;
 using SolteRex.Core.ViewModels;
 using SolteRex.Android.Views.BaseClasses;
 
@@ -23,7 +22,7 @@ namespace SolteRex.Android.Views
 {
 	[Activity ( Label = "ScheduleDispatchMapView" , Theme = "@style/CustomTheme" )]
 
-	public class ScheduleDispatchMapView : EscActivity
+	public class ScheduleDispatchMapView : RenbedorActivity
 	{
 		MapControl MapFrag;
 		protected override void OnCreate( Bundle bundle )
@@ -79,14 +78,14 @@ namespace SolteRex.Android.Views
 
 				switch( this.ViewModel.MapDisplayType )
 				{
-					case MapType.CurrentStatus:
+					case MapType.Current_Location:
 					{
 						currentToggle.Checked = true;
 						currentToggle.Clickable = false;
 						availabilityToggle.Checked = false;
 						break;
 					}
-					case MapType.AvailabiltyStatus:
+					case MapType.First_Availability:
 					{
 						currentToggle.Checked = false;
 						availabilityToggle.Checked = true;

@@ -10,7 +10,6 @@ using MvvmCross.Core.ViewModels;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Droid.Views;
 using SolteRex.Core.Services;
-using SolteRex.Core.Services.Interfaces;
 using SolteRex.Core.ViewModels;
 using SolteRex.Android.Views.BaseClasses;
 using MvvmCross.Droid.FullFragging.Fragments;
@@ -19,7 +18,7 @@ namespace SolteRex.Android.Views
 {
 	[Activity ( Label = "Settings" , Theme = "@style/CustomTheme" )]
 
-	public class SettingsView : EscActivity
+	public class SettingsView : RenbedorActivity
 	{
 		public new SettingsViewModel ViewModel
 		{

@@ -11,14 +11,13 @@ using MvvmCross.Binding.BindingContext;
 using MvvmCross.Droid.Views;
 
 using SolteRex.Core.Services;
-using SolteRex.Core.Services.Interfaces;
 using SolteRex.Android.Views.BaseClasses;
 
 namespace SolteRex.Android.Views
 {
 	[Activity ( Label = "Setup Account" , Theme = "@style/CustomTheme" , NoHistory = true )]
 
-	public class SetupAccountView : EscActivity
+	public class SetupAccountView : RenbedorActivity
 	{
 		protected override void OnCreate( Bundle bundle )
 		{

@@ -5,7 +5,6 @@ using MvvmCross.Core.ViewModels;
 using MvvmCross.Droid.Views;
 
 using SolteRex.Core.Services;
-using SolteRex.Core.Services.Interfaces;
 using SolteRex.Core.ViewModels;
 using SolteRex.Android.Views.BaseClasses;
 using SolteRex.Core.Utilities;
@@ -17,7 +16,7 @@ namespace SolteRex.Android.Views
 {
 	[Activity( Label = "Tech Group" , Theme = "@style/CustomTheme" )]
 
-	public class TechGroupDetailsView : EscActivity
+	public class TechGroupDetailsView : RenbedorActivity
 	{
 		protected override void OnCreate( global::Android.OS.Bundle bundle )
 		{

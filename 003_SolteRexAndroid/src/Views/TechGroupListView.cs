@@ -7,7 +7,6 @@ using MvvmCross.Core.ViewModels;
 using MvvmCross.Droid.Views;
 
 using SolteRex.Core.Services;
-using SolteRex.Core.Services.Interfaces;
 using SolteRex.Core.ViewModels;
 using SolteRex.Android.Views.BaseClasses;
 
@@ -15,7 +14,7 @@ namespace SolteRex.Android.Views
 {
 	[Activity( Label = "Tech Groups List" , Theme = "@style/CustomTheme" )]
 
-	public class TechGroupListView : EscActivity
+	public class TechGroupListView : RenbedorActivity
 	{
 		protected override void OnCreate( global::Android.OS.Bundle bundle )
 		{

@@ -16,7 +16,7 @@ using System;
 namespace SolteRex.Android.Views
 {
     [Activity(Label = "Tech Route", Theme = "@style/CustomTheme")]
-    public class TechMapView : Views.BaseClasses.EscActivity
+    public class TechMapView : Views.BaseClasses.RenbedorActivity
     {
 		MapFragment MapFrag;
 		GoogleMap Map;

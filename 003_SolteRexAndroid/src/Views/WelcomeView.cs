@@ -9,7 +9,7 @@ using MvvmCross.Plugins.Messenger;
 namespace SolteRex.Android.Views
 {
 	[Activity(Label = "ESC Manager", Theme = "@style/CustomNoActionBarTheme")]
-	public class WelcomeView : Views.BaseClasses.EscActivity
+	public class WelcomeView : Views.BaseClasses.RenbedorActivity
     {
 		protected override void OnCreate(Bundle bundle)
 		{

@@ -241,7 +241,7 @@ namespace MiriZa.Android.Code
         }
         void IUniMagReaderMsg.OnReceiveMsgToSwipeCard()
         {
-            this.RaiseStatusChange(MilaRexCardReaderStatus.WaitingForSwipe);
+            this.RaiseStatusChange(MilaRexCardReaderStatus.Ready);
         }
 
         /// <summary>
@@ -264,7 +264,7 @@ namespace MiriZa.Android.Code
         }
         void IUniMagReaderMsg.OnReceiveMsgProcessingCardData()
         {
-            this.RaiseStatusChange(MilaRexCardReaderStatus.Processing);
+            this.RaiseStatusChange(MilaRexCardReaderStatus.Swiping);
         }
 
         async void IUniMagReaderMsg.OnReceiveMsgCardData(sbyte flagOfCardData, byte[] cardData)
@@ -282,7 +282,7 @@ namespace MiriZa.Android.Code
                     var cd_length = cd.Length;
                     if (string.IsNullOrEmpty(cd) || cd_length < 200)
                     {
-                        this.RaiseStatusChange(MilaRexCardReaderStatus.InvalidData);
+                        this.RaiseStatusChange(MilaRexCardReaderStatus.BadSwipe);
                         this.RestartSwipe();
                         return;
                     }
@@ -320,12 +320,12 @@ namespace MiriZa.Android.Code
                         // zero characters; such reads are rejected.
                         if (string.IsNullOrEmpty(dataStart) || string.IsNullOrEmpty(lastPart) || string.IsNullOrEmpty(last20) || string.IsNullOrEmpty(last40))
                         {
-                            this.RaiseStatusChange(MilaRexCardReaderStatus.InvalidData);
+                            this.RaiseStatusChange(MilaRexCardReaderStatus.BadSwipe);
                             this.RestartSwipe();
                             return;
                         }
 
-                        this.RaiseStatusChange(MilaRexCardReaderStatus.Read);
+                        this.RaiseStatusChange(MilaRexCardReaderStatus.GoodSwipe);
 
                         if (this.CardRead != null)
                         {
@@ -347,14 +347,14 @@ namespace MiriZa.Android.Code
                         // Any parsing exception ends the same way as a length failure: an
                         // InvalidData status followed by a restarted swipe.
                         TraceEx.Error(ex.Message);
-                        this.RaiseStatusChange(MilaRexCardReaderStatus.InvalidData);
+                        this.RaiseStatusChange(MilaRexCardReaderStatus.BadSwipe);
                         this.RestartSwipe();
                         return;
                     }
 
                     return;
             }
-            this.RaiseStatusChange(MilaRexCardReaderStatus.InvalidData);
+            this.RaiseStatusChange(MilaRexCardReaderStatus.BadSwipe);
             this.RestartSwipe();
             return;
         }
@@ -400,7 +400,7 @@ namespace MiriZa.Android.Code
                     }
                     if (!result)
                     {
-                        this.RaiseStatusChange(MilaRexCardReaderStatus.FailedInit);
+                        this.RaiseStatusChange(MilaRexCardReaderStatus.NotReady);
                     }
                 });
             }

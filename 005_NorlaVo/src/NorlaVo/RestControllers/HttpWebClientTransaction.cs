@@ -358,7 +358,7 @@ namespace NorlaVo.RestControllers
 
                 if (xeMessage != null && xeMessage.Element("Result") != null && xeMessage.Element("Result").Value != "Success")
                 {
-                    szErrorMsg = xeMessage.Element("Result").Value;
+                    szErrorMsg = ConnectionErrorMessage(xeMessage.Element("Result").Value);
                     _exception = new RestConnectionServerException(szErrorMsg);
 
                     _isFinished = true;

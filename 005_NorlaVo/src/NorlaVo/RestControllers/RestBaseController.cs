@@ -206,7 +206,7 @@ namespace NorlaVo.RestControllers
 
         protected static T GetResponseObject<T>(Communication.MiddleTierResponse res)
         {
-            using (var reader = res.Response.FirstNode.CreateReader())
+            using (var reader = XmlReader.Create(new StringReader(res.Response.FirstNode.ToString())))
             {
                 var xmlSerializer = new XmlSerializer(typeof(T));
 

@@ -11,6 +11,7 @@
  */
 using System;
 using Android.Runtime;
+using Java.Interop;
 
 namespace Com.Mivoto.Acom {
 

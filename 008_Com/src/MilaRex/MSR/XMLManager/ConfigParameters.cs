@@ -1,6 +1,7 @@
 using System;
 using Android.Runtime;
 using Java.Interop;
+using SupportStatus = MilaRex.MSR.UniMag.UniMagReader.SupportStatus;
 
 namespace MilaRex.MSR.XMLManager
 {
@@ -37,7 +38,7 @@ namespace MilaRex.MSR.XMLManager
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='MilaRex.MSR.XMLManager']/class[@name='ConfigParameters']/method[@name='<init>' and count(parameter)=0]"
 		[Register(".ctor", "()V", "")]
-		public ConfigParameters()
+		public unsafe ConfigParameters()
 			: base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			if (Handle != IntPtr.Zero)

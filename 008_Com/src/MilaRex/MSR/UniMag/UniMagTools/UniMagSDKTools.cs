@@ -164,12 +164,12 @@ namespace MilaRex.MSR.UniMag.UniMagTools {
 		}
 #pragma warning restore 0169
 
-		public virtual unsafe global::MilaRex.MSR.UniMag.UniMagTools.IUniMagReaderToolProxy SDKToolProxy {
+		public virtual unsafe global::MilaRex.MSR.UniMag.IUniMagReaderToolProxy SDKToolProxy {
 			// Metadata.xml XPath method reference: path="/api/package[@name='MilaRex.MSR.uniMag.UniMagTools']/class[@name='uniMagSDKTools']/method[@name='getSDKToolProxy' and count(parameter)=0]"
 			[Register ("getSDKToolProxy", "()LIDTech/MSR/uniMag/uniMagReaderToolProxy;", "GetGetSDKToolProxyHandler")]
 			get {
 				const string __id = "getSDKToolProxy.()LIDTech/MSR/uniMag/uniMagReaderToolProxy;";
-				return global::Java.Lang.Object.GetObject<global::MilaRex.MSR.UniMag.UniMagTools.IUniMagReaderToolProxy> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null).Handle, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::MilaRex.MSR.UniMag.IUniMagReaderToolProxy> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null).Handle, JniHandleOwnership.TransferLocalRef);
 			}
 		}
 

@@ -1,0 +1,10 @@
+using melleLor.MvvmCross.Permissions.Core;
+using MvvmCross.Platform.Plugins;
+
+namespace SolteRex.Android.Bootstrap
+{
+    public class PermissionsPluginBootstrap
+        : MvxPluginBootstrapAction<PluginLoader>
+    {
+    }
+}
