@@ -19,16 +19,10 @@ namespace Launcher
 			ActivityHost.Start(ActivityHost.FindMainLauncher(typeof(SolteRex.Android.Resource).Assembly));
 		}
 
+		// The app's resources, copied beside the launcher by its build.
 		static string ResourcesFolder()
 		{
-			foreach (var start in new[] { Directory.GetCurrentDirectory(), AppDomain.CurrentDomain.BaseDirectory })
-				for (var dir = new DirectoryInfo(start); dir != null; dir = dir.Parent)
-				{
-					var resources = Path.Combine(dir.FullName, "003_SolteRexAndroid", "Resources");
-					if (Directory.Exists(resources))
-						return resources;
-				}
-			throw new DirectoryNotFoundException("003_SolteRexAndroid/Resources");
+			return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources");
 		}
 
 		public static string Describe()

@@ -9,21 +9,22 @@ namespace Launcher
 		public static int Main(string[] args)
 		{
 			Device.Boot(args.Length > 0 ? args[0] : Path.Combine(Directory.GetCurrentDirectory(), "device"));
+			var line = "";
 			while (true)
 			{
-				Console.Write(Device.Describe());
-				Console.Write("> ");
-				var line = Console.ReadLine();
-				if (line == null || line.Trim() == "quit")
-					return 0;
 				try
 				{
 					Device.Do(line);
+					Console.Write(Device.Describe());
 				}
 				catch (Exception e)
 				{
 					Console.WriteLine("! " + e.Message);
 				}
+				Console.Write("> ");
+				line = Console.ReadLine();
+				if (line == null || line.Trim() == "quit")
+					return 0;
 			}
 		}
 	}

@@ -51,6 +51,7 @@ namespace Tests
 		[Fact]
 		public void EmptinessConvertersTreatBlankAndEmptyAsEmpty()
 		{
+			CoreHost.Start();
 			var notEmpty = new NotEmptinessToBooleanValueConverter();
 			Assert.Equal(false, notEmpty.Convert(" ", typeof(bool), null, CultureInfo.InvariantCulture));
 			Assert.Equal(false, notEmpty.Convert(new int[0], typeof(bool), null, CultureInfo.InvariantCulture));

@@ -26,6 +26,8 @@ namespace Tests
 			servers::Servers.Server.Start(port, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.xml"));
 			Environment.SetEnvironmentVariable("MIDDLETIER_URL", Url + "/MiddleTier130000.ashx");
 			Environment.SetEnvironmentVariable("MAINWEBSERVICE_URL", Url + "/MainWebService120100.asmx");
+			Environment.SetEnvironmentVariable("MOBILEDEMOWEBSERVICE_URL", Url + "/MobileDemoWebService130000.asmx");
+			Environment.SetEnvironmentVariable("UTILITIESWEBSERVICE_URL", Url + "/UtilitiesWebService130000.asmx");
 			foreach (var name in new[] { "MAPS_URL", "CLEARENT_URL", "MERCHANTWARE_URL" })
 				Environment.SetEnvironmentVariable(name, Url);
 			// read once, when the maps controller is first used (possibly before this helper ran)

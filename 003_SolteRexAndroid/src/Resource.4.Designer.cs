@@ -174,6 +174,22 @@ namespace SolteRex.Android {
 			public const int view2 = 2131558728;
 			
 			public const int ZoomDispatchButton = 2131558729;
+			
+			public const int LoginScreen_OpenSample = 2131558730;
+			
+			public const int LoginScreen_SetupAccount = 2131558731;
+			
+			public const int LoginScreen_Feedback = 2131558732;
+			
+			public const int LoginScreen_tvBusy = 2131558733;
+			
+			public const int SetupAccount_ServerID = 2131558734;
+			
+			public const int SetupAccount_UserName = 2131558735;
+			
+			public const int SetupAccount_Password = 2131558736;
+			
+			public const int SetupAccount_Login = 2131558737;
 		}
 		
 		public partial class Layout {
