@@ -8,7 +8,7 @@ namespace Launcher
 	{
 		public static int Main(string[] args)
 		{
-			Device.Boot(args.Length > 0 ? args[0] : Path.Combine(Directory.GetCurrentDirectory(), "device"));
+			Device.Boot(args.Length > 0 ? args[0] : Path.Combine(Directory.GetCurrentDirectory(), "device"), args.Length > 1 && args[1] == "tablet");
 			var line = "";
 			while (true)
 			{

@@ -13,13 +13,13 @@ namespace Tests
 	{
 		public static string Folder { get; private set; }
 
-		// A new device (or, with the folder of an earlier one, the same device switched on again).
-		public static void Start(string folder = null)
+		// A new device (or, with the folder of an earlier one, the same device switched on again); a phone unless tablet.
+		public static void Start(string folder = null, bool tablet = false)
 		{
 			var url = StandIn.Url;
 			Folder = folder ?? Path.Combine(Path.GetTempPath(), "solphone-" + Guid.NewGuid().ToString("N"));
 			Mvx.ClearAll();
-			Device.Boot(Folder);
+			Device.Boot(Folder, tablet);
 		}
 
 		public static string Screen => ActivityHost.Current?.GetType().Name;

@@ -181,6 +181,7 @@ namespace Android.App
 		{
 			if (!created || started || IsDestroyed || IsFinishing)
 				return;
+			FragmentManager.ExecutePendingTransactions();
 			OnStart();
 			started = true;
 			FragmentManager.MoveAll(FragmentState.Started);
@@ -577,8 +578,28 @@ namespace Android.App
 	{
 		readonly Activity activity;
 		internal readonly List<Fragment> Added = new List<Fragment>();
+		readonly List<Action> pending = new List<Action>();
 
 		internal FragmentManager(Activity activity) { this.activity = activity; }
+
+		// Committed transactions run later on the main thread, or when the activity starts, or now.
+		internal void Enqueue(Action transaction)
+		{
+			pending.Add(transaction);
+			ActivityHost.Post(() => ExecutePendingTransactions());
+		}
+
+		public virtual bool ExecutePendingTransactions()
+		{
+			bool any = pending.Count > 0;
+			while (pending.Count > 0)
+			{
+				var t = pending[0];
+				pending.RemoveAt(0);
+				t();
+			}
+			return any;
+		}
 
 		public virtual FragmentTransaction BeginTransaction() { return new FragmentTransaction(this); }
 
@@ -620,7 +641,7 @@ namespace Android.App
 		}
 	}
 
-	// Runs its operations when committed.
+	// Runs its operations after it is committed (see FragmentManager.Enqueue).
 	public class FragmentTransaction : Java.Lang.Object
 	{
 		readonly FragmentManager manager;
@@ -635,8 +656,7 @@ namespace Android.App
 
 		public virtual int Commit()
 		{
-			foreach (var op in ops)
-				op();
+			manager.Enqueue(() => ops.ForEach(op => op()));
 			return 0;
 		}
 	}

@@ -123,6 +123,9 @@ namespace Google.Android.M4b.Maps
 
 		public void AnimateCamera(CameraUpdate update) { MoveCamera(update); }
 
+		// Not Android: a tap on the marker.
+		public void Tap(Marker marker) { MarkerClick?.Invoke(this, new MarkerClickEventArgs(marker)); }
+
 		public class MarkerClickEventArgs : EventArgs
 		{
 			public MarkerClickEventArgs(Marker p0) { P0 = p0; Handled = true; }
@@ -131,17 +134,18 @@ namespace Google.Android.M4b.Maps
 		}
 	}
 
-	// Its view is an empty frame; its map is there from the start.
+	// Its view is an empty frame; its map is there once the view is made (null before).
 	public class MapFragment : Fragment
 	{
 		public MapFragment() { }
 
-		public GoogleMap Map { get; } = new GoogleMap();
+		public GoogleMap Map { get; private set; }
 
 		public static MapFragment NewInstance() { return new MapFragment(); }
 
 		public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
 		{
+			Map = Map ?? new GoogleMap();
 			return new FrameLayout(inflater.Context);
 		}
 	}

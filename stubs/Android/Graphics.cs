@@ -1,4 +1,4 @@
-// Stand-in for Android.Graphics of Mono.Android: bitmaps know their size, paints their settings; a canvas draws nothing.
+// Stand-in for Android.Graphics of Mono.Android: bitmaps know their size, paints their settings; a canvas draws nothing but keeps the texts drawn on it.
 using System;
 using System.IO;
 using System.Threading.Tasks;
@@ -40,6 +40,8 @@ namespace Android.Graphics
 		public int Height { get; }
 
 		public Bitmap Copy(Config config, bool isMutable) { return new Bitmap(Width, Height); }
+
+		public static Bitmap CreateBitmap(int width, int height, Config config) { return new Bitmap(width, height); }
 
 		public static Bitmap CreateScaledBitmap(Bitmap src, int dstWidth, int dstHeight, bool filter)
 		{
@@ -123,6 +125,9 @@ namespace Android.Graphics
 		public virtual int Width { get; }
 		public virtual int Height { get; }
 
+		// Not Android: the texts drawn on it and where, in the order drawn.
+		public System.Collections.Generic.List<(string Text, float X, float Y)> Texts { get; } = new System.Collections.Generic.List<(string Text, float X, float Y)>();
+
 		public virtual void DrawBitmap(Bitmap bitmap, Rect src, RectF dst, Paint paint) { }
 		public virtual void DrawCircle(float cx, float cy, float radius, Paint paint) { }
 		public virtual void DrawColor(Color color, PorterDuff.Mode mode) { }
@@ -132,7 +137,7 @@ namespace Android.Graphics
 		public virtual void DrawPath(Path path, Paint paint) { }
 		public virtual void DrawRect(Rect r, Paint paint) { }
 		public virtual void DrawRect(RectF rect, Paint paint) { }
-		public virtual void DrawText(string text, float x, float y, Paint paint) { }
+		public virtual void DrawText(string text, float x, float y, Paint paint) { Texts.Add((text, x, y)); }
 	}
 
 	public class Paint : Java.Lang.Object

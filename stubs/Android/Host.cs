@@ -30,6 +30,7 @@ namespace Android.App
 		static Resources resources;
 		static int nextId = 0x7f990000;
 		static int busy;
+		static MainThreadContext context = new MainThreadContext();
 
 		// The app's Resource classes (generated designer classes: nested Layout, Id, Menu, Raw, String, ...).
 		public static readonly List<Type> ResourceClasses = new List<Type>();
@@ -74,6 +75,7 @@ namespace Android.App
 			application = null;
 			resources = null;
 			busy = 0;
+			context = new MainThreadContext();
 			SharedPreferences.Forget();
 		}
 
@@ -89,7 +91,8 @@ namespace Android.App
 
 		public static Activity Current { get { return stack.LastOrDefault(); } }
 
-		public static Dialog CurrentDialog { get { lock (dialogs) return dialogs.LastOrDefault(); } }
+		// The top dialog of the current activity (another activity's dialogs stay behind with it).
+		public static Dialog CurrentDialog { get { lock (dialogs) return dialogs.LastOrDefault(d => !(d.Context is Activity) || d.Context == Current); } }
 
 		internal static string DataPath(string sub)
 		{
@@ -113,13 +116,14 @@ namespace Android.App
 		public static void RunPending(int settleMilliseconds = 200)
 		{
 			mainThread = Thread.CurrentThread;
+			SynchronizationContext.SetSynchronizationContext(context);
 			do
 			{
 				Action a;
 				while (queue.TryDequeue(out a))
 					a();
 			}
-			while (posted.WaitOne(settleMilliseconds) || Volatile.Read(ref busy) > 0);
+			while (posted.WaitOne(settleMilliseconds) || Volatile.Read(ref busy) > 0 || context.Running > 0);
 		}
 
 		// Marks work the app runs off the main thread and that will post back (e.g. a splash screen's
@@ -128,6 +132,35 @@ namespace Android.App
 		{
 			Interlocked.Increment(ref busy);
 			return new Work();
+		}
+
+		// The main thread's SynchronizationContext, as Android's main looper gives one: async void work started
+		// on it, and all that work goes on to, counts as running work; continuations run on the thread pool.
+		sealed class MainThreadContext : SynchronizationContext
+		{
+			int running;
+
+			public int Running { get { return Volatile.Read(ref running); } }
+
+			public override void OperationStarted() { Interlocked.Increment(ref running); }
+
+			public override void OperationCompleted()
+			{
+				Interlocked.Decrement(ref running);
+				posted.Set();
+			}
+
+			public override void Post(SendOrPostCallback d, object state)
+			{
+				ThreadPool.QueueUserWorkItem(_ =>
+				{
+					SetSynchronizationContext(this);
+					try { d(state); }
+					finally { SetSynchronizationContext(null); }
+				});
+			}
+
+			public override SynchronizationContext CreateCopy() { return this; }
 		}
 
 		sealed class Work : IDisposable

@@ -191,6 +191,8 @@ namespace Android.Views
 
 		internal MotionEvent(MotionEventActions action, float x, float y) { Action = action; this.x = x; this.y = y; }
 
+		public static MotionEvent Obtain(long downTime, long eventTime, MotionEventActions action, float x, float y, int metaState) { return new MotionEvent(action, x, y); }
+
 		public MotionEventActions Action { get; }
 		public float GetX() { return x; }
 		public float GetY() { return y; }

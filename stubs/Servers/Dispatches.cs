@@ -123,6 +123,14 @@ namespace Servers
             if (k.Count > 0) { m.Contact1 = k[0].Name; m.Phone1 = k[0].Number; m.Email1 = k[0].Email; }
             if (k.Count > 1) { m.Contact2 = k[1].Name; m.Phone2 = k[1].Number; m.Email2 = k[1].Email; }
             if (k.Count > 2) { m.Contact3 = k[2].Name; m.Phone3 = k[2].Number; m.Email3 = k[2].Email; }
+            foreach (var doc in D.Documents.Where(x => x.Dispatch == d.No))
+                m.AttachedDocuments.Add(new AttachedDocumentEntry { ID = doc.ID, Name = doc.Name });
+            foreach (var e in EquipmentAt(d.CustNo, d.LocNo))
+                m.Equipment.Add(new EquipmentEntry { Counter = e.Counter, Mfg = e.Mfg, Model = e.Model, Serial = e.Serial, Install = e.Install?.ToShortDateString(),
+                    Warranty = e.Warranty?.ToShortDateString(), EquipLoc = e.EquipLoc, EqType = e.EquipmentType, SerAgrNo = e.Agreement, Notes = e.Notes, ID = e.ID });
+            foreach (var g in D.Agreements.Where(x => x.CustNo == d.CustNo && x.LocNo == d.LocNo))
+                m.ServiceAgreements.Add(new ServiceAgreementEntry { Number = g.Agreement, Type = g.AgreementType, ExpireDate = g.ExpirationDate?.ToShortDateString(),
+                    ContractPeriod = g.ContractPeriod.ToString(), NextService = g.NextServiceDate?.ToShortDateString(), Notes = g.Notes });
             return m;
         }
 

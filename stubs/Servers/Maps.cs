@@ -1,9 +1,10 @@
-// Stands in for the maps web service: geocodes the state's addresses and computes routes (distance, duration) from coordinates.
+// Stands in for the maps web service: geocodes the state's addresses and computes routes (distance, duration, straight-line polylines, bounds) from coordinates.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Globalization;
 using System.Linq;
+using System.Text;
 using System.Text.RegularExpressions;
 using Newtonsoft.Json.Linq;
 
@@ -33,7 +34,9 @@ namespace Servers
                     r = new JObject { ["status"] = "NOT_FOUND", ["routes"] = new JArray() };
                 else
                     r = new JObject { ["status"] = "OK", ["routes"] = new JArray(new JObject { ["legs"] = new JArray(
-                        points.Zip(points.Skip(1), (a, b) => Leg(a, b))) }) };
+                        points.Zip(points.Skip(1), (a, b) => Leg(a, b))), ["overview_polyline"] = Line(points), ["bounds"] = new JObject {
+                        ["southwest"] = Loc(Tuple.Create(points.Min(p => p.Item1), points.Min(p => p.Item2), "")),
+                        ["northeast"] = Loc(Tuple.Create(points.Max(p => p.Item1), points.Max(p => p.Item2), "")) } }) };
             }
             return new Reply { ContentType = "application/json; charset=utf-8", Body = r.ToString() };
         }
@@ -50,7 +53,28 @@ namespace Servers
                 ["duration"] = new JObject { ["value"] = seconds, ["text"] = (seconds + 59) / 60 + " mins" },
                 ["start_address"] = a.Item3, ["end_address"] = b.Item3,
                 ["start_location"] = Loc(a), ["end_location"] = Loc(b),
+                ["steps"] = new JArray(new JObject { ["polyline"] = Line(new[] { a, b }) }),
             };
+        }
+
+        // straight lines between the points, in the encoded polyline format (1e-5 degrees, differences, zigzag, 5-bit chunks)
+        static JObject Line(IEnumerable<Tuple<double, double, string>> points)
+        {
+            var s = new StringBuilder();
+            long lat0 = 0, lng0 = 0;
+            foreach (var p in points)
+            {
+                long lat = (long)Math.Round(p.Item1 * 1e5), lng = (long)Math.Round(p.Item2 * 1e5);
+                foreach (var d in new[] { lat - lat0, lng - lng0 })
+                {
+                    long v = d < 0 ? ~(d << 1) : d << 1;
+                    for (; v >= 0x20; v >>= 5)
+                        s.Append((char)((0x20 | (v & 0x1f)) + 63));
+                    s.Append((char)(v + 63));
+                }
+                lat0 = lat; lng0 = lng;
+            }
+            return new JObject { ["points"] = s.ToString() };
         }
 
         static double Distance(Tuple<double, double, string> a, Tuple<double, double, string> b)

@@ -315,7 +315,7 @@ namespace Servers
                     items.Add(new HistoryItemModel { Key = g.Key, RecordType = HistoryItemModel.RecordTypeEnum.Dispatch, RecordDate = State.ParseDate(g.First().InvDate), Name = g.First().Description });
             }
             items.AddRange(D.Invoices.Where(i => i.CustNo == cust && i.LocNo == loc).Select(i =>
-                new HistoryItemModel { Key = i.Invoice, RecordType = HistoryItemModel.RecordTypeEnum.Invoice, RecordDate = State.ParseDate(i.PromDate), Name = "Invoice " + i.Invoice }));
+                new HistoryItemModel { Key = i.Invoice, RecordType = PastDue(i) ? HistoryItemModel.RecordTypeEnum.PastDueInvoice : HistoryItemModel.RecordTypeEnum.Invoice, RecordDate = State.ParseDate(i.PromDate), Name = "Invoice " + i.Invoice }));
             items.AddRange(D.Quotes.Where(q => q.CustNo == cust && q.LocNo == loc).Select(q =>
                 new HistoryItemModel { Key = q.Invoice, RecordType = HistoryItemModel.RecordTypeEnum.Quote, RecordDate = State.ParseDate(q.PromDate), Name = "Quote " + q.Invoice }));
             HistoryItemModel.RecordTypeEnum scheduled;
@@ -328,6 +328,10 @@ namespace Servers
             foreach (var i in page.Take(20)) m.Items.Add(i);
             return m;
         }
+
+        // unpaid more than 30 days after its date
+        static bool PastDue(MobileInvoice i) =>
+            i.SalesTotal + i.SalesTotalTax - i.Payments.Sum(p => p.Amount) > 0.005 && State.ParseDate(i.PromDate) < DateTime.Today.AddDays(-30);
 
         static MobileInvoice Invoice(string no) => Found(D.Invoices.FirstOrDefault(i => i.Invoice == no), "Invoice " + no);
 

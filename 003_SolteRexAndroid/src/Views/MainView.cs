@@ -164,7 +164,7 @@ namespace SolteRex.Android.Views
 
                             set.Bind(MapFrag).For(v => v.MarkersDetailsList).To(vm => vm.MapLocations).Mode(MvvmCross.Binding.MvxBindingMode.TwoWay);
                             set.Bind(MapFrag).For(v => v.Clusters).To(vm => vm.Clusters).Mode(MvvmCross.Binding.MvxBindingMode.TwoWay);
-                            set.Bind(MapFrag).For(v => v.GoToTechMapCommand).To(vm => vm.GetTechMapDataCommand).Mode(MvvmCross.Binding.MvxBindingMode.OneWayToSource);
+                            set.Bind(MapFrag).For(v => v.GoToTechMapCommand).To(vm => vm.GetTechMapDataCommand).Mode(MvvmCross.Binding.MvxBindingMode.OneWay);
 
                             var currentToggle = FindViewById<ToggleButton>(Resource.Id.currentSpot);
                             var availabilityToggle = FindViewById<ToggleButton>(Resource.Id.availabilitySpot);

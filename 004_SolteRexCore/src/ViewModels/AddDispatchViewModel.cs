@@ -116,7 +116,7 @@ namespace SolteRex.Core.ViewModels
 
         public override void DoNavigateToCustomerSelectCommand()
         {
-            ShowViewModel<CustomerSelectViewModel>(new { NavigatedFrom = CustomerSelectViewModelBase.NavigatedFromEnum.AddDispatch });
+            ShowViewModel<CustomerSelectViewModel>(new { navFrom = CustomerSelectViewModelBase.NavigatedFromEnum.AddDispatch });
         }
 
         public override void DoNavigateToScheduleUsingMapCommand()

@@ -12,7 +12,7 @@ namespace SolteRex.Core.ViewModels
 	{
 		public override void NavigateIntoAddDispatchViewModel(string custNo, string locNo)
         {
-            ShowViewModel<AddDispatchViewModel>(new {custNo = custNo, locNo = locNo, NavigatedFrom = AddDispatchViewModelBase.NavigatedFromEnum.CustomerDetail });
+            ShowViewModel<AddDispatchViewModel>(new {custNo = custNo, locNo = locNo, NavFrom = AddDispatchViewModelBase.NavigatedFromEnum.CustomerDetail });
         }
         
 		public override void NavigateIntoQuoteEditDetailsViewModel(string quoteID)

@@ -8,7 +8,7 @@ namespace SolteRex.Core.ViewModels
     {
         public override void NavigateIntoCustomerEquipmentDetailsViewModel(string custNo, string locNo, string equipCounter)
         {
-            ShowViewModel<CustomerEquipmentDetailsViewModel>(new { custNo = custNo, locNo = locNo, equipCounter = equipCounter } );
+            ShowViewModel<CustomerEquipmentDetailsViewModel>(new { custNo = custNo, locNo = locNo, Counter = equipCounter } );
         }
 	}
 }

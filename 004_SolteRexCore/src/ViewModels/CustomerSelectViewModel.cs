@@ -28,7 +28,7 @@ namespace SolteRex.Core.ViewModels
 
 		public override void NavigateIntoAddDispatchViewModel(string custNo, string locNo, AddDispatchViewModelBase.NavigatedFromEnum NavigatedFrom)
         {
-            ShowViewModel<AddDispatchViewModel>(new { custNo = custNo, locNo = locNo, NavigatedFrom = NavigatedFrom });
+            ShowViewModel<AddDispatchViewModel>(new { custNo = custNo, locNo = locNo, NavFrom = NavigatedFrom });
         }
         
 		public override void NavigateIntoQuoteEditDetailsViewModel(string quoteID)

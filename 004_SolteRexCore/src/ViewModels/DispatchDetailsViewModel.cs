@@ -585,7 +585,7 @@ namespace SolteRex.Core.ViewModels
             IsBusy = true;
             try
             {
-                ShowViewModel<EquipmentListViewModel>(new { dispatchID = Dispatch.DispatchID, isEditable = false });
+                ShowViewModel<EquipmentListViewModel>(new { dispatchID = Dispatch.DispatchID, EditableMode = false });
             }
             catch (Exception)
             {
@@ -1043,12 +1043,12 @@ namespace SolteRex.Core.ViewModels
             ShowViewModel<TechMapViewModel>(new
             {
                 techId = techMarker.TechId,
-                timeSpan = techMarker.TimeSpan,
-                boardDate = this._boardDate,
+                techTime = techMarker.TimeSpan,
+                date = this._boardDate,
                 techName = techMarker.TechName,
-                dispatchNo = this.Model.DispatchNo,
+                dispatchId = this.Model.DispatchNo,
                 entryID = this.DispatchTask.EntryID,
-                navigatedFrom = TechMapNavigatedFrom.TechList
+                navigation = TechMapNavigatedFrom.TechList
             });
         }
         #endregion

@@ -17,12 +17,12 @@ namespace SolteRex.Core.ViewModels
         #region	Base class overrides.
         public override void NavigateIntoCustomerDetailsViewModel(string custNo, string locNo)
         {
-            ShowViewModel<CustomerDetailsViewModel>(new { customerNo = custNo, locationNo = locNo });
+            ShowViewModel<CustomerDetailsViewModel>(new { CustNo = custNo, LocNo = locNo });
         }
 
         public override void NavigateIntoHistoryDispatchTaskViewModel(string entryID)
         {
-            ShowViewModel<HistoryDispatchTaskViewModel>(new { m_EntryID = entryID });
+            ShowViewModel<HistoryDispatchTaskViewModel>(new { EntryID = entryID });
         }
 
         public override void NavigateIntoHistoryInvoiceDetailsModel(string invoiceNo)

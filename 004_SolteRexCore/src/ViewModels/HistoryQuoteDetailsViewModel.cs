@@ -8,7 +8,7 @@ namespace SolteRex.Core.ViewModels
 
 		public override void NavigateIntoDocumentDownloadViewModel(string id)
 		{
-			ShowViewModel<DocumentDownloadViewModel>(new { _docType = DocumentDownloadViewModelBase.DocumentType.Quote, _documentId = id });
+			ShowViewModel<DocumentDownloadViewModel>(new { Type = DocumentDownloadViewModelBase.DocumentType.Quote, ID = id });
 		}
 
 		/// <summary>

@@ -262,7 +262,7 @@ namespace SolteRex.Core.ViewModels
             IsBusy = true;
             try
             {
-                ShowViewModel<EditDispatchViewModel>(new { ID = DispatchTask.EntryID });
+                ShowViewModel<EditDispatchViewModel>(new { entryID = DispatchTask.EntryID });
             }
             catch (Exception ex)
             {
@@ -312,7 +312,7 @@ namespace SolteRex.Core.ViewModels
             {
                 CustNo = "",
                 LocNo = "",
-                NavigatedFrom = AddDispatchViewModelBase.NavigatedFromEnum.DispatchBoard,
+                NavFrom = AddDispatchViewModelBase.NavigatedFromEnum.DispatchBoard,
                 TechNo = args.TechName,
                 Date = args.ScheduleDate,
                 Time = args.ScheduleTime
@@ -538,7 +538,7 @@ namespace SolteRex.Core.ViewModels
                 ShowViewModel<EquipmentListViewModel>(new
                 {
                     DispatchId = Dispatch.DispatchID,
-                    CanSave = false
+                    EditableMode = false
                 });
             }
             catch (Exception ex)
@@ -983,12 +983,12 @@ namespace SolteRex.Core.ViewModels
             ShowViewModel<TechMapViewModel>(new
             {
                 techId = techMarker.TechId,
-                timeSpan = techMarker.TimeSpan,
+                techTime = techMarker.TimeSpan,
                 date = SelectedDispatchSheduleDate,
                 techName = techMarker.TechName,
-                dispatchNo = Model.DispatchNo,
+                dispatchId = Model.DispatchNo,
                 entryID = DispatchTask.EntryID,
-                navigatedFrom = TechMapNavigatedFrom.TechList
+                navigation = TechMapNavigatedFrom.TechList
             });
         }
 

@@ -795,7 +795,7 @@ namespace SolteRex.Core.ViewModels
                 Globals.MobileDispatches.CurrentDispatchHistoryRecord = result;
                 await Globals.PersistMobileDispatches();
 
-                this.ShowViewModel<DispatchDetailsViewModel>(new { dispatchID = di.ItemID, entryID = di.EntryID, TechGroupName = TechGroupName, SelectedDispatchSheduleDate = SelectedDispatchSheduleDate });
+                this.ShowViewModel<DispatchDetailsViewModel>(new { itemID = di.ItemID, entryID = di.EntryID, TechGroupName = TechGroupName, boardDate = SelectedDispatchSheduleDate });
             }
             catch (Exception) { }
 
@@ -848,7 +848,7 @@ namespace SolteRex.Core.ViewModels
 
         private void DoGoCustomerSelectModelCommand()
         {
-            ShowViewModel<CustomerSelectViewModel>(new { NavigatedFromValue = CustomerSelectViewModel.NavigatedFromEnum.Main });
+            ShowViewModel<CustomerSelectViewModel>(new { navFrom = CustomerSelectViewModel.NavigatedFromEnum.Main });
         }
 
         private MvxCommand goSettingViewModelCommand;
@@ -879,7 +879,7 @@ namespace SolteRex.Core.ViewModels
 
         private void DoGoToAddDispatchCommand()
         {
-            ShowViewModel<AddDispatchViewModel>(new { SelectedTech = "", SelectedDate = "", NavigatedFromValue = AddDispatchViewModel.NavigatedFromEnum.DispatchBoard });
+            ShowViewModel<AddDispatchViewModel>(new { SelectedTech = "", SelectedDate = "", NavFrom = AddDispatchViewModel.NavigatedFromEnum.DispatchBoard });
         }
 
         private MvxCommand toggleDisplayStyleCommand;

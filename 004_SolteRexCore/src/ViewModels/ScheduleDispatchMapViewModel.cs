@@ -115,6 +115,7 @@ namespace SolteRex.Core.ViewModels
                         TempDispatch.DispatchNo = "000000";
                         TempDispatch.Customer = Model;
                         TempDispatch.CustNo = Model.CustNo;
+                        TempDispatch.ServiceLocation = Model.Locations.First(l => l.LocNo == _parameters.LocNo);
 
                         var task = new DispatchTaskModel();
                         if (!String.IsNullOrEmpty(_parameters.Task))
@@ -545,13 +546,13 @@ namespace SolteRex.Core.ViewModels
             GarviLio.Core.Globals.MobileDispatches.CurrentDispatchHistoryRecord = TempDispatch;
             ShowViewModel<TechMapViewModel>(new
             {
-                filtered = techMarker.TechId,
-                scheduledDateTime = techMarker.TimeSpan,
-                selectedDateTime = _parameters.ScheduleDateTime,
+                techId = techMarker.TechId,
+                techTime = techMarker.TimeSpan,
+                date = _parameters.ScheduleDateTime,
                 techName = techMarker.TechName,
-                dispNo = "000000",
-                entry = "00000",
-                navigatedFrom = TechMapNavigatedFrom.AddDispatch
+                dispatchId = "000000",
+                entryID = "00000",
+                navigation = TechMapNavigatedFrom.AddDispatch
             });
         }
 

@@ -302,11 +302,11 @@ namespace SolteRex.Core.ViewModels
 				// match, the timing comes from the last marker; with no markers at all, only error
 				// text is set.
 				var found = tempList.Where(item => item.TimeSpan.Equals(_techTime)).FirstOrDefault();
-				currentTimeIndex = tempList.IndexOf(found);
 				if (found == null)
 				{
 					found = tempList.LastOrDefault();
 				}
+				currentTimeIndex = tempList.IndexOf(found);
 				if (found != null)
 				{
 					loc2.StartTime = found.StartTime.AddMinutes(found.Duration + TravelTime);
@@ -527,7 +527,7 @@ namespace SolteRex.Core.ViewModels
 				ShowViewModel<EditDispatchViewModel>(new
 				{
 					entryID = DispatchTask.EntryID,
-					technician = _techName,
+					techName = _techName,
 					date = _date,
 					time = CurrentTime.ToShortTimeString()
 				});

@@ -544,11 +544,15 @@ namespace MvvmCross.Binding.BindingContext
 				}
 				else if (TryCoerce(value, _targetProperty.PropertyType, out converted))
 				{
-					Unwrap(() =>
+					// as MvvmCross does, a target that throws is traced and the binding goes on
+					try
 					{
 						_targetProperty.SetValue(_target, converted);
-						return null;
-					});
+					}
+					catch (TargetInvocationException e)
+					{
+						MvxTrace.Trace("Mvx: problem seen during binding execution for " + _target.GetType().Name + "." + _targetProperty.Name + ": " + e.InnerException.Message);
+					}
 				}
 				return;
 			}

@@ -243,10 +243,15 @@ namespace MvvmCross.Binding.Droid.Views
 
 		public event EventHandler SelectedItemChanged;
 
+		// As on Android, a spinner with items has one selected: the first, reported after layout unless one was set.
 		public IEnumerable ItemsSource
 		{
 			get { return (Adapter as IMvxAdapter)?.ItemsSource; }
-			set { ((IMvxAdapter)Adapter).ItemsSource = value; }
+			set
+			{
+				((IMvxAdapter)Adapter).ItemsSource = value;
+				ActivityHost.Post(() => SelectedItem = SelectedItem ?? (Adapter as IMvxAdapter)?.GetRawItem(0));
+			}
 		}
 
 		public object SelectedItem

@@ -324,8 +324,8 @@ namespace GarviLio.Core
             
             //show price is OBE, but server mobile settings still send this
             //show price is a version menus control now, so no need to check here
-            if ((ESCVersionController.compareVersion(versionInUse, "14.0.5.0")) < 0
-                || (ESCVersionController.compareVersion(versionInUse, "14.0.5.0")) == 0)
+            if (!string.IsNullOrEmpty(versionInUse) && ((ESCVersionController.compareVersion(versionInUse, "14.0.5.0")) < 0
+                || (ESCVersionController.compareVersion(versionInUse, "14.0.5.0")) == 0))
             {
                 m_MobileSettings.ShowPrices = true;
             }

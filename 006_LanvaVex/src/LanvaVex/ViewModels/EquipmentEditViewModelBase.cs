@@ -18,6 +18,12 @@ namespace LanvaVex.ViewModels
     {
         private string _dispatchID;
         private string _listID;
+        private readonly MvxSubscriptionToken _token;
+
+        public EquipmentEditViewModelBase()
+        {
+            _token = Mvx.Resolve<IMvxMessenger>().Subscribe<GenericPickerMessage>(OnGenericPickerMessage);
+        }
 
         public void Init(string DispatchID, string ListID)
         {
@@ -162,7 +168,8 @@ namespace LanvaVex.ViewModels
         private void OnGenericPickerMessage(GenericPickerMessage message)
         {
             var agreement = AgreementList.Where(k => k.Number == message.Key).FirstOrDefault();
-            SelectedAgreement = agreement;
+            if (agreement != null)
+                SelectedAgreement = agreement;
         }
 
         public virtual void NavigateIntoSelectAgreement()
