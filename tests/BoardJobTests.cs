@@ -12,6 +12,8 @@ namespace Tests
 	// Jobs of the welcome, setup-account and dispatch board screens, driven from the launcher activity.
 	public class BoardJobTests
 	{
+		public BoardJobTests() => StandIn.Reset();
+
 		// Where the text is drawn in the view (the launcher prints: "text" at x,y under [view]).
 		static string At(string view, string text)
 		{
@@ -132,6 +134,21 @@ namespace Tests
 			// the date picker sets the label only
 			Phone.Do("tap main_previous_button", "date 2030-01-02");
 			Assert.Equal("Wed 01/02/2030", Phone.Text("main_previous_button"));
+		}
+
+		[Fact]
+		public void OverlappingDispatchesAreDrawnSideBySideEvenWhenNarrow()
+		{
+			StandIn.Begin();
+			var day = DateTime.Today.AddDays(10);
+			foreach (var start in new[] { 9, 9.25, 9.5, 9.75 })
+				NorlaVo.RestControllers.DispatchController.Add(new SolveTia.Models.DispatchMobileAddModel { CustNo = "101", LocNo = "1", Tech = "100", Task = "MAINT", Priority = "High", Duration = 240, ScheduleDateTime = day.AddHours(start), CalledInBy = "Carl Dunn" }).Wait();
+			Phone.Start();
+			Phone.LogIn();
+			for (int i = 0; i < 10; i++)
+				Phone.Do("tap Main_NextDay");
+			// each of the four narrow items is drawn, its name cut to what fits
+			Assert.True(Regex.Matches(Drawn("view1"), " at ").Count >= 4);
 		}
 
 		[Fact]

@@ -18,6 +18,8 @@ namespace Tests
 	// CustomerEquipment, CustomerDocumentList), driven from the board as the launcher drives them.
 	public class CustomerJobTests
 	{
+		public CustomerJobTests() => StandIn.Reset();
+
 		// Logs in and opens CustomerSelect from the board's action bar, with the customer found by the search term selected.
 		private static void Select(string term)
 		{

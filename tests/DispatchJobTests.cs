@@ -20,6 +20,8 @@ namespace Tests
 	// Jobs of the dispatch details, add and edit dispatch, generic picker, schedule map and tech map screens, from the board.
 	public class DispatchJobTests
 	{
+		public DispatchJobTests() => StandIn.Reset();
+
 		// ---- dispatch details ----
 
 		[Fact]

@@ -13,6 +13,8 @@ namespace Tests
 {
 	public class EquipmentJobTests
 	{
+		public EquipmentJobTests() => StandIn.Reset();
+
 		// Logs in; the board opens.
 		private static void Board()
 		{

@@ -29,6 +29,8 @@ namespace Tests
 	// History, quotes, documents and pictures, reached from dispatch 1001 (Alice Baker, location 100/1) on jsmith's board.
 	public class HistoryJobTests
 	{
+		public HistoryJobTests() => StandIn.Reset();
+
 		// a 2 x 3 PNG
 		static readonly byte[] Png = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAIAAAADCAYAAAC56t6BAAAAEklEQVR42mP8z8Dwn4EBCzAyAAA+7gP+qkN6VQAAAABJRU5ErkJggg==");
 

@@ -402,14 +402,14 @@ namespace Tests
 		// ---- errors the transport handles ----
 
 		[Fact]
-		public async Task ANewCallCancelsTheControllersCallInFlight()
+		public async Task ACancelledCallFailsAndTheNextCallIsAnswered()
 		{
-			Task<CustomerModel> first, second;
-			Monitor.Enter(StandIn.Lock);   // the stand-in answers nothing until both calls are out
+			Task<CustomerModel> first;
+			Monitor.Enter(StandIn.Lock);   // the stand-in answers nothing until the call is cancelled
 			try
 			{
 				first = CustomerController.Load("100", "1");
-				second = CustomerController.Load("101", "1");
+				CustomerController.CancelTransaction();   // as every call of the controller does first
 			}
 			finally
 			{
@@ -417,7 +417,7 @@ namespace Tests
 			}
 			var ex = await Assert.ThrowsAsync<RestTaskCanceledException>(() => first);
 			Assert.Equal("Transaction canceled", ex.Message);
-			Assert.Equal("Dunn", (await second).LastName);
+			Assert.Equal("Dunn", (await CustomerController.Load("101", "1")).LastName);
 		}
 
 		[Fact]

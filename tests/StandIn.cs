@@ -38,9 +38,17 @@ namespace Tests
 
 		public static string LastLog => servers::Servers.State.D.Log[servers::Servers.State.D.Log.Count - 1].Text;
 
+		// Puts the stand-in's data back to its seed: each test starts from the same state.
+		public static void Reset()
+		{
+			lock (Lock)
+				servers::Servers.State.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.xml"));
+		}
+
 		// The controllers as the app leaves them after jsmith (tech 100) logged in.
 		public static void Begin()
 		{
+			Reset();
 			Mvx.RegisterSingleton<IEncryptionInterface>(new Aes());
 			RestBaseController.Credentials = new CredentialsModel { ServerID = ServerID, UserName = "jsmith", Password = "secret", TechNo = "100" };
 		}

@@ -355,7 +355,7 @@ namespace SolteRex.Android.Controls
 								float width1 = right - baseLineX;
 								float measuredTextWidth = textPaint.MeasureText(text);
 
-								while (measuredTextWidth > width1)
+								while (measuredTextWidth > width1 && text.Length > 0)
 								{
 									text = text.Substring(0, text.Length - 1);
 									measuredTextWidth = textPaint.MeasureText(text);
@@ -540,7 +540,7 @@ namespace SolteRex.Android.Controls
 					        float width1 = rightPosition - baseLineX;
 					        float measuredTextWidth = textPaint.MeasureText(text);
 					        
-					        while (measuredTextWidth > width1)
+					        while (measuredTextWidth > width1 && text.Length > 0)
 					        {
 						        text = text.Substring(0, text.Length - 1);
 						        measuredTextWidth = textPaint.MeasureText(text);
