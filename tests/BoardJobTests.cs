@@ -316,6 +316,7 @@ namespace Tests
 			Assert.DoesNotContain("| 8:00-9:30", Device.Describe());
 			Phone.Do("marker 0");
 			Assert.Equal("TechMapView", Phone.Screen);
+			Assert.Equal("John Smith - " + DateTime.Today.ToShortDateString(), Android.App.ActivityHost.Current.Title);
 		}
 	}
 }

@@ -107,8 +107,13 @@ namespace Tests
 			Select("baker");
 			Phone.Do("back", "tap CustomerSelect_Add");
 			AddCustomer("Unfound", "1 Nowhere Rd", "Atlantis", "62000");
+			Assert.Equal("The provided address could not be validated. Do you still wish to save?", Phone.Dialog);
+			Phone.Do("dialog no");
+			Assert.Equal("AddCustomerView", Phone.Screen);
+			lock (StandIn.Lock)
+				Assert.DoesNotContain(Server.D.Customers, c => c.LastName == "Unfound");
 
-			Assert.StartsWith("Dialog.Confirm : The provided address could not be validated.", LastTask);
+			Phone.Do("tap AddCustomer_Create", "dialog ok");
 			Assert.Equal("CustomerSelectView", Phone.Screen);
 			Assert.Equal("Pat Unfound", Phone.Text("customer_name"));
 			var location = ServerCustomer("Unfound").Locations.Single();
@@ -121,7 +126,7 @@ namespace Tests
 		{
 			Phone.Start();
 			Phone.LogIn();
-			Phone.Do("tap Main_Customers", "tap CustomerSearch_Add", "type AddCustomer_Address1 3 Pine St", "tap AddCustomer_Create");
+			Phone.Do("tap Main_Customers", "tap CustomerSearch_Add", "type AddCustomer_Address1 3 Pine St", "tap AddCustomer_Create", "dialog ok");
 			Assert.Equal("AddCustomerView", Phone.Screen);
 			Assert.Equal("A customer needs a name", Phone.Dialog);
 		}
@@ -272,7 +277,7 @@ namespace Tests
 			Select("baker");
 			Phone.Do("back", "tap CustomerSelect_Add");
 			AddCustomer("Contacts", "2 Nowhere Rd", "Atlantis", "62000");
-			Phone.Do("tap CustomerDetail_EditContacts", "item CustomerDetail_Contacts 0", "type CustomerContact_Name Pat Q. Contacts", "type EditText_Phone 217-555-0778", "tap CustomerContact_Save");
+			Phone.Do("dialog ok", "tap CustomerDetail_EditContacts", "item CustomerDetail_Contacts 0", "type CustomerContact_Name Pat Q. Contacts", "type EditText_Phone 217-555-0778", "tap CustomerContact_Save");
 			Assert.Equal("CustomerSelectView", Phone.Screen);
 			Assert.Equal(new[] { "Pat Q. Contacts | 217-555-0778 | Call | E-mail | SMS" }, Rows("CustomerDetail_Contacts"));
 

@@ -7,7 +7,6 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using Android.App;
 using Android.Widget;
-using dESCO.MvvmCross.Plugins.Dialog;
 using GarviLio.Core;
 using LanvaVex.ViewModels;
 using Launcher;
@@ -312,7 +311,7 @@ namespace Tests
 			FromDispatch1001("DispatchDetails_Documents");
 			On("DocumentListView");
 			MvxPictureChooserTask.PicturePath = PictureFile();
-			Phone.Do("tap Documents_ChoosePicture");
+			Phone.Do("tap Documents_ChoosePicture", "dialog ok");
 			On("PicturePreviewView");
 			Assert.Contains("PictureChooser.ChoosePictureFromLibrary 1600px 90%", LastTask());
 			Phone.Do("type PicturePreview_Name " + name, "tap PicturePreview_Upload");
@@ -329,16 +328,10 @@ namespace Tests
 			FromDispatch1001("DispatchDetails_Documents");
 			On("DocumentListView");
 			MvxPictureChooserTask.PicturePath = PictureFile();
-			UserInteraction.Responder = (message, title, ok, cancel) => System.Threading.Tasks.Task.FromResult(false);
-			try
-			{
-				Phone.Do("tap Documents_TakePicture");
-				On("PicturePreviewView");
-			}
-			finally
-			{
-				UserInteraction.Responder = (message, title, ok, cancel) => System.Threading.Tasks.Task.FromResult(true);
-			}
+			Phone.Do("tap Documents_TakePicture");
+			Assert.Equal("Please select the image quality", Phone.Dialog);
+			Phone.Do("dialog no");
+			On("PicturePreviewView");
 			Assert.Contains("PictureChooser.TakePicture 800px 70%", LastTask());
 			Assert.Equal(Png, File.ReadAllBytes(Path.Combine(Phone.Folder, "files", "uploadPic.tmp")));
 		}
@@ -349,7 +342,7 @@ namespace Tests
 			FromDispatch1001("DispatchDetails_Documents");
 			On("DocumentListView");
 			MvxPictureChooserTask.PicturePath = null;
-			Phone.Do("tap Documents_ChoosePicture");
+			Phone.Do("tap Documents_ChoosePicture", "dialog ok");
 			Assert.Equal("DocumentListView", Phone.Screen);
 			Assert.Contains("PictureChooser.ChoosePictureFromLibrary", LastTask());
 			Assert.False(File.Exists(Path.Combine(Phone.Folder, "files", "uploadPic.tmp")));
@@ -361,7 +354,7 @@ namespace Tests
 			FromDispatch1001("DispatchDetails_Documents");
 			On("DocumentListView");
 			MvxPictureChooserTask.PicturePath = PictureFile();
-			Phone.Do("tap Documents_ChoosePicture");
+			Phone.Do("tap Documents_ChoosePicture", "dialog ok");
 			On("PicturePreviewView");
 			File.Delete(Path.Combine(Phone.Folder, "files", "uploadPic.tmp"));
 			int count;

@@ -326,11 +326,13 @@ namespace Tests
 		}
 
 		[Fact]
-		public async Task TheBoardsMapShowsTheTechsAndTheirJobs()
+		public async Task TheBoardsMapShowsTheTechsOnlyOrTheirJobsAtFirstAvailability()
 		{
-			var map = await MappingController.GetMappingData(new MapLocationCriteriaModel { Mode = MapLocationCriteriaModel.ModeEnum.CurrentLocation, Date = DateTime.Today, TechIDList = new List<string> { "100" } });
-			Assert.Contains(map.Locations, l => l.Type == MapLocationModel.TypeEnum.Technician && l.ID == "100");
-			var job = map.Locations.Single(l => l.Type == MapLocationModel.TypeEnum.Task && l.ID == "1001");
+			var criteria = new MapLocationCriteriaModel { Mode = MapLocationCriteriaModel.ModeEnum.CurrentLocation, Date = DateTime.Today, TechIDList = new List<string> { "100" } };
+			var tech = (await MappingController.GetMappingData(criteria)).Locations.Single();
+			Assert.Equal((MapLocationModel.TypeEnum.Technician, "100", "John Smith"), (tech.Type, tech.ID, tech.Name));
+			criteria.Mode = MapLocationCriteriaModel.ModeEnum.Availability;
+			var job = (await MappingController.GetMappingData(criteria)).Locations.Single(l => l.Type == MapLocationModel.TypeEnum.Task && l.ID == "1001");
 			Assert.Equal(("12 Oak St", 39781700), (job.Location.Address.Address1, job.Location.Latitude));
 		}
 
@@ -356,14 +358,11 @@ namespace Tests
 		// ---- web service ----
 
 		[Fact]
-		public async Task TheWebServiceGivesTheServersDetailsAndRefusesAnUnknownServer()
+		public async Task TheLicenceServerRefusesTheAccountsLicensingDetails()
 		{
 			var info = await RENBEDORWebServiceController.GetAccountLicensingInfo(StandIn.ServerID);
-			Assert.True(info.IsSuccess, info.Result);
-			Assert.Equal((StandIn.ServerID, "Prairie Heating & Cooling", "Release"), (info.ServerID, info.CompanyName, info.Tier));
-			info = await RENBEDORWebServiceController.GetAccountLicensingInfo("77");
 			Assert.False(info.IsSuccess);
-			Assert.Contains("77", info.Result);
+			Assert.Equal("License refused: GetDetailsByServerID is not available.", info.Result);
 		}
 
 		// ---- payment gateways (unpaid: every charge is declined) ----

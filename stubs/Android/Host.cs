@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Xml.Linq;
 using Android.Content;
 using Android.Content.Res;
@@ -30,6 +31,7 @@ namespace Android.App
 		static Resources resources;
 		static int nextId = 0x7f990000;
 		static int busy;
+		static int asked;
 		static MainThreadContext context = new MainThreadContext();
 
 		// The app's Resource classes (generated designer classes: nested Layout, Id, Menu, Raw, String, ...).
@@ -75,6 +77,7 @@ namespace Android.App
 			application = null;
 			resources = null;
 			busy = 0;
+			asked = 0;
 			context = new MainThreadContext();
 			SharedPreferences.Forget();
 		}
@@ -112,7 +115,7 @@ namespace Android.App
 		}
 
 		// Runs what was posted to the main thread, on the calling thread (which becomes the main thread),
-		// until no work is running (see BeginWork) and nothing new has been posted for settleMilliseconds.
+		// until no work is running (see BeginWork) but what awaits the user (see Asking) and nothing new has been posted for settleMilliseconds.
 		public static void RunPending(int settleMilliseconds = 200)
 		{
 			mainThread = Thread.CurrentThread;
@@ -123,7 +126,15 @@ namespace Android.App
 				while (queue.TryDequeue(out a))
 					a();
 			}
-			while (posted.WaitOne(settleMilliseconds) || Volatile.Read(ref busy) > 0 || context.Running > 0);
+			while (posted.WaitOne(settleMilliseconds) || Volatile.Read(ref busy) > 0 || context.Running > Volatile.Read(ref asked));
+		}
+
+		// Marks an answer that the app's running work awaits from the user (a dialog's button): RunPending does not wait for it.
+		public static Task<T> Asking<T>(Task<T> answer)
+		{
+			Interlocked.Increment(ref asked);
+			answer.ContinueWith(t => Interlocked.Decrement(ref asked), TaskContinuationOptions.ExecuteSynchronously);
+			return answer;
 		}
 
 		// Marks work the app runs off the main thread and that will post back (e.g. a splash screen's

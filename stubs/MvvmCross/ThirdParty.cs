@@ -1,4 +1,4 @@
-// Stands in for the third-party plugins dESCO.MvvmCross (Permissions.Core, Plugins.Dialog, Plugins.SMS, Plugins.DocumentDisplayer) and melleLor.MvvmCross.Permissions: requests recorded in MvxTaskLog, permissions granted.
+// Stands in for the third-party plugins dESCO.MvvmCross (Permissions.Core, Plugins.Dialog's interface, Plugins.SMS, Plugins.DocumentDisplayer) and melleLor.MvvmCross.Permissions: requests recorded in MvxTaskLog, permissions granted.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -68,23 +68,6 @@ namespace dESCO.MvvmCross.Plugins.Dialog
 	public interface IUserInteraction
 	{
 		Task<bool> ConfirmAsync(string message, string title, string okButton, string cancelButton);
-	}
-
-	// Answered by Responder (message, title, ok, cancel); true means the OK (first) button. Default: OK.
-	public class UserInteraction : IUserInteraction
-	{
-		public static Func<string, string, string, string, Task<bool>> Responder { get; set; } = (message, title, okButton, cancelButton) => Task.FromResult(true);
-
-		public Task<bool> ConfirmAsync(string message, string title, string okButton, string cancelButton)
-		{
-			MvxTaskLog.Record("Dialog.Confirm " + title + ": " + message + " [" + okButton + "|" + cancelButton + "]");
-			return Responder(message, title, okButton, cancelButton);
-		}
-	}
-
-	public sealed class PluginLoader : MvxSingletonPluginLoader<IUserInteraction, UserInteraction>
-	{
-		public static readonly PluginLoader Instance = new PluginLoader();
 	}
 }
 

@@ -10,8 +10,6 @@ namespace Servers
 {
     public static partial class MiddleTier
     {
-        static readonly Dictionary<string, GeoLocationModel> LastGps = new Dictionary<string, GeoLocationModel>();
-
         static Disp Find(string no) => Found(State.Dispatch(no), "Dispatch " + no);
 
         static Line Line(Disp d, string counter) => Found(d.Lines.FirstOrDefault(l => l.Counter == counter), "Dispatch " + d.No + " line " + counter);
@@ -253,7 +251,7 @@ namespace Servers
             var day = (from d in D.Dispatches from l in d.Lines where l.Tech == tech && l.Scheduled.Date == date.Date orderby l.Scheduled select Tuple.Create(d, l)).ToList();
             var current = day.LastOrDefault(x => x.Item2.Scheduled <= DateTime.Now) ?? day.FirstOrDefault();
             GeoLocationModel where;
-            if (!LastGps.TryGetValue(tech, out where) && current == null) return null;
+            if (!D.LastGps.TryGetValue(tech, out where) && current == null) return null;
             var free = day.Count == 0 ? date.Date.AddHours(8) : day.Max(x => x.Item2.Scheduled.AddMinutes(x.Item2.Minutes));
             return new MapLocationModel
             {
@@ -270,7 +268,8 @@ namespace Servers
             bool availability = c.Mode.ToString().IndexOf("avail", StringComparison.OrdinalIgnoreCase) >= 0;
             var m = new MapDataBundleModel();
             m.Locations.AddRange(techs.Select(t => TechMarker(t, date, availability)).Where(x => x != null));
-            m.Locations.AddRange(from d in D.Dispatches from l in d.Lines where techs.Contains(l.Tech) && l.Scheduled.Date == date.Date select Task(d, l));
+            if (availability)
+                m.Locations.AddRange(from d in D.Dispatches from l in d.Lines where techs.Contains(l.Tech) && l.Scheduled.Date == date.Date select Task(d, l));
             return m;
         }
 
@@ -291,7 +290,7 @@ namespace Servers
             if (!double.TryParse(r["Latitude"], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out lat)
                 || !double.TryParse(r["Longitude"], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out lng))
                 throw new Refusal("Invalid GPS position");
-            LastGps[r["TechID"]] = new GeoLocationModel { Latitude = (int)Math.Round(lat * 1e6), Longitude = (int)Math.Round(lng * 1e6) };
+            D.LastGps[r["TechID"]] = new GeoLocationModel { Latitude = (int)Math.Round(lat * 1e6), Longitude = (int)Math.Round(lng * 1e6) };
             return null;
         }
     }

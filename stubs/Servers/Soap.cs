@@ -1,9 +1,7 @@
 // Stands in for the SOAP 1.1 web services: the main web service (licence operations always refuse), Utilities and MobileDemo.
 using System;
 using System.Linq;
-using System.Runtime.Serialization;
 using System.Xml.Linq;
-using LanvaVex.ESCMainWebService;
 using SolveTia;
 
 namespace Servers
@@ -24,11 +22,9 @@ namespace Servers
                 case "GetLicenseInformation":
                 case "UpdateLicenseMW":
                 case "RecoverLicensePassword":
+                case "GetDetailsByServerID":
                     State.Record("licence", Arg("Email"), op + " refused");
                     return Fault("Client", "License refused: " + op + " is not available.");
-                case "GetDetailsByServerID":
-                    if (!State.Serves(Arg("ServerID"))) return Fault("Client", "Unknown server ID " + Arg("ServerID"));
-                    return Answer(op, ns, Details(ns, Arg("ServerID")));
                 case "CheckVersion":
                     if (!State.Serves(Arg("ServerID"))) return Fault("Client", "Unknown server ID " + Arg("ServerID"));
                     return Answer(op, ns, new XElement(ns + "CheckVersionResult", State.D.ClientVersion));
@@ -47,17 +43,6 @@ namespace Servers
                 default:
                     return Fault("Client", op + " is not implemented by this server.");
             }
-        }
-
-        // the server's details; the stand-in grants no licences
-        static XElement Details(XNamespace ns, string serverID)
-        {
-            var body = new GetDetailsByServerIDResponseBody { GetDetailsByServerIDResult = new WebUserSettings120100
-                { Name = State.D.Settings.CompanyName, ServerID = serverID, Version = State.D.ClientVersion, Tier = eTier120100.Release } };
-            var doc = new XDocument();
-            using (var w = doc.CreateWriter())
-                new DataContractSerializer(typeof(GetDetailsByServerIDResponseBody), "GetDetailsByServerIDResponse", ns.NamespaceName).WriteObject(w, body);
-            return doc.Root.Elements().First();
         }
 
         static Reply Answer(string op, XNamespace ns, XElement result) =>

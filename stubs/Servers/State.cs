@@ -89,6 +89,7 @@ namespace Servers
         [XmlArrayItem("Loc")] public List<string> Locs = new List<string>();
         public List<Field> Fields = new List<Field>();
         public List<Message> Log = new List<Message>();   // feedback, e-mails, text messages, GPS points, payments
+        [XmlIgnore] public Dictionary<string, GeoLocationModel> LastGps = new Dictionary<string, GeoLocationModel>();   // each tech's last GPS point
     }
 
     public static class State
