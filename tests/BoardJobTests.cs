@@ -131,9 +131,11 @@ namespace Tests
 			Assert.DoesNotContain("Baker, Alice", Drawn("view1"));
 			Phone.Do("tap Main_Today");
 			Assert.Contains("\"Baker, Alice\"", Drawn("view1"));
-			// the date picker sets the label only
+			// the date picker moves the board to the picked day
 			Phone.Do("tap main_previous_button", "date 2030-01-02");
 			Assert.Equal("Wed 01/02/2030", Phone.Text("main_previous_button"));
+			Phone.Do("tap main_previous_button", "date " + DateTime.Today.AddDays(2).ToString("yyyy-MM-dd"));
+			Assert.Contains("\"Quinn Storage\"", Drawn("view1"));
 		}
 
 		[Fact]

@@ -595,7 +595,7 @@ namespace SolteRex.Android.Views
         void OnDateSet(object sender, DatePickerDialog.DateSetEventArgs e)
         {
             date = e.Date;
-            UpdateDisplay();
+            ViewModel.SelectedDispatchSheduleDate = Convert.ToString(date);
         }
         protected override Dialog OnCreateDialog(int id)
         {
