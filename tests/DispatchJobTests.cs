@@ -64,6 +64,13 @@ namespace Tests
 			Phone.Do("tap DispatchDetails_Documents");
 			Until(() => Phone.Screen == "DocumentListView" && Device.Describe().Contains("Filter sizes.txt"), "the documents");
 			BackToDetails();
+			// the first of two lines stays in view when the details come back
+			Phone.Do("tap DispatchDetails_Back", "tap Main_Today");
+			TouchBoard("Dunn Hardware");
+			Until(() => Phone.ViewModel<DispatchDetailsViewModel>().Dispatch != null && Phone.Text("DispatchDetails_Tech") == "Mary Jones", "the first line");
+			Phone.Do("tap DispatchDetails_Customer");
+			BackToDetails();
+			Assert.Equal("Mary Jones", Phone.Text("DispatchDetails_Tech"));
 		}
 
 		[Fact]

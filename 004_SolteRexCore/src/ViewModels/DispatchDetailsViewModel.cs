@@ -155,7 +155,7 @@ namespace SolteRex.Core.ViewModels
                             {
                                 if (Model.Tasks.Count > 0)
                                 {
-                                    DispatchTask = Model.Tasks[Model.Tasks.Count - 1];
+                                    DispatchTask = Model.Tasks.FirstOrDefault(x => x.EntryID == m_EntryID) ?? Model.Tasks[Model.Tasks.Count - 1];
                                 }
                             }
 
