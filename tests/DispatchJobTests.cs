@@ -81,6 +81,9 @@ namespace Tests
 			Until(() => Phone.Text("dispatch_no") == "1301", "the dispatch");
 			Phone.Do("tap DispatchDetails_Map");
 			Until(() => Rows("DispatchDetails_Locations").Contains("Foster, Eve | Current Dispatch | Dispatch"), "the current locations");
+			Phone.Do("marker 2");
+			Assert.Equal(new[] { "John Smith", "Foster, Eve" }, Rows("techsListViewDiag"));
+			Phone.Do("back");
 			Assert.DoesNotContain("[DispatchDetails_Edit]", Device.Describe());
 			Phone.Do("tap CalendarToggleButton");
 			Until(() => Rows("DispatchDetails_Locations").Contains("Mary Jones | 11:30 | Open | Task"), "the first availability");

@@ -232,6 +232,7 @@ namespace SolteRex.Android.Controls
                     }
                 }
             }
+            MarkerDetailsListGroup = MarkerDetailsListGroup.Distinct().ToList();
 
             if (MarkerDetailsListGroup.Count > 1)
             {
