@@ -118,6 +118,7 @@ namespace Tests
 		{
 			Board();
 			FromDispatch("Baker, Alice", "DispatchDetails_Equipment");
+			Phone.Do("tap EquipmentList_Add", "type EquipmentEdit_Mfg Lennox", "tap EquipmentEdit_Save");
 			Phone.Do("item EquipmentList_Other " + Item("EquipmentList_Other", "Carrier 59SC5 | s/n C1234567"));
 			Assert.Equal("EquipmentDetailsView", Phone.Screen);
 			Assert.Equal("Carrier", Phone.Text("EquipmentDetails_Mfg"));
@@ -135,6 +136,10 @@ namespace Tests
 			Assert.Equal("01/31/2030", Phone.Text("EquipmentDetails_Warranty"));
 			Assert.Equal("1", Phone.Text("EquipmentDetails_Agreement"));
 			Assert.Contains("<Warranty>01/31/2030</Warranty>", Stored("MobileDispatches.xml"));
+			// the pick went to the screen that asked for it, not to the Lennox added before
+			Phone.Do("back");
+			Phone.Do("item EquipmentList_Attached " + Item("EquipmentList_Attached", "Lennox"));
+			Assert.Equal("", Phone.Text("EquipmentDetails_Agreement"));
 		}
 
 		[Fact]

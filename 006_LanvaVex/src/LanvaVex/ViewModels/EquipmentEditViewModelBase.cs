@@ -19,6 +19,7 @@ namespace LanvaVex.ViewModels
         private string _dispatchID;
         private string _listID;
         private readonly MvxSubscriptionToken _token;
+        private static EquipmentEditViewModelBase _pickerOpener;
 
         public EquipmentEditViewModelBase()
         {
@@ -168,7 +169,7 @@ namespace LanvaVex.ViewModels
         private void OnGenericPickerMessage(GenericPickerMessage message)
         {
             var agreement = AgreementList.Where(k => k.Number == message.Key).FirstOrDefault();
-            if (agreement != null)
+            if (agreement != null && _pickerOpener == this)
                 SelectedAgreement = agreement;
         }
 
@@ -182,6 +183,7 @@ namespace LanvaVex.ViewModels
             {
                 return new MvxCommand(() =>
                 {
+                    _pickerOpener = this;
                     NavigateIntoSelectAgreement();
 
                 });
