@@ -216,6 +216,9 @@ namespace Tests
 			Assert.True(Shown("CustomerDetail_DoneContacts"));
 			Assert.False(Shown("CustomerDetail_AddContact"));
 			Assert.Equal("CustomerSelectView", Phone.Screen);
+			Phone.Do("back", "nav 0", "tap Main_Customers", "type et_search hart", "search et_search", "item lv_search_view 0", "tap CustomerDetail_EditContacts");
+			Assert.Equal("CustomerDetailsView", Phone.Screen);
+			Assert.False(Shown("CustomerDetail_AddContact"));
 		}
 
 		[Fact]

@@ -608,7 +608,7 @@ namespace LanvaVex.ViewModels
                 if (this.InEditMode == false) return false;
                 if (LocationModel == null) return false;
 
-                if (LocationContacts.Count >= 6)
+                if (AllLocationContacts.Count >= 6)
                     return false;
 
                 return true;
