@@ -64,6 +64,13 @@ namespace Tests
 			Phone.Do("tap DispatchDetails_Documents");
 			Until(() => Phone.Screen == "DocumentListView" && Device.Describe().Contains("Filter sizes.txt"), "the documents");
 			BackToDetails();
+			// the first of two lines stays in view when the details come back
+			Phone.Do("tap DispatchDetails_Back", "tap Main_Today");
+			TouchBoard("Dunn Hardware");
+			Until(() => Phone.ViewModel<DispatchDetailsViewModel>().Dispatch != null && Phone.Text("DispatchDetails_Tech") == "Mary Jones", "the first line");
+			Phone.Do("tap DispatchDetails_Customer");
+			BackToDetails();
+			Assert.Equal("Mary Jones", Phone.Text("DispatchDetails_Tech"));
 		}
 
 		[Fact]
@@ -74,6 +81,9 @@ namespace Tests
 			Until(() => Phone.Text("dispatch_no") == "1301", "the dispatch");
 			Phone.Do("tap DispatchDetails_Map");
 			Until(() => Rows("DispatchDetails_Locations").Contains("Foster, Eve | Current Dispatch | Dispatch"), "the current locations");
+			Phone.Do("marker 2");
+			Assert.Equal(new[] { "John Smith", "Foster, Eve" }, Rows("techsListViewDiag"));
+			Phone.Do("back");
 			Assert.DoesNotContain("[DispatchDetails_Edit]", Device.Describe());
 			Phone.Do("tap CalendarToggleButton");
 			Until(() => Rows("DispatchDetails_Locations").Contains("Mary Jones | 11:30 | Open | Task"), "the first availability");
