@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-// Resource ids of the welcome, setup-account and dispatch board screens (issue 6).
+// Resource ids of the welcome, setup-account and dispatch board screens.
 namespace SolteRex.Android {
 	
 	public partial class Resource {

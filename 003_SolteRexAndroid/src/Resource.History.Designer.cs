@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-// Resource ids of the history, quote, document and picture screens (issue 9).
+// Resource ids of the history, quote, document and picture screens.
 namespace SolteRex.Android {
 	
 	public partial class Resource {
