@@ -141,14 +141,6 @@ namespace Android.App
 			return (T) FindViewById(id);
 		}
 
-		public void RunOnUiThread(Action action)
-		{
-			if (ActivityHost.IsMainThread)
-				action();
-			else
-				ActivityHost.Post(action);
-		}
-
 		public virtual void Finish()
 		{
 			IsFinishing = true;
@@ -268,7 +260,6 @@ namespace Android.App
 		public virtual ActionBarNavigationMode NavigationMode { get; set; }
 		public virtual Context ThemedContext { get { return activity; } }
 		public virtual int SelectedNavigationIndex { get; private set; } = -1;
-		public virtual int NavigationItemCount { get { return navigationAdapter?.Count ?? 0; } }
 
 		// Not Android: the adapter of the list navigation (what the spinner shows).
 		public ISpinnerAdapter NavigationAdapter { get { return navigationAdapter; } }

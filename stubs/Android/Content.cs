@@ -130,17 +130,14 @@ namespace Android.Content
 		public string Package { get; private set; }
 		public ComponentName Component { get; private set; }
 		public ActivityFlags Flags { get; set; }
-		public Bundle Extras { get { return extras; } }
 
 		// Not Android: the activity class the intent names (the host creates it).
 		public Type ActivityType { get; }
 
 		public virtual Intent SetPackage(string packageName) { Package = packageName; return this; }
-		public virtual Intent AddFlags(ActivityFlags flags) { Flags |= flags; return this; }
 		public virtual Intent PutExtra(string name, string value) { extras.PutString(name, value); return this; }
 		public virtual Intent PutExtra(string name, IParcelable value) { extras.PutParcelable(name, value); return this; }
 		public virtual string GetStringExtra(string name) { return extras.GetString(name); }
-		public virtual bool HasExtra(string name) { return extras.ContainsKey(name); }
 	}
 
 	public abstract class BroadcastReceiver : Java.Lang.Object

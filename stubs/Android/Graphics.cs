@@ -18,10 +18,7 @@ namespace Android.Graphics
 		public byte G { get { return (byte) (argb >> 8); } }
 		public byte B { get { return (byte) argb; } }
 
-		public int ToArgb() { return argb; }
-
 		public static Color Rgb(int red, int green, int blue) { return new Color((byte) red, (byte) green, (byte) blue); }
-		public static Color Argb(int alpha, int red, int green, int blue) { return new Color((byte) red, (byte) green, (byte) blue, (byte) alpha); }
 
 		public static Color White { get { return Rgb(255, 255, 255); } }
 		public static Color Black { get { return Rgb(0, 0, 0); } }

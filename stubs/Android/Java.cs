@@ -126,8 +126,6 @@ namespace Java.Interop
 		}
 
 		public IntPtr Handle { get; }
-
-		public bool IsValid { get { return Handle != IntPtr.Zero; } }
 	}
 
 	// An argument of a call into Java; the stand-in keeps the value but no Java side reads it.

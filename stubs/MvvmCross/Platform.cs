@@ -23,24 +23,9 @@ namespace MvvmCross.Platform
 			Register(typeof(TInterface), Once(() => constructor()));
 		}
 
-		public static void RegisterType<TInterface, TType>() where TInterface : class where TType : class, TInterface
-		{
-			Register(typeof(TInterface), () => IocConstruct(typeof(TType)));
-		}
-
-		public static void RegisterType<TInterface>(Func<TInterface> constructor) where TInterface : class
-		{
-			Register(typeof(TInterface), () => constructor());
-		}
-
 		public static void LazyConstructAndRegisterSingleton<TInterface, TType>() where TInterface : class where TType : class, TInterface
 		{
 			Register(typeof(TInterface), Once(() => IocConstruct(typeof(TType))));
-		}
-
-		public static void ConstructAndRegisterSingleton<TInterface, TType>() where TInterface : class where TType : class, TInterface
-		{
-			RegisterSingleton<TInterface>(IocConstruct<TType>());
 		}
 
 		public static TService Resolve<TService>() where TService : class

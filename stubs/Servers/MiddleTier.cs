@@ -318,10 +318,8 @@ namespace Servers
                 new HistoryItemModel { Key = i.Invoice, RecordType = PastDue(i) ? HistoryItemModel.RecordTypeEnum.PastDueInvoice : HistoryItemModel.RecordTypeEnum.Invoice, RecordDate = State.ParseDate(i.PromDate), Name = "Invoice " + i.Invoice }));
             items.AddRange(D.Quotes.Where(q => q.CustNo == cust && q.LocNo == loc).Select(q =>
                 new HistoryItemModel { Key = q.Invoice, RecordType = HistoryItemModel.RecordTypeEnum.Quote, RecordDate = State.ParseDate(q.PromDate), Name = "Quote " + q.Invoice }));
-            HistoryItemModel.RecordTypeEnum scheduled;
-            if (Enum.TryParse("ScheduledDispatch", out scheduled))
-                items.AddRange(from d in D.Dispatches where d.CustNo == cust && d.LocNo == loc && d.Lines.Any(l => !State.IsComplete(l.Status))
-                               select new HistoryItemModel { Key = d.No, RecordType = scheduled, RecordDate = d.Lines.Min(l => l.Scheduled), Name = "Dispatch " + d.No });
+            items.AddRange(from d in D.Dispatches where d.CustNo == cust && d.LocNo == loc && d.Lines.Any(l => !State.IsComplete(l.Status))
+                           select new HistoryItemModel { Key = d.No, RecordType = HistoryItemModel.RecordTypeEnum.ScheduledDispatch, RecordDate = d.Lines.Min(l => l.Scheduled), Name = "Dispatch " + d.No });
             int block = int.Parse(r["BlockNo"] == "" ? "0" : r["BlockNo"]);
             var page = items.OrderByDescending(i => i.RecordDate).Skip(block * 20).ToList();
             var m = new HistoryModel { More = page.Count > 20 };
