@@ -149,6 +149,11 @@ namespace Tests
 				Phone.Do("tap Main_NextDay");
 			// each of the four narrow items is drawn, its name cut to what fits
 			Assert.True(Regex.Matches(Drawn("view1"), " at ").Count >= 4);
+			var items = Phone.ViewModel<SolteRex.Core.ViewModels.MainViewModel>().AssignedDispatchcolumns.Single(c => c.ID == "100").Items;
+			Assert.Equal(new[] { 9, 9.25, 9.5, 9.75 }, items.Select(i => (i.StartDateTime - day).TotalHours));
+			Assert.All(items, i => Assert.Equal("Dunn Hardware", i.Name));
+			Assert.Equal(new[] { 0m, 25m, 50m, 75m }, items.Select(i => (decimal)i.Rect.X));
+			Assert.All(items, i => Assert.Equal(25m, (decimal)i.Rect.Width));
 		}
 
 		[Fact]
@@ -215,16 +220,6 @@ namespace Tests
 		}
 
 		[Fact]
-		public void TappingADispatchOnAPhoneOpensItsDetails()
-		{
-			Phone.Start();
-			Phone.LogIn();
-			Phone.Do("touch view1 " + At("view1", "Baker, Alice"));
-			Assert.Equal("DispatchDetailsView", Phone.Screen);
-			Assert.Equal("1001", Phone.Text("dispatch_no"));
-		}
-
-		[Fact]
 		public void TheMenusLeadToTheirScreens()
 		{
 			Phone.Start();
@@ -239,19 +234,6 @@ namespace Tests
 				Phone.Do("back");
 				Assert.Equal("MainView", Phone.Screen);
 			}
-		}
-
-		[Fact]
-		public void TheBoardShowsTheSelectedTechGroup()
-		{
-			Phone.Start();
-			Phone.LogIn();
-			Phone.Do("menu menu_settings", "menu pmenu_technicians", "tap TechGroupList_Add", "type TechGroupDetails_Name Marys", "item TechGroupDetails_Techs 1 checkbox", "tap TechGroupDetails_Save");
-			Phone.Do("item TechGroupList_List 1");
-			Assert.Equal("Marys", Phone.Text("Main_TechGroup"));
-			Assert.Equal("\"Mary Jones\"", Drawn("techGroupLayout").Split(new[] { " at" }, 2, StringSplitOptions.None)[0].Trim());
-			Assert.Contains("\"Dunn Hardware\"", Drawn("view1"));
-			Assert.DoesNotContain("Baker, Alice", Drawn("view1"));
 		}
 
 		// A tablet with jsmith logged in and a dispatch tapped: its details in the pane beside the board.

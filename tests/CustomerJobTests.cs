@@ -10,6 +10,7 @@ using MvvmCross.Platform.Platform;
 using SolteRex.Core.ViewModels;
 using SolveTia.Models;
 using Xunit;
+using static Tests.Phone;
 using Server = servers::Servers.State;
 
 namespace Tests
@@ -28,19 +29,6 @@ namespace Tests
 			Phone.Do("nav 1", "type etSearchTerm " + term, "search etSearchTerm", "item lvSearchResults 0");
 		}
 
-		// The texts of a list's rows (each row's texts joined by " | ").
-		private static string[] Rows(string id)
-		{
-			var list = (AdapterView<IListAdapter>)Device.Find(id);
-			return Enumerable.Range(0, list.Adapter.Count).Select(i => Texts(list.Adapter.GetView(i, null, list))).ToArray();
-		}
-
-		private static string Texts(View view)
-		{
-			var group = view as ViewGroup;
-			return view is TextView text ? text.Text : group == null ? "" : string.Join(" | ", Enumerable.Range(0, group.ChildCount).Select(i => Texts(group.GetChildAt(i))).Where(t => t != ""));
-		}
-
 		// On screen: found, and neither it nor a view around it hidden.
 		private static bool Shown(string id)
 		{
@@ -56,8 +44,6 @@ namespace Tests
 				return false;
 			}
 		}
-
-		private static string LastTask => MvxTaskLog.Entries.Last();
 
 		private static CustomerModel ServerCustomer(string lastName)
 		{
@@ -108,7 +94,7 @@ namespace Tests
 			Phone.Do("back", "tap CustomerSelect_Add");
 			AddCustomer("Unfound", "1 Nowhere Rd", "Atlantis", "62000");
 
-			Assert.StartsWith("Dialog.Confirm : The provided address could not be validated.", LastTask);
+			Assert.StartsWith("Dialog.Confirm : The provided address could not be validated.", LastTask());
 			Assert.Equal("CustomerSelectView", Phone.Screen);
 			Assert.Equal("Pat Unfound", Phone.Text("customer_name"));
 			var location = ServerCustomer("Unfound").Locations.Single();
@@ -141,7 +127,7 @@ namespace Tests
 
 			Phone.Do("tap CustomerSelect_BackToList");
 			Assert.False(Shown("customer_name"));
-			Assert.Equal(2, Rows("lvSearchResults").Length);
+			Assert.Equal(2, Rows("lvSearchResults").Count);
 			Phone.Do("type etSearchTerm dunn", "tap CustomerSelect_Refresh");
 			Assert.Equal(new[] { "Dunn Hardware | 77 Maple Rd, Chatham, IL 62629" }, Rows("lvSearchResults"));
 
@@ -157,17 +143,17 @@ namespace Tests
 		{
 			Select("baker");
 			Phone.Do("tap CustomerDetail_AllContacts", "item CustomerDetail_Contacts 1 call_button");
-			Assert.Equal("PhoneCall.MakePhoneCall Tom Baker 217-555-0112", LastTask);
+			Assert.Equal("PhoneCall.MakePhoneCall Tom Baker 217-555-0112", LastTask());
 			Phone.Do("item CustomerDetail_Contacts 1 email_button");
-			Assert.Equal("Email.ComposeEmail to=tom@example.com cc= subject= body=", LastTask);
+			Assert.Equal("Email.ComposeEmail to=tom@example.com cc= subject= body=", LastTask());
 			Phone.Do("item CustomerDetail_Contacts 1 sms_button");
-			Assert.Equal("SMS.SendSMS 217-555-0112 ", LastTask);
+			Assert.Equal("SMS.SendSMS 217-555-0112 ", LastTask());
 			Phone.Do("tap NavigateToCustomer");
-			Assert.Equal("WebBrowser.ShowWebPage geo:0,0?q=12%20Oak%20St%0ASpringfield%2C%20IL%2062704", LastTask);
+			Assert.Equal("WebBrowser.ShowWebPage geo:0,0?q=12%20Oak%20St%0ASpringfield%2C%20IL%2062704", LastTask());
 
 			Phone.Do("back", "type etSearchTerm rental", "search etSearchTerm", "item lvSearchResults 0", "tap CustomerDetail_NavigateBilling");
 			Assert.Equal("Baker Rental", Phone.Text("CustomerDetail_Location"));
-			Assert.Equal("WebBrowser.ShowWebPage geo:0,0?q=12%20Oak%20St%0ASpringfield%2C%20IL%2062704", LastTask);
+			Assert.Equal("WebBrowser.ShowWebPage geo:0,0?q=12%20Oak%20St%0ASpringfield%2C%20IL%2062704", LastTask());
 		}
 
 		[Fact]
@@ -201,6 +187,7 @@ namespace Tests
 			Phone.Do("type etSearchTerm dunn", "search etSearchTerm", "item lvSearchResults 0", "tap CustomerSelect_Select");
 			Assert.Equal("AddDispatchView", Phone.Screen);
 			Assert.Equal("Dunn Hardware", Phone.Text("AddDispatch_Customer"));
+			Assert.Contains("[AddDispatch_ScheduleUsingMap]", Device.Describe());
 		}
 
 		[Fact]
@@ -252,9 +239,9 @@ namespace Tests
 			Assert.Equal("Yes", Phone.Text("CustomerDetail_Agreement"));
 
 			Phone.Do("tap CustomerDetail_AllContacts", "item CustomerDetail_Contacts 1 sms_button");
-			Assert.Equal("SMS.SendSMS 217-555-0112 ", LastTask);
+			Assert.Equal("SMS.SendSMS 217-555-0112 ", LastTask());
 			Phone.Do("tap CustomerDetail_NavigateBilling");
-			Assert.Equal("WebBrowser.ShowWebPage geo:0,0?q=12%20Oak%20St%0ASpringfield%2C%20IL%2062704", LastTask);
+			Assert.Equal("WebBrowser.ShowWebPage geo:0,0?q=12%20Oak%20St%0ASpringfield%2C%20IL%2062704", LastTask());
 
 			Phone.Do("tap CustomerDetail_AddDispatch");
 			Assert.Equal("Baker, Alice", Phone.Text("AddDispatch_Customer"));
@@ -334,7 +321,7 @@ namespace Tests
 
 			Phone.Do("dialog ok", "back", "back", "type etSearchTerm alice", "search etSearchTerm", "item lvSearchResults 0", "tap CustomerDetail_Documents", "item CustomerDocuments_List 0");
 			Assert.Equal("CustomerDocumentListView", Phone.Screen);
-			Assert.Equal("DocumentDisplayer.DisplayDocument txt 28 bytes", LastTask);
+			Assert.Equal("DocumentDisplayer.DisplayDocument txt 28 bytes", LastTask());
 		}
 	}
 }

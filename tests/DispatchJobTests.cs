@@ -14,6 +14,7 @@ using MvvmCross.Platform.Platform;
 using RENBEDORGoogleMaps.Models;
 using SolteRex.Core.ViewModels;
 using Xunit;
+using static Tests.Phone;
 
 namespace Tests
 {
@@ -233,15 +234,6 @@ namespace Tests
 		}
 
 		[Fact]
-		public void AddDispatchPicksTheCustomerThroughCustomerSelect()
-		{
-			OpenAddDispatch();
-			PickCustomer("Foster", "Foster, Eve");
-			Assert.Equal("Foster, Eve", Phone.Text("AddDispatch_Customer"));
-			Assert.Contains("[AddDispatch_ScheduleUsingMap]", Device.Describe());
-		}
-
-		[Fact]
 		public void AddDispatchPicksTechTaskAndPriorityInTheGenericPicker()
 		{
 			OpenAddDispatch();
@@ -407,14 +399,6 @@ namespace Tests
 			Until(() => Phone.Screen == "DispatchDetailsView", "the details");
 		}
 
-		// The item texts of the list on screen.
-		static List<string> Rows(string id)
-		{
-			var lines = Device.Describe().Split('\n');
-			int at = Array.FindIndex(lines, l => l.Contains("[" + id + "]"));
-			return at < 0 ? new List<string>() : lines.Skip(at + 1).Select(l => Regex.Match(l, @"^\s+\d+: (.*)$")).TakeWhile(m => m.Success).Select(m => m.Groups[1].Value.TrimEnd('\r')).ToList();
-		}
-
 		// Taps the tech's marker (markers follow the screen's location list), then the tech in the popup of nearby markers.
 		static void TapTechMarker(string list, string tech)
 		{
@@ -461,8 +445,6 @@ namespace Tests
 			Phone.Do("item GenericPicker_Items " + Rows("GenericPicker_Items").IndexOf(item));
 		}
 
-		static string LastTask() => MvxTaskLog.Entries.Last();
-
 		static servers::Servers.Line Line(string dispatch)
 		{
 			lock (StandIn.Lock)
@@ -473,16 +455,6 @@ namespace Tests
 		{
 			lock (StandIn.Lock)
 				return servers::Servers.State.D.Dispatches.Single(d => d.Notes.Contains(notes));
-		}
-
-		static void Until(Func<bool> done, string what)
-		{
-			for (var stop = DateTime.Now.AddSeconds(20); !done(); Thread.Sleep(100))
-			{
-				if (DateTime.Now > stop)
-					throw new TimeoutException("no " + what + " on screen:\n" + Device.Describe());
-				ActivityHost.RunPending();
-			}
 		}
 
 		class Point

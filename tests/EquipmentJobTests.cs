@@ -41,12 +41,7 @@ namespace Tests
 		}
 
 		// The launcher's lines for the items of the list.
-		private static string[] Items(string id)
-		{
-			var lines = Device.Describe().Split('\n');
-			int at = Array.FindIndex(lines, l => l.Contains("[" + id + "]"));
-			return lines.Skip(at + 1).TakeWhile(l => Regex.IsMatch(l, "^ +\\d+: ")).Select(l => l.Trim().Substring(l.Trim().IndexOf(' ') + 1)).ToArray();
-		}
+		private static string[] Items(string id) => Phone.Rows(id).ToArray();
 
 		// The place of the item with this text in the list.
 		private static int Item(string id, string text)
@@ -208,6 +203,8 @@ namespace Tests
 			var board = Device.Describe();
 			Assert.Contains("\"Mary Jones\"", board);
 			Assert.DoesNotContain("\"John Smith\"", board);
+			Assert.Contains("\"Dunn Hardware\"", board);
+			Assert.DoesNotContain("Baker, Alice", board);
 		}
 
 		[Fact]

@@ -22,6 +22,7 @@ using SolteRex.Core.ViewModels;
 using SolveTia;
 using SolveTia.Models;
 using Xunit;
+using static Tests.Phone;
 using Server = servers::Servers.State;
 
 namespace Tests
@@ -443,37 +444,12 @@ namespace Tests
 			return file;
 		}
 
-		static void Until(Func<bool> done, string what)
-		{
-			for (int i = 0; i < 100 && !done(); i++)
-			{
-				Thread.Sleep(100);
-				ActivityHost.RunPending();
-			}
-			Assert.True(done(), "waited for " + what + "\n" + Device.Describe());
-		}
-
 		static void On(string screen) => Until(() => Phone.Screen == screen, screen);
 
 		static void Back(string screen)
 		{
 			Phone.Do("back");
 			On(screen);
-		}
-
-		// The texts of the list's rows as the launcher shows them.
-		static List<string> Rows(string list)
-		{
-			var lines = Device.Describe().Split('\n');
-			var rows = new List<string>();
-			for (int i = Array.FindIndex(lines, l => l.Contains("[" + list + "]")) + 1; i < lines.Length; i++)
-			{
-				var m = Regex.Match(lines[i], @"^\s+\d+: (.*)$");
-				if (!m.Success)
-					break;
-				rows.Add(m.Groups[1].Value);
-			}
-			return rows;
 		}
 
 		static int Row(string list, string text)
@@ -484,12 +460,6 @@ namespace Tests
 		}
 
 		static void Open(string list, string text) => Phone.Do("item " + list + " " + Row(list, text));
-
-		static string LastTask()
-		{
-			lock (MvxTaskLog.Entries)
-				return MvxTaskLog.Entries.LastOrDefault();
-		}
 
 		static int TaskCount()
 		{

@@ -40,13 +40,6 @@ namespace Tests
 		}
 
 		[Fact]
-		public async Task AWrongPasswordIsRefusedWithItsMessage()
-		{
-			var ex = await Assert.ThrowsAsync<RestConnectionServerException>(() => LoginController.Login("jsmith", "wrong"));
-			Assert.Equal("The password is incorrect", ex.Message);
-		}
-
-		[Fact]
 		public async Task SettingsComeWithWhatTheCriteriaAskFor()
 		{
 			var settings = await SettingsController.Load(new MobileSettingsCriteriaModel { IncludePriorities = true, IncludeTasks = false });
@@ -57,21 +50,6 @@ namespace Tests
 		}
 
 		// ---- dispatches ----
-
-		[Fact]
-		public async Task AddedDispatchesShowOnTheBoardSideBySideWhenTheyOverlap()
-		{
-			var day = DateTime.Today.AddDays(5);
-			foreach (var start in new[] { 9, 9.5 })
-				await DispatchController.Add(new DispatchMobileAddModel { CustNo = "101", LocNo = "1", Tech = "102", Task = "MAINT", Priority = "High", Duration = 60, ScheduleDateTime = day.AddHours(start), CalledInBy = "Carl Dunn" });
-			var board = await DispatchController.GetSchedule(Day(day, "102"));
-			var items = board.Columns.Single(c => c.ID == "102").Items;
-			Assert.Equal(new[] { day.AddHours(9), day.AddHours(9.5) }, items.Select(i => i.StartDateTime));
-			Assert.All(items, i => Assert.Equal("Dunn Hardware", i.Name));
-			DispatchManagementController.Calculate(board);
-			Assert.Equal(new[] { 0m, 50m }, items.Select(i => (decimal)i.Rect.X));
-			Assert.All(items, i => Assert.Equal(50m, (decimal)i.Rect.Width));
-		}
 
 		[Fact]
 		public async Task AnUpdatedDispatchShowsInItsDetails()

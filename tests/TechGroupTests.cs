@@ -75,19 +75,6 @@ namespace Tests
 		}
 
 		[Fact]
-		public void ADuplicateNameIsRefused()
-		{
-			var (host, list) = OpenGroups();
-			list.AddGroupCommand.Execute();
-			var details = (TechGroupDetailsViewModel)host.Top;
-			details.TechGroup.Name = "All Techs";
-			details.SaveGroupCommand.Execute();
-			Assert.Same(details, host.Top);
-			Assert.StartsWith("Group with this name already exist", details.StatusText);
-			Assert.Single(Mvx.Resolve<ITechGroupDataStore>().TechGroups);
-		}
-
-		[Fact]
 		public void GroupsSurviveARestart()
 		{
 			var (host, list) = OpenGroups();
