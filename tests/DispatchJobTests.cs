@@ -80,10 +80,14 @@ namespace Tests
 			Board(3);
 			TouchBoard("Foster, Eve");
 			Until(() => Phone.Text("dispatch_no") == "1301", "the dispatch");
+			// three techs about 22 m apart in a row: two clusters that overlap on the map
+			lock (StandIn.Lock)
+				foreach (var (tech, north) in new[] { ("100", 0), ("101", 200), ("102", 400) })
+					servers::Servers.State.D.LastGps[tech] = new SolveTia.Models.GeoLocationModel { Latitude = 39800000 + north, Longitude = -89600000 };
 			Phone.Do("tap DispatchDetails_Map");
 			Until(() => Rows("DispatchDetails_Locations").Contains("Foster, Eve | Current Dispatch | Dispatch"), "the current locations");
-			Phone.Do("marker 2");
-			Assert.Equal(new[] { "John Smith", "Foster, Eve" }, Rows("techsListViewDiag"));
+			Phone.Do("marker 1");
+			Assert.Equal(new[] { "John Smith", "Mary Jones", "Pat Lee" }, Rows("techsListViewDiag").OrderBy(r => r));
 			Phone.Do("back");
 			Assert.DoesNotContain("[DispatchDetails_Edit]", Device.Describe());
 			Phone.Do("tap CalendarToggleButton");

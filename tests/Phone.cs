@@ -63,7 +63,7 @@ namespace Tests
 		{
 			var lines = Device.Describe().Split('\n');
 			int at = Array.FindIndex(lines, l => l.Contains("[" + id + "]"));
-			return at < 0 ? new List<string>() : lines.Skip(at + 1).Select(l => Regex.Match(l, @"^\s+\d+: (.*)$")).TakeWhile(m => m.Success).Select(m => m.Groups[1].Value.TrimEnd('\r')).ToList();
+			return at < 0 ? new List<string>() : lines.Skip(at + 1).Select(l => Regex.Match(l, @"^\s+\d+: (.*)$")).TakeWhile(m => m.Success).Select(m => m.Groups[1].Value.Trim()).ToList();
 		}
 
 		// The last device task the app asked for.
