@@ -40,13 +40,10 @@ namespace Tests
 			Phone.Do("tap " + button);
 		}
 
-		// The launcher's lines for the items of the list.
-		private static string[] Items(string id) => Phone.Rows(id).ToArray();
-
 		// The place of the item with this text in the list.
 		private static int Item(string id, string text)
 		{
-			int at = Array.IndexOf(Items(id), text);
+			int at = Phone.Rows(id).IndexOf(text);
 			Assert.True(at >= 0, text + " is not listed in " + id);
 			return at;
 		}
@@ -90,16 +87,16 @@ namespace Tests
 			Board();
 			FromDispatch("Baker, Alice", "DispatchDetails_Equipment");
 			Assert.Equal("EquipmentListView", Phone.Screen);
-			Assert.Contains("Carrier 59SC5 | s/n C1234567", Items("EquipmentList_Other"));
-			Assert.Contains("Trane XR14 | s/n T7654321", Items("EquipmentList_Other"));
-			Assert.DoesNotContain("Rheem R96 | s/n RH1", Items("EquipmentList_Other"));
+			Assert.Contains("Carrier 59SC5 | s/n C1234567", Phone.Rows("EquipmentList_Other"));
+			Assert.Contains("Trane XR14 | s/n T7654321", Phone.Rows("EquipmentList_Other"));
+			Assert.DoesNotContain("Rheem R96 | s/n RH1", Phone.Rows("EquipmentList_Other"));
 			var added = new EquipmentModel { CustNo = "100", LocNo = "1", Counter = "91", Mfg = "Rheem", Model = "R96", Serial = "RH1" };
 			lock (StandIn.Lock)
 				State.D.Equipment.Add(added);
 			try
 			{
 				Phone.Do("tap EquipmentList_GetAll");
-				Assert.Contains("Rheem R96 | s/n RH1", Items("EquipmentList_Other"));
+				Assert.Contains("Rheem R96 | s/n RH1", Phone.Rows("EquipmentList_Other"));
 			}
 			finally
 			{
@@ -144,14 +141,14 @@ namespace Tests
 			{
 				Board();
 				FromDispatch("Quinn Row", "DispatchDetails_Equipment");
-				Assert.Empty(Items("EquipmentList_Attached"));
+				Assert.Empty(Phone.Rows("EquipmentList_Attached"));
 				Phone.Do("tap EquipmentList_Add", "tap EquipmentEdit_SelectAgreement");
 				Assert.Equal("There are no agreements for this location", Phone.Dialog);
 				Phone.Do("dialog ok", "type EquipmentEdit_Model ML180", "tap EquipmentEdit_Save");
 				Assert.Equal("Manufacturer is required to save the equipment!", Phone.Dialog);
 				Phone.Do("dialog ok", "type EquipmentEdit_Mfg Lennox", "tap EquipmentEdit_Save");
 				Assert.Equal("EquipmentListView", Phone.Screen);
-				Assert.Equal(new[] { "Lennox ML180" }, Items("EquipmentList_Attached"));
+				Assert.Equal(new[] { "Lennox ML180" }, Phone.Rows("EquipmentList_Attached"));
 				Assert.Contains("<Mfg>Lennox</Mfg>", Stored("MobileDispatches.xml"));
 			}
 		}
@@ -190,7 +187,7 @@ namespace Tests
 				Phone.Do("back", "back");
 				FromDispatch("Quinn Row", "DispatchDetails_Agreements");
 				Assert.Equal("No agreements", Phone.Text("AgreementList_Empty"));
-				Assert.Empty(Items("AgreementList_List"));
+				Assert.Empty(Phone.Rows("AgreementList_List"));
 			}
 		}
 
@@ -201,7 +198,7 @@ namespace Tests
 			Assert.Equal("TechGroupListView", Phone.Screen);
 			Assert.Equal("All Techs", Phone.Text("TechGroupList_Selected"));
 			Phone.Do("tap TechGroupList_Add", "type TechGroupDetails_Name North", "item TechGroupDetails_Techs 1 checkbox", "tap TechGroupDetails_Save");
-			Assert.Equal(new[] { "All Techs | 3", "North | 1 | Delete" }, Items("TechGroupList_List"));
+			Assert.Equal(new[] { "All Techs | 3", "North | 1 | Delete" }, Phone.Rows("TechGroupList_List"));
 			Phone.Do("item TechGroupList_List 1");
 			Assert.Equal("MainView", Phone.Screen);
 			Assert.Equal("North", Phone.Text("Main_TechGroup"));
@@ -219,15 +216,15 @@ namespace Tests
 			Phone.Do("tap TechGroupList_Add", "type TechGroupDetails_Name North", "item TechGroupDetails_Techs 1 checkbox", "tap TechGroupDetails_Save");
 			Phone.Do("tap TechGroupList_EditMode", "item TechGroupList_List 0");
 			Assert.Equal("This Tech Group is not editable", Phone.Text("LoginScreen_tvStatus"));
-			Assert.Equal("All Techs | 3", Items("TechGroupList_List")[0]);
+			Assert.Equal("All Techs | 3", Phone.Rows("TechGroupList_List")[0]);
 			Phone.Do("item TechGroupList_List 1");
 			Assert.Equal("TechGroupDetailsView", Phone.Screen);
-			Assert.Equal(new[] { "John Smith (off)", "Mary Jones (on)", "Pat Lee (off)" }, Items("TechGroupDetails_Techs"));
+			Assert.Equal(new[] { "John Smith (off)", "Mary Jones (on)", "Pat Lee (off)" }, Phone.Rows("TechGroupDetails_Techs"));
 			Phone.Do("type TechGroupDetails_Name South", "item TechGroupDetails_Techs 0 checkbox", "tap TechGroupDetails_Save");
 			Assert.False(Checked("TechGroupList_EditMode"));
-			Assert.Equal(new[] { "All Techs | 3", "South | 2 | Delete" }, Items("TechGroupList_List"));
+			Assert.Equal(new[] { "All Techs | 3", "South | 2 | Delete" }, Phone.Rows("TechGroupList_List"));
 			Phone.Do("item TechGroupList_List 1 delete_button");
-			Assert.Equal(new[] { "All Techs | 3" }, Items("TechGroupList_List"));
+			Assert.Equal(new[] { "All Techs | 3" }, Phone.Rows("TechGroupList_List"));
 			Assert.DoesNotContain("South", Stored("jsmith.xml"));
 		}
 
@@ -239,7 +236,7 @@ namespace Tests
 			Assert.Equal("TechGroupDetailsView", Phone.Screen);
 			Assert.Equal("Group with this name already exist, please choose a different a name", Phone.Text("LoginScreen_tvStatus"));
 			Phone.Do("back");
-			Assert.Equal(new[] { "All Techs | 3" }, Items("TechGroupList_List"));
+			Assert.Equal(new[] { "All Techs | 3" }, Phone.Rows("TechGroupList_List"));
 		}
 
 		[Fact]
