@@ -213,10 +213,10 @@ public class MobileTaxCodeBase
         SATax = 0;
         SABase = 0;
 
+		m_Exempt = 0;
+
         if (this.Items.Count == 0)
 			return;
-
-		m_Exempt = 0;
 
         DocAmount = 0;
         DocTax = 0;
@@ -288,7 +288,7 @@ public class MobileTaxCodeBase
                     {
                         CalculateLineItemTax(objRecord.Repair, objRecord.Cost*objRecord.Quantity, 0,
                             objRecord.Cost*objRecord.Quantity, 0,
-                            objRecord.ProductType, ref Tax1Array[i], ref Tax2Array[i],
+                            objRecord.ProductType == "F" ? "M" : objRecord.ProductType, ref Tax1Array[i], ref Tax2Array[i],
                             ref Tax3Array[i], ref Tax4Array[i], ref Tax5Array[i], ref Tax6Array[i]);
                         MatTax = MatTax + objRecord.Cost*objRecord.Quantity;
                     }
@@ -371,7 +371,7 @@ public class MobileTaxCodeBase
             }
         }
 
-        TotalActual = CalculateTaxLow(this[1].Rate, this[1].Labor, this[1].Material, this[1].Other, this[1].Agreement, LabTax, MatTax, OtherTax, SATax, 0);
+        TotalActual = CalculateTaxLow(this[1].Rate, this[1].Labor, this[1].Material, this[1].Other, this[1].Agreement, LabTax, MatTax, OtherTax, SATax, DiminTax);
         if (Math.Round(TotalActual, 2) != Math.Round(Tax2Running, 2))
         {
             Loops = 0;
@@ -411,7 +411,7 @@ public class MobileTaxCodeBase
             }
         }
 
-        TotalActual = CalculateTaxLow(this[2].Rate, this[2].Labor, this[2].Material, this[2].Other, this[2].Agreement, LabTax, MatTax, OtherTax, SATax, 0);
+        TotalActual = CalculateTaxLow(this[2].Rate, this[2].Labor, this[2].Material, this[2].Other, this[2].Agreement, LabTax, MatTax, OtherTax, SATax, SABase);
         if (Math.Round(TotalActual, 2) != Math.Round(Tax3Running, 2))
         {
             Loops = 0;
@@ -451,7 +451,7 @@ public class MobileTaxCodeBase
             }
         }
 
-        TotalActual = CalculateTaxLow(this[3].Rate, this[3].Labor, this[3].Material, this[3].Other, this[3].Agreement, LabTax, MatTax, OtherTax, SATax, 0);
+        TotalActual = CalculateTaxLow(this[3].Rate, this[3].Labor, this[3].Material, this[3].Other, this[3].Agreement, LabTax, MatTax, OtherTax, SATax, PiggyTotal);
         if (Math.Round(TotalActual, 2) != Math.Round(Tax4Running, 2))
         {
             Loops = 0;
