@@ -160,6 +160,9 @@ public class MobileTender : IComparable {
 		this.SecurityCode = "";
 		this.TransID = "";
 		this.Account = "";
+		this.Track2Data = "";
+		this.PayMethod = "";
+		this.Source = "";
 	}
 
 	[System.ComponentModel.DefaultValue("")]
