@@ -1207,6 +1207,7 @@ namespace RalroVo
                 }
             }
             m_Totals.Total = m_Totals.SubTotal + m_Totals.Tax;
+            m_Totals.Balance = m_Totals.Total;
 
 
             //compute paid and balance
