@@ -166,7 +166,7 @@ namespace RalroVolementary
         public void Remove()
         {
            
-            if (double.Parse(m_arrayEquip[m_iCurRec].Counter) > 0)
+            if (m_iCurRec >= 0 && m_iCurRec < m_arrayEquip.Count)
             {
                 m_arrayEquip.RemoveAt(m_iCurRec);
                 m_iCurRec = 0;
