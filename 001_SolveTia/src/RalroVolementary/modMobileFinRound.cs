@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace RalroVolementary
 {
@@ -18,14 +19,15 @@ namespace RalroVolementary
                 DigitValues[2] = 0.001;
                 DigitValues[3] = 0.0001;
                 DigitValues[4] = 0.00001;
+                DigitValues[5] = 0.000001;
 
                 if ((Amnt > (float)(0) & Math.Round(Amnt, Dig) < Amnt) || (Amnt < (float)(0) & Math.Round(Amnt, Dig) > Amnt))
                 {
                     // get the decimal point
-                    i = Amnt.ToString().IndexOf(".") + 1;
+                    i = Amnt.ToString(CultureInfo.InvariantCulture).IndexOf(".") + 1;
 
                     // check for 5 to last digit in rounding
-                    if (Amnt.ToString().Substring(i + Dig + 1 - 1, 1) == "5")
+                    if (Amnt.ToString(CultureInfo.InvariantCulture).Substring(i + Dig + 1 - 1, 1) == "5")
                     {
                         // add a digit routine :
                         if (Amnt > (float)(0))
