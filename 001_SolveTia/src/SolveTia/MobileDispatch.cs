@@ -761,6 +761,7 @@ namespace SolveTia
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
@@ -771,8 +772,11 @@ namespace SolveTia
                 MobileDispatch disp = (MobileDispatch)(obj);
                 string szDateTime = m_szPromDate + " " + m_szPromTime;
                 string szDateTime2 = disp.PromDate + " " + disp.PromTime;
-                DateTime result = DateTime.Parse(szDateTime);
-                DateTime result2 = DateTime.Parse(szDateTime2);
+                DateTime result, result2;
+                if (!DateTime.TryParse(szDateTime, out result))
+                    result = DateTime.MaxValue;
+                if (!DateTime.TryParse(szDateTime2, out result2))
+                    result2 = DateTime.MaxValue;
 
                 var dateStr = result.ToString("yyyy-MM-dd HH:mm:ss") + m_szPriority;
                 var date2Str = result2.ToString("yyyy-MM-dd HH:mm:ss") + disp.Priority;
