@@ -207,7 +207,7 @@ namespace SolveTia
 			set 
 			{ 
 				m_dblSalesTotalTax = value; 
-				RaisePropertyChanged(() => SalesTotal);
+				RaisePropertyChanged(() => SalesTotalTax);
                 RaisePropertyChanged(() => SalesTotalWithTax);
                 RaisePropertyChanged(() => Outstanding);
 			}
@@ -293,7 +293,7 @@ namespace SolveTia
 			set 
 			{ 
 				m_szPromTime = value;
-				RaisePropertyChanged(() => PromDate);
+				RaisePropertyChanged(() => PromTime);
                 RaisePropertyChanged(() => PromDateTime);
 			}
 		}
@@ -900,8 +900,11 @@ namespace SolveTia
 				string szThisDate = m_szPromDate + " " + m_szPromTime;
 				string szCastDate = objCastObject.PromDate + " " + objCastObject.PromTime;
 				
-				DateTime objThisDate = DateTime.Parse(szThisDate);
-				DateTime objCastDate = DateTime.Parse(szCastDate);
+				DateTime objThisDate, objCastDate;
+				if (!DateTime.TryParse(szThisDate, out objThisDate))
+					objThisDate = DateTime.MaxValue;
+				if (!DateTime.TryParse(szCastDate, out objCastDate))
+					objCastDate = DateTime.MaxValue;
 
 				return DateTime.Compare(objThisDate, objCastDate);
 			}
@@ -950,7 +953,7 @@ namespace SolveTia
                 this.AuthorizationSignatureContractText = invoicingBase.AuthorizationSignatureContractText;
 
                 ObservableCollection<SaleEntry> tempSales = new ObservableCollection<SaleEntry>();
-                foreach (SaleEntry entry in invoicingBase.Sales)
+                foreach (SaleEntry entry in invoicingBase.Sales ?? new ObservableCollection<SaleEntry>())
                 {
                     SaleEntry tempEntry = new SaleEntry();
                     tempEntry.CopyFrom(entry);
@@ -959,7 +962,7 @@ namespace SolveTia
                 this.Sales = tempSales;
 
                 ObservableCollection<PaymentEntry> tempPayments = new ObservableCollection<PaymentEntry>();
-                foreach (PaymentEntry entry in invoicingBase.Payments)
+                foreach (PaymentEntry entry in invoicingBase.Payments ?? new ObservableCollection<PaymentEntry>())
                 {
                     PaymentEntry tempEntry = new PaymentEntry();
                     tempEntry.CopyFrom(entry);
@@ -969,7 +972,7 @@ namespace SolveTia
             }
             catch (Exception)
             {
-
+                throw;
             }
         }
 	}
