@@ -25,6 +25,7 @@ namespace SolveTia
             }
             catch (Exception)
             {
+                throw;
             }
         }
     }
