@@ -371,6 +371,7 @@ namespace SolveTia
             {
                 m_IsQuote = value;
                 RaisePropertyChanged(() => IsQuote);
+                RaiseAttentionEvents();
             }
         }
         private bool m_IsQuote = false;
@@ -473,7 +474,7 @@ namespace SolveTia
             m_dblFRPOther = 0;
             m_dblFRPMat = 0;
             m_dblFRPPrice = 0;
-            if (m_listFRP.Count == 0 || String.IsNullOrEmpty(szRepair))
+            if (m_listFRP == null || m_listFRP.Count == 0 || String.IsNullOrEmpty(szRepair))
                 return;
 
             m_dblPrice = m_dblPriceFromInventory;
