@@ -26,7 +26,7 @@ namespace SolveTia
 				string szResult = XElementToString(objElement);
 				if (String.IsNullOrEmpty(szResult)) return 0;
 
-				return Convert.ToDouble(szResult);
+				return Convert.ToDouble(szResult, System.Globalization.CultureInfo.InvariantCulture);
 			}
 			catch
 			{
