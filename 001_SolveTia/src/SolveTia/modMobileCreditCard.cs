@@ -104,12 +104,12 @@ namespace SolveTia
 				if (s.StartsWith("%B"))
 				{
 					string[] szArrIn = s.Split('^');
-					string[] szArrTrack2 = s.Split(' ');
+					string[] szArrTrack2 = s.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 
 					//get track data 2
 					if (szArrTrack2.Length > 1)
 					{
-						szTrack2Data = szArrTrack2[1];
+						szTrack2Data = szArrTrack2[szArrTrack2.Length - 1];
 						if (szTrack2Data.Substring(0, 1) != ";")
 						{
 							szTrack2Data = ";" + szTrack2Data;
