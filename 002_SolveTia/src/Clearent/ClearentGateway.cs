@@ -28,7 +28,7 @@ namespace SolveTia.Clearent
         {
             ClearentCreditTransaction clearentCreditTransaction = new ClearentCreditTransaction
                                                                   {
-                                                                      Amount = amount.ToString("0.00"),
+                                                                      Amount = amount.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture),
                                                                       Card = token,
                                                                       ExpDate =expDate.ToString("MMyy"),
                                                                       MerchantLegacyToken = isLegacyToken,
@@ -91,7 +91,21 @@ namespace SolveTia.Clearent
             {
                 var result = await response.Content.ReadAsStringAsync();
 
-                var clearentResponse = JsonConvert.DeserializeObject<ClearentResponse>(result);
+                ClearentResponse clearentResponse;
+                try
+                {
+                    clearentResponse = JsonConvert.DeserializeObject<ClearentResponse>(result);
+                }
+                catch (JsonException)
+                {
+                    clearentResponse = null;
+                }
+
+                if (clearentResponse == null)
+                {
+                    throw new Exception($"Clearent payment failed with HTTP status {(int)response.StatusCode} {response.ReasonPhrase}.");
+                }
+
                 if (clearentResponse.Status !=  ClearentResponse.Constants.Status.Success)
                 {
                     var displayMessage = clearentResponse.Payload?.Transaction?.DisplayMessage ??
