@@ -17,7 +17,9 @@ namespace SolveTia.Clearent.Request
             IndividualName = checkTransactionModel.CustomerName;
             OrderId = checkTransactionModel.ExternalOrderId;
             RoutingNumber = checkTransactionModel.RoutingNumber;
-            Amount = decimal.TryParse(checkTransactionModel.Amount, out var amountDec) ? amountDec.ToString("F") : decimal.Zero.ToString("F");           
+            if (!decimal.TryParse(checkTransactionModel.Amount, out var amountDec))
+                throw new System.ArgumentException("Amount is not a valid number.", nameof(checkTransactionModel));
+            Amount = amountDec.ToString("F", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>
