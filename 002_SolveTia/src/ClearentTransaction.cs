@@ -138,11 +138,12 @@ namespace SolveTia
         public Dictionary<string, string> GetQueryStringKeyValues(Uri uri)
         {
             Dictionary<string, string> kvpResult = new Dictionary<string, string>();
-            var arrParams = uri.Query.Substring(1).Split('&');
+            var arrParams = uri.Query.TrimStart('?').Split('&');
 
             foreach (var item in arrParams)
             {
                 var arrSplit = item.Split('=');
+                if (arrSplit.Length < 2) { kvpResult[arrSplit[0]] = string.Empty; continue; }
                 arrSplit[1] += new string('=', (4 - arrSplit[1].Length % 4) % 4);
                 kvpResult[arrSplit[0]] = arrSplit[1];
             }
