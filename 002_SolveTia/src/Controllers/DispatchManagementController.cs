@@ -13,7 +13,7 @@ namespace SolveTia.Controllers
         public static void CalculateScheduleColumnCoordinates(DispatchScheduleModel model, decimal ScreenWidth, decimal MinColumnWidth)
         {
             // calculate the maximum number of columns that can fit on each page (of the MinColumnWidth, rounded down)
-            int columns = (int)Math.Floor(ScreenWidth / MinColumnWidth);
+            int columns = Math.Max(1, (int)Math.Floor(ScreenWidth / MinColumnWidth));
 
             // calculate the width remainder after the min columns fit on the page
             decimal widthRemainder = ScreenWidth - (MinColumnWidth * columns);
@@ -185,7 +185,7 @@ namespace SolveTia.Controllers
                             _item.Rect.Y = YPositionFromDateTime(_item.StartDateTime);
 
                             // get potential new height in pixels
-                            int _newHeight = YPositionFromDateTime(_item.EndDateTime) - _item.Rect.Y;
+                            int _newHeight = (_item.EndDateTime.Date > _item.StartDateTime.Date ? 24 * MINIMUM_ITEM_HEIGHT : YPositionFromDateTime(_item.EndDateTime)) - _item.Rect.Y;
 
                             // ensure the end priority pane is completely on the item
                             if (_newHeight < MINIMUM_PRIORITYPANE_HEIGHT)
@@ -247,6 +247,11 @@ namespace SolveTia.Controllers
             if (group.Columns.Count < MAX_OVERLAP_COLUMNS)
             {
                 group.Columns.Add(CreateNewColumn(item));
+            }
+            else
+            {
+                // otherwise place the item in the last column so it is still shown
+                group.Columns[group.Columns.Count - 1].Groups[0].Items.Add(item);
             }
         }
 
@@ -326,9 +331,9 @@ namespace SolveTia.Controllers
         private static bool DoObjectsOverlap(DispatchScheduleItemModel obj1, DispatchScheduleItemModel obj2)
         {
             int _initialStart = YPositionFromDateTime(obj1.StartDateTime);
-            int _initialEnd = YPositionFromDateTime(obj1.EndDateTime);
+            int _initialEnd = obj1.EndDateTime.Date > obj1.StartDateTime.Date ? 24 * MINIMUM_ITEM_HEIGHT : YPositionFromDateTime(obj1.EndDateTime);
             int _checkStart = YPositionFromDateTime(obj2.StartDateTime);
-            int _checkEnd = YPositionFromDateTime(obj2.EndDateTime);
+            int _checkEnd = obj2.EndDateTime.Date > obj2.StartDateTime.Date ? 24 * MINIMUM_ITEM_HEIGHT : YPositionFromDateTime(obj2.EndDateTime);
 
             // adjust end values for MinimumItemHeight
             if ((_initialEnd - _initialStart) < MINIMUM_ITEM_HEIGHT)
