@@ -312,7 +312,7 @@ namespace SolveTia
             sbRequestParams.Append(Uri.EscapeDataString(this.Name));
             sbRequestParams.Append("&TransType=SALE");
             sbRequestParams.Append("&Amount=");
-            sbRequestParams.Append(Uri.EscapeDataString(this.Amount.ToString()));
+            sbRequestParams.Append(Uri.EscapeDataString(this.Amount.ToString(System.Globalization.CultureInfo.InvariantCulture)));
             sbRequestParams.Append("&ClerkID=");
             sbRequestParams.Append(Uri.EscapeDataString(this.TechID));
             sbRequestParams.Append("&OrderNumber=");
@@ -373,10 +373,10 @@ namespace SolveTia
 
                 foreach (string param in urlParams)
                 {
-                    string[] onePart = param.Split('=');
+                    string[] onePart = param.Split(new[] { '=' }, 2);
                     if (onePart.Length < 2) continue;
                     string key = onePart[0];
-                    string val = onePart[1];
+                    string val = Uri.UnescapeDataString(onePart[1]);
 
                     switch (key.ToLower())
                     {
