@@ -192,6 +192,8 @@ namespace SolveTia.Models
                         return "Equipment";
                     case SourceEnum.Invoice:
                         return "Invoice";
+                    case SourceEnum.Location:
+                        return "Location";
                     case SourceEnum.Vendor:
                         return "Vendor";
                     default:
