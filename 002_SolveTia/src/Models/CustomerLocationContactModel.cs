@@ -93,7 +93,7 @@ namespace SolveTia.Models
             set
             {
                 _EmailTask = value;
-                NotifyPropertyChanged("EmailTask");
+                NotifyPropertyChanged("EmailTasks");
             }
         }
 
