@@ -69,6 +69,9 @@ namespace SolveTia.Models
                 if (Install != null)
                     return "installed " + Install.Value.ToString("MM/dd/yyyy");
 
+                if (Notes == null)
+                    return string.Empty;
+
                 return Notes.Substring(0, Math.Min(200, Notes.Length));
             }
         }
