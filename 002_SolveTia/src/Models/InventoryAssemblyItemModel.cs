@@ -13,7 +13,7 @@ namespace SolveTia.Models
             set
             {
                 _ItemID = value;
-                NotifyPropertyChanged("Part");
+                NotifyPropertyChanged("ItemID");
             }
         }
 
@@ -24,7 +24,7 @@ namespace SolveTia.Models
             set
             {
                 _SubPart = value;
-                NotifyPropertyChanged("Part");
+                NotifyPropertyChanged("SubPart");
             }
         }
 
