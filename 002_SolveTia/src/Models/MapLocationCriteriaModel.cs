@@ -46,7 +46,7 @@ namespace SolveTia.Models
             set
             {
                 _Target = value;
-                NotifyPropertyChanged("TargetLocation");
+                NotifyPropertyChanged("Target");
             }
         }
         public DateTime Date
