@@ -292,6 +292,7 @@ namespace SolveTia.Models
         {
             Active = m.Active;
             Balance = m.Balance;
+            BaseDate = m.BaseDate;
             DayInMonth = m.DayInMonth;
             DayOfMonth = m.DayOfMonth;
             DayOfWeek = m.DayOfWeek;
