@@ -122,7 +122,7 @@ namespace SolteRex.Android.Controls
             else if (hMode == MeasureSpecMode.AtMost)
             {
                 //Can't be bigger than...
-                measuredHeight = minh;
+                measuredHeight = Math.Min(minh, hSize);
             }
             else
             {
