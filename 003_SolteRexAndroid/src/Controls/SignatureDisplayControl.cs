@@ -40,6 +40,7 @@ namespace SolteRex.Android.Controls
                     m_PointsString = value;
                     points.Clear();
                     RenderSignature();
+                    RequestLayout();
                 }
             }
         }
