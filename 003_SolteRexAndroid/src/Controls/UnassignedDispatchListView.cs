@@ -261,11 +261,11 @@ namespace SolteRex.Android.Controls
             else if (heightMode == (int)MeasureSpecMode.AtMost)
             {
                 //can't be bigger than...
-                resultHeight = Math.Min(StyleSheet.UNASSIGNED_HEIGHT, heightEdge);
+                resultHeight = Math.Min((int)Math.Ceiling(StyleSheet.UNASSIGNED_HEIGHT * StylesSheet.DENSITY), heightEdge);
             }
             else
             {
-                resultHeight = StyleSheet.UNASSIGNED_HEIGHT;
+                resultHeight = (int)Math.Ceiling(StyleSheet.UNASSIGNED_HEIGHT * StylesSheet.DENSITY);
             }
 
             SetMeasuredDimension(resultWidth, resultHeight);
@@ -302,7 +302,7 @@ namespace SolteRex.Android.Controls
                 // finger leaves the screen
                 case MotionEventActions.Up:
                     {
-                        if (!IsClicked)
+                        if (!IsClicked || ClickableRectangles == null)
                         {
                             return true;
                         }
