@@ -136,7 +136,7 @@ namespace SolteRex.Android.Views
         {
             InputMethodManager imm = (InputMethodManager)GetSystemService(Context.InputMethodService);
 
-            if (imm.IsAcceptingText) { imm.HideSoftInputFromWindow(this.CurrentFocus.WindowToken, 0); }
+            if (imm.IsAcceptingText && this.CurrentFocus != null) { imm.HideSoftInputFromWindow(this.CurrentFocus.WindowToken, 0); }
         }
     }
 }
