@@ -42,12 +42,21 @@ namespace SolteRex.Android.Views
             m_ScheduleForTime.Click += m_ScheduleForTime_Click;
         }
 
+        protected override void OnDestroy()
+        {
+            if (ViewModel != null)
+            {
+                ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
+            }
+            base.OnDestroy();
+        }
+
         private void ViewModel_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             if (e.PropertyName == nameof(ViewModel.IsBusy) && ViewModel.IsBusy)
             {
                 var input = (InputMethodManager)GetSystemService(Context.InputMethodService);
-                if (input.IsAcceptingText)
+                if (input.IsAcceptingText && CurrentFocus != null)
                 {
                     input.HideSoftInputFromWindow(CurrentFocus.WindowToken, 0);
                 }
