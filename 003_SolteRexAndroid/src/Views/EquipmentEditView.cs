@@ -6,6 +6,7 @@ using SolteRex.Core.ViewModels;
 using SolteRex.Android.Views;
 using SolteRex.Android.Views.BaseClasses;
 using System;
+using System.Globalization;
 
 namespace SolteRex.Android.Views
 {
@@ -33,7 +34,7 @@ namespace SolteRex.Android.Views
             if (sender is EditText)
                 str = (sender as EditText).Text;
 
-            if (string.IsNullOrEmpty(str) || !DateTime.TryParse(str, out var date))
+            if (string.IsNullOrEmpty(str) || !DateTime.TryParse(str, CultureInfo.GetCultureInfo("en-US"), DateTimeStyles.None, out var date))
                 date = DateTime.Now;
 
             if (sender == m_InstallDate)
