@@ -3,6 +3,7 @@ using Android.Content;
 using Android.OS;
 using Android.Runtime;
 using System;
+using System.Collections.Generic;
 using PritaBex.Models;
 
 namespace SolteRex.Android.Views.Fragments
@@ -10,6 +11,10 @@ namespace SolteRex.Android.Views.Fragments
     public class AlertDialogFragment : DialogFragment
 	{
         static DialogMessage LastDialogMessage;
+
+        const string MessageKeyName = "AlertDialogFragment.MessageKey";
+        static readonly Dictionary<int, DialogMessage> SavedMessages = new Dictionary<int, DialogMessage>();
+        static int s_nextMessageKey;
 
         DialogMessage m_message;
 
@@ -29,7 +34,17 @@ namespace SolteRex.Android.Views.Fragments
 		{
             if (m_message == null)
             {
-                m_message = LastDialogMessage;
+                DialogMessage saved;
+                int key = savedInstanceState != null ? savedInstanceState.GetInt(MessageKeyName) : 0;
+                if (key != 0 && SavedMessages.TryGetValue(key, out saved))
+                {
+                    m_message = saved;
+                    SavedMessages.Remove(key);
+                }
+                else
+                {
+                    m_message = LastDialogMessage;
+                }
                 LastDialogMessage = null;
             }
 
@@ -72,6 +87,10 @@ namespace SolteRex.Android.Views.Fragments
 
         public override void OnSaveInstanceState(Bundle outState)
         {
+            base.OnSaveInstanceState(outState);
+            int key = ++s_nextMessageKey;
+            SavedMessages[key] = m_message;
+            outState.PutInt(MessageKeyName, key);
             LastDialogMessage = m_message;
         }
     }
