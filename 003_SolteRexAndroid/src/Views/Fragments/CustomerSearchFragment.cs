@@ -47,6 +47,12 @@ namespace SolteRex.Android.Views.Fragments
 			}
 		}
 
+		public override void OnDestroyView()
+		{
+			if (UnderlyingViewModel != null) { UnderlyingViewModel.PropertyChanged -= ViewModel_PropertyChanged; }
+			base.OnDestroyView();
+		}
+
 		public CustomersViewModel UnderlyingViewModel { get { return this.ViewModel as CustomersViewModel; } }
 
 		void lvSearchResults_ScrollStateChanged(object sender, AbsListView.ScrollStateChangedEventArgs e)
@@ -58,7 +64,7 @@ namespace SolteRex.Android.Views.Fragments
 				Context context = this.m_view.Context;
 				Activity activity = (Activity) this.m_view.Context;
 				InputMethodManager inputManager = (InputMethodManager) context.GetSystemService(Context.InputMethodService);
-				if (inputManager.IsAcceptingText) { inputManager.HideSoftInputFromWindow(activity.CurrentFocus.WindowToken, 0); }
+				if (inputManager.IsAcceptingText && activity.CurrentFocus != null) { inputManager.HideSoftInputFromWindow(activity.CurrentFocus.WindowToken, 0); }
 			}
 		}
 
@@ -73,7 +79,7 @@ namespace SolteRex.Android.Views.Fragments
 					Context context = this.m_view.Context;
 					Activity activity = (Activity) this.m_view.Context;
 					InputMethodManager inputManager = (InputMethodManager) context.GetSystemService(Context.InputMethodService);
-					if (inputManager.IsAcceptingText) { inputManager.HideSoftInputFromWindow(activity.CurrentFocus.WindowToken, 0); }
+					if (inputManager.IsAcceptingText && activity.CurrentFocus != null) { inputManager.HideSoftInputFromWindow(activity.CurrentFocus.WindowToken, 0); }
 				}
 			}
 		}
