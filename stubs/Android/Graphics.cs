@@ -38,6 +38,9 @@ namespace Android.Graphics
 
 		public Bitmap Copy(Config config, bool isMutable) { return new Bitmap(Width, Height); }
 
+		// A stand-in bitmap holds no pixels, so there is nothing to free.
+		public void Recycle() { }
+
 		public static Bitmap CreateBitmap(int width, int height, Config config) { return new Bitmap(width, height); }
 
 		public static Bitmap CreateScaledBitmap(Bitmap src, int dstWidth, int dstHeight, bool filter)

@@ -30,6 +30,10 @@ namespace SolteRex.Android.Views
             var options = await GetBitmapOptionsOfImageAsync(filePath);
 
             var bmp = await LoadScaledBitmapForDisplayAsync(options, height, width, filePath);
+            if (bmp == null)
+            {
+                return;
+            }
 
             int imageWidth = options.OutWidth;
             int imageHeight = options.OutHeight;
@@ -50,6 +54,10 @@ namespace SolteRex.Android.Views
             }
 
             var scaledBitmap = Bitmap.CreateScaledBitmap(bmp, scaledImageWidth, scaledImageHeight, true);
+            if (scaledBitmap != bmp)
+            {
+                bmp.Recycle();
+            }
 
             imageView.SetImageBitmap(scaledBitmap);
         }
