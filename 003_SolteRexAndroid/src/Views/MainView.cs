@@ -51,6 +51,7 @@ namespace SolteRex.Android.Views
 
         TextView dateDisplay;
         DateTime date;
+        System.ComponentModel.PropertyChangedEventHandler _modelChangedHandler;
 
         public bool MapFeature
         {
@@ -127,11 +128,11 @@ namespace SolteRex.Android.Views
 
                 if (StyleSheet.IsTablet)
                 {
-                    ViewModel.PropertyChanged += (ser, er) =>
+                    _modelChangedHandler = (ser, er) =>
                     {
                         if (er.PropertyName.Equals("Model"))
                         {
-                            var lay = FindViewById<LinearLayout>(Resource.Id.tabletMapLayout);
+                            var lay = FindViewById<View>(Resource.Id.tabletMapLayout);
                             if (lay.Visibility == ViewStates.Visible)
                             {
                                 var finalAnimation = new AlphaAnimation(0, 1);
@@ -140,6 +141,7 @@ namespace SolteRex.Android.Views
                             }
                         }
                     };
+                    ViewModel.PropertyChanged += _modelChangedHandler;
 
                     if (ViewModel.MapFeature)
                     {
@@ -298,6 +300,16 @@ namespace SolteRex.Android.Views
                 }
                 permissionStatus = await _permissions.RequestPermissionsAsync(permissionStatus);
             }
+        }
+
+        protected override void OnDestroy()
+        {
+            if (ViewModel != null && _modelChangedHandler != null)
+            {
+                ViewModel.PropertyChanged -= _modelChangedHandler;
+                _modelChangedHandler = null;
+            }
+            base.OnDestroy();
         }
 
         protected override void OnRestart()
