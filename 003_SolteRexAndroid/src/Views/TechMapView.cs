@@ -106,7 +106,6 @@ namespace SolteRex.Android.Views
 			{
 				// Reconnect markers and polyline since we cleared them ourselves
 				DrawMarkers();
-				DrawRouteLine();
 			}
 		}
 
@@ -258,7 +257,8 @@ namespace SolteRex.Android.Views
                     index++;
                 }
 
-                RouteInfoMarker.Visible = true;
+                if (RouteInfoMarker != null)
+                    RouteInfoMarker.Visible = true;
             }
             else
             {
@@ -274,7 +274,8 @@ namespace SolteRex.Android.Views
                     index++;
                 }
 
-                RouteInfoMarker.Visible = false;
+                if (RouteInfoMarker != null)
+                    RouteInfoMarker.Visible = false;
             }
         }
 
