@@ -8,7 +8,7 @@ namespace SolteRex.Core.Converters
     {
         protected override object Convert(DateTime value, Type targetType, object parameter, CultureInfo culture)
         {
-            return value.ToString("MM/dd/yyyy HH:mm tt");
+            return value.ToString("MM/dd/yyyy hh:mm tt");
         }
     }
 }
