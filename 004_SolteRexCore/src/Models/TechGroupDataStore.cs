@@ -19,10 +19,10 @@ namespace SolteRex.Core.Models
         private void Load()
         {
             var fileStore = Mvx.Resolve<IMvxFileStore>();
-            if (!fileStore.TryReadBinaryFile(StoreFileName, LoadFrom))
+            var resourceLoader = Mvx.Resolve<MvvmCross.Platform.Platform.IMvxResourceLoader>();
+            if (!fileStore.TryReadBinaryFile(StoreFileName, LoadFrom) && resourceLoader.ResourceExists(StoreFileName))
             {
-                Mvx.Resolve<MvvmCross.Platform.Platform.IMvxResourceLoader>()
-                    .GetResourceStream(StoreFileName, delegate(Stream inputStream) { LoadFrom(inputStream); });
+                resourceLoader.GetResourceStream(StoreFileName, delegate(Stream inputStream) { LoadFrom(inputStream); });
             }
         }
 
@@ -167,6 +167,7 @@ namespace SolteRex.Core.Models
             else
             {
                 Load();
+                if (TechGroups == null) TechGroups = new ObservableCollection<TechList>();
 
                 var mobileSettingsTechs = mobileSettings.Technicians;
                 {
@@ -176,7 +177,8 @@ namespace SolteRex.Core.Models
                         group.DisplayedTechs.Add(new Tech { Name = espTech.Name, ID = espTech.Number, IsSelected = true });
                     }
 
-                    UpdateTechGroup(group,group.Name);
+                    if (TechGroups.Any(x => x.Name == group.Name)) UpdateTechGroup(group,group.Name);
+                    else CreateTechGroup(group);
                 }
             }
         }
