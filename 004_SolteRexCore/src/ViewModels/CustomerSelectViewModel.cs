@@ -93,7 +93,7 @@ namespace SolteRex.Core.ViewModels
 							MvvmCross.Plugins.WebBrowser.PluginLoader.Instance.EnsureLoaded();
 							string address = LocationModel.Address.FormattedAddress;
 							address = address.Replace("\n", ",");
-							address = Uri.EscapeUriString(address);
+							address = Uri.EscapeDataString(address);
 							string mapURL = string.Format("http://maps.apple.com/?q={0}", address);
 							var webService = Mvx.Resolve<IMvxWebBrowserTask>();
 							webService.ShowWebPage(mapURL);
