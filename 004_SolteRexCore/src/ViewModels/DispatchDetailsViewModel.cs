@@ -141,10 +141,14 @@ namespace SolteRex.Core.ViewModels
                             if (Model == null)
                             {
                                 Close(this);
+                                IsBusy = false;
+                                return;
                             }
                             if (Model.Tasks == null)
                             {
                                 Close(this);
+                                IsBusy = false;
+                                return;
                             }
                             if (FirstTime)
                             {
@@ -162,6 +166,8 @@ namespace SolteRex.Core.ViewModels
                             if (DispatchTask == null)
                             {
                                 Close(this);
+                                IsBusy = false;
+                                return;
                             }
 
                             IsEditable = !DispatchTask.SentToMobile;
@@ -210,6 +216,7 @@ namespace SolteRex.Core.ViewModels
                     }
                     catch (Exception ex)
                     {
+                        IsBusy = false;
                         Microsoft.AppCenter.Crashes.Crashes.TrackError(ex);
                     }
 
@@ -533,8 +540,9 @@ namespace SolteRex.Core.ViewModels
                 await Globals.PersistMobileDispatches();
                 ShowViewModel<CustomerDetailsViewModel>(new { custNo = Model.CustNo, locNo = Model.LocNo });
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Microsoft.AppCenter.Crashes.Crashes.TrackError(ex);
             }
             IsBusy = false;
         }
@@ -831,9 +839,10 @@ namespace SolteRex.Core.ViewModels
                         
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
                     IsBusy = false;
+                    Microsoft.AppCenter.Crashes.Crashes.TrackError(ex);
                 }
                 IsBusy = false;
                 if (this.NonGeocoded.Count > 0)
@@ -956,21 +965,13 @@ namespace SolteRex.Core.ViewModels
                         {
                             if (cList.Count > 0)
                             {
-                                foreach (List<LocationMarkerDetailsModel> temp2 in cList)
+                                if (!cList.Any(c => c.Contains(MapLocations[i])))
                                 {
-                                    if (!temp2.Contains(MapLocations[i]) && !temp2.Contains(MapLocations[j]))
-                                    {
-                                        temp.Add(MapLocations[i]);
-                                        temp.Add(MapLocations[j]);
-                                    }
-                                    else if (!temp2.Contains(MapLocations[i]) && temp2.Contains(MapLocations[j]))
-                                    {
-                                        temp.Add(MapLocations[i]);
-                                    }
-                                    else if (temp2.Contains(MapLocations[i]) && !temp2.Contains(MapLocations[j]))
-                                    {
-                                        temp.Add(MapLocations[j]);
-                                    }
+                                    temp.Add(MapLocations[i]);
+                                }
+                                if (!cList.Any(c => c.Contains(MapLocations[j])))
+                                {
+                                    temp.Add(MapLocations[j]);
                                 }
                             }
                             else
