@@ -274,7 +274,15 @@ namespace SolteRex.Core.ViewModels
             }
             set
             {
-                UpdateModel.Duration = (int)((Decimal.Parse(value)) * 60.0m);
+                Decimal hours;
+                if (Decimal.TryParse(value, out hours))
+                {
+                    UpdateModel.Duration = (int)(hours * 60.0m);
+                }
+                else if (string.IsNullOrEmpty(value))
+                {
+                    UpdateModel.Duration = 0;
+                }
             }
         }
 
