@@ -45,7 +45,7 @@ namespace SolteRex.Core.ViewModels
                             MvvmCross.Plugins.WebBrowser.PluginLoader.Instance.EnsureLoaded();
                             string mapUrl = Model.Customer.Address.FormattedAddress;
                             mapUrl = mapUrl.Replace("\n", ",");
-                            mapUrl = Uri.EscapeUriString(mapUrl);
+                            mapUrl = Uri.EscapeDataString(mapUrl);
                             string uri = String.Format("http://maps.apple.com/?q={0}",
                                                         mapUrl);
                             Mvx.Resolve<IMvxWebBrowserTask>().ShowWebPage(uri);
