@@ -71,6 +71,11 @@ namespace SolteRex.Core.ViewModels
         {
             base.ReloadFromBundle(state);
 
+            if (!state.Data.ContainsKey("DispatchNo"))
+            {
+                return;
+            }
+
             var data = new DispatchIdentifier()
             {
                 ItemID = state.Data["DispatchNo"],
@@ -368,7 +373,7 @@ namespace SolteRex.Core.ViewModels
             }
             catch (Exception ex)
             {
-
+                DisplayError(ex.Message);
             }
             IsBusy = false;
         }
@@ -468,7 +473,7 @@ namespace SolteRex.Core.ViewModels
             }
             catch
             {
-
+                ActiveAgreementAvailable = false;
             }
         }
 
@@ -490,6 +495,7 @@ namespace SolteRex.Core.ViewModels
             }
             catch (Exception e)
             {
+                DisplayError(e.Message);
                 
             }
             IsBusy = false;
@@ -763,9 +769,12 @@ namespace SolteRex.Core.ViewModels
                         MapLocations = await GetLatLngAsync(data.Locations);
                     }
                 }
+                catch (RestTaskCanceledException)
+                {
+                }
                 catch (Exception e)
                 {
-
+                    DisplayError(e.Message);
                 }
                 IsBusy = false;
                 if (NonGeocoded.Count > 0)
@@ -793,21 +802,15 @@ namespace SolteRex.Core.ViewModels
                             {
                                 if (clusterList.Count > 0)
                                 {
-                                    foreach (var cluster in clusterList)
+                                    var hasI = clusterList.Any(c => c.Contains(MapLocations[i]));
+                                    var hasJ = clusterList.Any(c => c.Contains(MapLocations[j]));
+                                    if (!hasI)
                                     {
-                                        if (!cluster.Contains(MapLocations[i]) && !cluster.Contains(MapLocations[j]))
-                                        {
-                                            templist.Add(MapLocations[i]);
-                                            templist.Add(MapLocations[j]);
-                                        }
-                                        else if (!cluster.Contains(MapLocations[i]) && cluster.Contains(MapLocations[j]))
-                                        {
-                                            templist.Add(MapLocations[i]);
-                                        }
-                                        else if (cluster.Contains(MapLocations[i]) && !cluster.Contains(MapLocations[j]))
-                                        {
-                                            templist.Add(MapLocations[j]);
-                                        }
+                                        templist.Add(MapLocations[i]);
+                                    }
+                                    if (!hasJ)
+                                    {
+                                        templist.Add(MapLocations[j]);
                                     }
                                 }
                                 else
