@@ -179,7 +179,7 @@ namespace SolteRex.Core.ViewModels
         {
             get
             {
-                return $"{Convert.ToDateTime(_selectedDispatchScheduleDate):ddd MM/dd/yyyy}";
+                return $"{Convert.ToDateTime(_selectedDispatchScheduleDate):ddd} {Convert.ToDateTime(_selectedDispatchScheduleDate):d}";
             }
             set
             {
@@ -510,6 +510,10 @@ namespace SolteRex.Core.ViewModels
                 {
                     SetErrorText($"Error {ex.Message}");
                 }
+                else
+                {
+                    SetErrorText($"Could not query dispatches: {ex.Message}");
+                }
             }
             IsBusy = false;
         }
@@ -571,7 +575,7 @@ namespace SolteRex.Core.ViewModels
                 totalWidth /= 2;
             }
 
-            var colsToDisplay = (int)Math.Floor((double)(totalWidth / minSize));
+            var colsToDisplay = Math.Max(1, (int)Math.Floor((double)(totalWidth / minSize)));
             var remainingWidth = totalWidth - (minSize * colsToDisplay);
             var bumpSize = minSize + (remainingWidth / colsToDisplay);
 
@@ -797,7 +801,7 @@ namespace SolteRex.Core.ViewModels
 
                 this.ShowViewModel<DispatchDetailsViewModel>(new { itemID = di.ItemID, entryID = di.EntryID, TechGroupName = TechGroupName, boardDate = SelectedDispatchSheduleDate });
             }
-            catch (Exception) { }
+            catch (Exception ex) { SetErrorText($"Error: {ex.Message}"); }
 
             IsBusy = false;
         }
@@ -1045,6 +1049,10 @@ namespace SolteRex.Core.ViewModels
                 {
                     SetErrorText($"Error {ex.Message}");
                 }
+                else
+                {
+                    SetErrorText($"Could not query dispatches: {ex.Message}");
+                }
             }
         }
 
@@ -1179,6 +1187,8 @@ namespace SolteRex.Core.ViewModels
                         else
                         {
                             DisplayError("You are not authorized to use the Management app.", () => { Close(this); });
+                            IsBusy = false;
+                            return;
                         }
                     }
 
@@ -1248,7 +1258,7 @@ namespace SolteRex.Core.ViewModels
                 {
                     await LoginController.Login(credentials.UserName, credentials.Password);
                     string TechNo = RestBaseController.Credentials.TechNo;
-                    if (string.IsNullOrEmpty(TechNo) || RestBaseController.Credentials.TechNo != TechNo)
+                    if (string.IsNullOrEmpty(TechNo) || credentials.TechNo != TechNo)
                     {
                         credentials.TechNo = TechNo;
                     }
@@ -1404,7 +1414,10 @@ namespace SolteRex.Core.ViewModels
                         {
                             hasMoreData = true;
                         }
-                        i++;
+                        if (!string.Equals(item.ID, "0000"))
+                        {
+                            i++;
+                        }
                     }
                 }
             }
