@@ -167,9 +167,10 @@ namespace SolteRex.Core.ViewModels
                         await GetMapDataAsync();
                         IsBusy = false;
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
                         IsBusy = false;
+                        DisplayError(ex.Message);
                     }
                 });
             }
@@ -325,9 +326,12 @@ namespace SolteRex.Core.ViewModels
                     MapLocations = await GetLatLngAsync(mapData.Locations);
                 }
             }
-            catch (Exception)
+            catch (NorlaVo.RestControllers.RestTaskCanceledException)
             {
-
+            }
+            catch (Exception ex)
+            {
+                DisplayError(ex.Message);
             }
             IsBusy = false;
 
@@ -354,21 +358,13 @@ namespace SolteRex.Core.ViewModels
                         {
                             if(result.Count > 0)
                             {
-                                foreach (var item in result)
+                                if (!result.Any(r => r.Contains(MapLocations[j])))
                                 {
-                                    if (!item.Contains(MapLocations[j]) && !item.Contains(MapLocations[i]))
-                                    {
-                                        temp.Add(MapLocations[j]);
-                                        temp.Add(MapLocations[i]);
-                                    }
-                                    else if (!item.Contains(MapLocations[j]) && item.Contains(MapLocations[i]))
-                                    {
-                                         temp.Add(MapLocations[j]);
-                                    }
-                                    else if (item.Contains(MapLocations[j]) && !item.Contains(MapLocations[i]))
-                                    {
-                                        temp.Add(MapLocations[i]);
-                                    }
+                                    temp.Add(MapLocations[j]);
+                                }
+                                if (!result.Any(r => r.Contains(MapLocations[i])))
+                                {
+                                    temp.Add(MapLocations[i]);
                                 }
                             }
                             else
