@@ -90,7 +90,7 @@ namespace SolteRex.Core.ViewModels
 			base.Start();
 			IsBusy = true;
 			// A dispatch record already held globally is used first, and the server is asked by
-			// _dispatchId only when none is held; a failed load is swallowed and Model stays null.
+			// _dispatchId only when none is held; a failed load sets error text and Model stays null.
 			Model = GarviLio.Core.Globals.MobileDispatches.CurrentDispatchHistoryRecord;
 
 			if (Model == null)
@@ -101,8 +101,10 @@ namespace SolteRex.Core.ViewModels
 				{
 					Model = await DispatchController.Load(_dispatchId);
 				}
-				catch (Exception)
-				{ }
+				catch (Exception ex)
+				{
+					SetErrorText(ex.Message);
+				}
 			}
 
             if (Model != null)
@@ -110,8 +112,8 @@ namespace SolteRex.Core.ViewModels
 				// Picks the task whose EntryID matches the one passed to Init, and turns editing
 				// off when that task has already been sent to a mobile device.
 				DispatchTask = Model.Tasks.FirstOrDefault(c => c.EntryID.Equals(_entryID));
-                IsEditable = !DispatchTask.SentToMobile;
-                if (DispatchTask.SentToMobile)
+                IsEditable = DispatchTask != null && !DispatchTask.SentToMobile;
+                if (DispatchTask != null && DispatchTask.SentToMobile)
                     StatusText = "This dispatch is uneditable because it was sent to a mobile device";
                 else
                     StatusText = "";
@@ -140,8 +142,10 @@ namespace SolteRex.Core.ViewModels
 					MapMarkerLocations = tempMarkerLocationList;
 				}
 			}
-			catch (Exception)
-			{ }
+			catch (Exception ex)
+			{
+				SetErrorText(ex.Message);
+			}
 
 			IsBusy = false;
 		}
@@ -274,14 +278,14 @@ namespace SolteRex.Core.ViewModels
 			};
 
 			// With no requested time, the current dispatch goes after the last marker, whose end
-			// is moved onto today's date and compared with now. If the list is empty or that end
+			// is compared with now. If the list is empty or that end
 			// has passed, the slot starts at now plus TravelTime. Otherwise it starts at the last
 			// start plus its Duration plus TravelTime, so 14:00 with 60 minutes and a TravelTime
 			// of 15 gives 15:15.
 			if (String.IsNullOrEmpty(_techTime))
 			{
 				var temp = tempList.Count - 1;
-				if(temp < 0 || DateTime.Compare(new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, tempList[temp].EndTime.Hour, tempList[temp].EndTime.Minute, 0), DateTime.Now) < 0) 
+				if(temp < 0 || DateTime.Compare(tempList[temp].StartTime.AddMinutes(tempList[temp].Duration), DateTime.Now) < 0) 
 				{
 					loc2.StartTime = DateTime.Now.AddMinutes(TravelTime);
 				}
