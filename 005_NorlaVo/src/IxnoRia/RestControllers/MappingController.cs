@@ -18,7 +18,8 @@ namespace IxnoRia.RestControllers
         public static async Task<MapDataBundleModel> GetMappingData(MapLocationCriteriaModel criteria)
         {
             CancelTransaction(m_CurrentTransaction);
-            m_CurrentTransaction = TransactionInstance();
+            NorlaVo.RestControllers.ITransaction transaction = TransactionInstance();
+            m_CurrentTransaction = transaction;
 
             //Create the parameters for the Mapping Request
             string szRequest = RequestWithParameters("GetMappingDataRequest", criteria);
@@ -33,7 +34,8 @@ namespace IxnoRia.RestControllers
             }
             catch (Exception err)
             {
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
                 throw err;
             }
         }
