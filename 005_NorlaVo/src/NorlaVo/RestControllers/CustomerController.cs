@@ -20,7 +20,8 @@ namespace NorlaVo.RestControllers
         public static async Task<List<CustomerLocationListModel>> List(string szQuery)
         {
             CancelTransaction();
-            m_CurrentTransaction = TransactionInstance();
+            ITransaction transaction = TransactionInstance();
+            m_CurrentTransaction = transaction;
 
             XElement xmlRequest = createEscmsg("MobileCustomerLocationSearchRequest");
             xmlRequest.Add(new XElement("Query", szQuery));
@@ -35,7 +36,8 @@ namespace NorlaVo.RestControllers
             }
             catch (Exception ex)
             {
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
                 throw ex;
             }
         }
