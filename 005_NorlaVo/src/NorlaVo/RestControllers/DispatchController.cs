@@ -32,21 +32,24 @@ namespace NorlaVo.RestControllers
 			CancelTransaction(m_CurrentTransaction);
 
 			// create a new transaction
-			m_CurrentTransaction = TransactionInstance();
+			ITransaction transaction = TransactionInstance();
+			m_CurrentTransaction = transaction;
 
 			string request = RequestWithParameters("MobileDispatchScheduleRequest", criteria);
             try
 			{
-                MiddleTierResponse response = await m_CurrentTransaction.RunTransaction(request, "MobileDispatchScheduleResponse");
+                MiddleTierResponse response = await transaction.RunTransaction(request, "MobileDispatchScheduleResponse");
 
     			// clear current transaction
-    			m_CurrentTransaction = null;
+    			if (m_CurrentTransaction == transaction)
+    				m_CurrentTransaction = null;
 
                 return GetResponseObject<DispatchScheduleModel>(response);
             }
             catch (Exception ex)
             {
-    			m_CurrentTransaction = null;
+    			if (m_CurrentTransaction == transaction)
+    				m_CurrentTransaction = null;
                 throw ex;
             }
         }
