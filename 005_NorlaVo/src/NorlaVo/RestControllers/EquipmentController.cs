@@ -25,6 +25,7 @@ namespace NorlaVo.RestControllers
         {
             CancelTransaction(m_CurrentTransaction);
             m_CurrentTransaction = TransactionInstance();
+            ITransaction transaction = m_CurrentTransaction;
 
             XElement xeRequest = createEscmsg("MobileEquipmentByCustomerRequest");
 
@@ -35,15 +36,15 @@ namespace NorlaVo.RestControllers
 
             try
             {
-                MiddleTierResponse response = await m_CurrentTransaction.RunTransaction(szRequestXML, "MobileEquipmentByCustomerResponse");
+                MiddleTierResponse response = await transaction.RunTransaction(szRequestXML, "MobileEquipmentByCustomerResponse");
 
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction) m_CurrentTransaction = null;
 
                 return GetResponseObject<List<EquipmentModel>>(response);
             }
             catch (Exception ex)
             {
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction) m_CurrentTransaction = null;
 
                 throw ex;
             }
