@@ -117,7 +117,8 @@ namespace NorlaVo.RestControllers
         {
             if(_cancellationTokenSource != null) _cancellationTokenSource.Cancel();
 
-            if (_webRequestHelper != null) _webRequestHelper.WebRequest.Abort();
+            var oHelper = _webRequestHelper;
+            if (oHelper != null) oHelper.WebRequest.Abort();
         }
 
         #endregion
@@ -141,6 +142,9 @@ namespace NorlaVo.RestControllers
                 //if exceeds timeout (currently 30 s) report
                 if (iTotalDelay > 30000)
                 {
+                    var oPendingHelper = _webRequestHelper;
+                    if (oPendingHelper != null) oPendingHelper.WebRequest.Abort();
+
                     throw new RestCommunicationException("Request timed out");
                 }
 
