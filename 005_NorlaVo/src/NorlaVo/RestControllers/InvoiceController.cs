@@ -55,7 +55,7 @@ namespace NorlaVo.RestControllers
         public async static Task<AttachedDocumentModel> View(string szDispatchNo, string szInvoiceNo, string szTech, double dblSalesTotal, double dblSalesTotalTax)
         {
             CancelTransaction(m_CurrentTransaction);
-            m_CurrentTransaction = TransactionInstance();
+            ITransaction thisTransaction = m_CurrentTransaction = TransactionInstance();
             XElement MOBREQ = createEscmsg("MobileViewInvoiceRequest");
             MOBREQ.Add(new XElement("DispatchNo", szDispatchNo));
             MOBREQ.Add(new XElement("InvoiceNo", szInvoiceNo));
@@ -84,7 +84,8 @@ namespace NorlaVo.RestControllers
             }
             catch (Exception ex)
             {
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == thisTransaction)
+                    m_CurrentTransaction = null;
                 throw ex;
             }
         }
