@@ -17,7 +17,8 @@ namespace NorlaVo.RestControllers
         public async static Task Login(string User, string Password)
         {
             CancelTransaction(m_CurrentTransaction);
-            m_CurrentTransaction = TransactionInstance();
+            ITransaction transaction = TransactionInstance();
+            m_CurrentTransaction = transaction;
             EncryptString e = new EncryptString();
             XElement MOBREQ = createEscmsg("MobileLoginRequest");
             MOBREQ.Add(new XElement("User", e.Encrypt(User)));
@@ -25,9 +26,10 @@ namespace NorlaVo.RestControllers
             string request = MOBREQ.ToString(SaveOptions.DisableFormatting);
             try
             {
-                MiddleTierResponse rsp = await m_CurrentTransaction.RunTransaction(request, "MobileLoginResponse");
+                MiddleTierResponse rsp = await transaction.RunTransaction(request, "MobileLoginResponse");
 
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
 
                 //credentials
                 Credentials.UserName = User;
@@ -37,7 +39,8 @@ namespace NorlaVo.RestControllers
             }
             catch (Exception ex)
             {
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
                 throw ex;
             }
         }
