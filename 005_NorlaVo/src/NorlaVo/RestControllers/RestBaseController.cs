@@ -1,6 +1,7 @@
 using SolveTia;
 using SolveTia.Models;
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -107,7 +108,7 @@ namespace NorlaVo.RestControllers
                 if (string.IsNullOrEmpty(szValue))
                     return 0.0M;
                 else
-                    return Convert.ToDecimal(szValue);
+                    return Convert.ToDecimal(szValue, CultureInfo.InvariantCulture);
             }
             catch
             {
@@ -123,7 +124,7 @@ namespace NorlaVo.RestControllers
                 if (string.IsNullOrEmpty(szValue))
                     return 0;
                 else
-                    return Convert.ToDouble(szValue);
+                    return Convert.ToDouble(szValue, CultureInfo.InvariantCulture);
             }
             catch
             {
