@@ -19,16 +19,18 @@ namespace NorlaVo.RestControllers
         public static async Task<MobileSettings> Load(MobileSettingsCriteriaModel criteria)
         {
             CancelTransaction(m_CurrentTransaction);
-            m_CurrentTransaction = TransactionInstance();
+            ITransaction transaction = TransactionInstance();
+            m_CurrentTransaction = transaction;
 
             //Create the parameters for the Settings Request
             string szRequest = RequestWithParameters("MobileSettingsRequest", criteria, "Tech", Credentials.TechNo);
 
             try
             {
-                Communication.MiddleTierResponse res = await m_CurrentTransaction.RunTransaction(szRequest, "MobileSettingsResponse");
+                Communication.MiddleTierResponse res = await transaction.RunTransaction(szRequest, "MobileSettingsResponse");
 
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
 
                 var ms = GetResponseObject<MobileSettings>(res);
 
@@ -54,7 +56,8 @@ namespace NorlaVo.RestControllers
             }
             catch (Exception err)
             {
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
                 throw err;
             }
         }
