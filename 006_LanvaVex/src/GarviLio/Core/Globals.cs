@@ -238,15 +238,18 @@ namespace GarviLio.Core
             else if (String.IsNullOrEmpty(_dispatchID) && !String.IsNullOrEmpty(_quoteID))
             {
                 mib = GetCurrentInvoicingBase();
-                if (mib.Invoice != _quoteID)
+                if (mib == null || mib.Invoice != _quoteID)
                 {
                     return null;
                 }
             }
             else if (!String.IsNullOrEmpty(_dispatchID) && !String.IsNullOrEmpty(_quoteID))
             {
-                mib = GetDispatch(_dispatchID).Quotes.Where(q => q.Invoice == _quoteID).FirstOrDefault();
-                mib.Sales = mib.Sales;
+                mib = GetDispatch(_dispatchID)?.Quotes.Where(q => q.Invoice == _quoteID).FirstOrDefault();
+                if (mib != null)
+                {
+                    mib.Sales = mib.Sales;
+                }
             }
 
             return mib;
