@@ -41,6 +41,26 @@ namespace LanvaVex.Controllers
 
             }
 
+            if (retour == 0)
+            {
+                for (int c = nbSubVersions; MyCol1.Count > c; c++)
+                {
+                    if (Convert.ToInt32(MyCol1[c].Value) > 0)
+                    {
+                        retour = 1;
+                        break;
+                    }
+                }
+                for (int c = nbSubVersions; MyCol2.Count > c; c++)
+                {
+                    if (Convert.ToInt32(MyCol2[c].Value) > 0)
+                    {
+                        retour = -1;
+                        break;
+                    }
+                }
+            }
+
             return retour;
         }
     }
