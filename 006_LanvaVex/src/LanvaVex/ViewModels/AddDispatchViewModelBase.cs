@@ -158,6 +158,8 @@ namespace LanvaVex.ViewModels
 
                         IsBusy = true;
 
+                        try
+                        {
                         Customer = await CustomerController.Load(Model.CustNo, Model.LocNo);
                         Model.Priority = Customer.DefaultPriority;
 						RequirePO = Customer.RequirePO;
@@ -169,7 +171,15 @@ namespace LanvaVex.ViewModels
                         }
                         Location = locations.First();
                         CustomerDisplayName = Location.Name;
-                        IsBusy = false;
+                        }
+                        catch (Exception ex)
+                        {
+                            Crashes.TrackError(ex);
+                        }
+                        finally
+                        {
+                            IsBusy = false;
+                        }
                     }
                 );
             }
@@ -385,7 +395,9 @@ namespace LanvaVex.ViewModels
             }
             set
             {
-                Model.Duration = (int)(decimal.Parse(value) * 60.0M);
+                decimal hours;
+                if (decimal.TryParse(value, out hours)) { Model.Duration = (int)(hours * 60.0M); }
+                else if (string.IsNullOrEmpty(value)) { Model.Duration = 0; }
             }
         }
 
@@ -411,6 +423,9 @@ namespace LanvaVex.ViewModels
                     Model.Task = Task.Name;
                     Model.Duration = int.Parse(Task.Time);    
                     RaisePropertyChanged(() => EstimatedHours);
+                } else if (_Task != null)
+                {
+                    Model.Task = Task.Name;
                 } else
                 {
                     Model.Task = "";
