@@ -68,7 +68,8 @@ namespace LanvaVex.ViewModels
                         OriginalModel.Name = Model.Name;
                         OriginalModel.Number = Model.Number;
                         OriginalModel.Salutation = Model.Salutation;
-                        Globals.GetCurrentCustomerLocation().Contacts.Add(OriginalModel);
+                        if (!Globals.GetCurrentCustomerLocation().Contacts.Contains(OriginalModel))
+                            Globals.GetCurrentCustomerLocation().Contacts.Add(OriginalModel);
                     }
                     else
                     {
