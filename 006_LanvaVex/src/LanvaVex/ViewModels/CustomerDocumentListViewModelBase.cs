@@ -83,6 +83,8 @@ namespace LanvaVex.ViewModels
             {
                 _documentCollection = value;
                 RaisePropertyChanged(() => DocumentCollection);
+                RaisePropertyChanged(() => IsAttachedListEmpty);
+                RaisePropertyChanged(() => IsAttachedListNotEmpty);
             }
         }
         public bool IsAttachedListEmpty
