@@ -54,8 +54,9 @@ namespace LanvaVex.ViewModels
                         }
                         EquipmentList = equipList;
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        SetErrorText(ex.Message);
                     }
                     IsBusy = false;
                 });
