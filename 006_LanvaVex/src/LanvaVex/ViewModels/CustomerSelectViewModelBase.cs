@@ -119,6 +119,8 @@ namespace LanvaVex.ViewModels
                                 // initially we only want the first contact
                                 if (contactModels.Count > 0)
                                     LocationContacts = new ObservableCollection<LocationContactWrapper> { contactModels[0] };
+                                else
+                                    LocationContacts = new ObservableCollection<LocationContactWrapper>();
                             }
 
                             RaisePropertyChanged(() => CanAddNewContact);
@@ -395,6 +397,7 @@ namespace LanvaVex.ViewModels
 
                     InitializeContactEditing();
                     ShowDetail = true;
+                    ActiveAgreementAvailable = false;
 
                     try
                     {
