@@ -288,7 +288,8 @@ namespace Tests
 			using (var db = RenbedorViewModel.GetSqlConnection())
 				db.CreateTable<RecentDispatchModel>();
 			var before = TaskCount();
-			Download(DocumentDownloadViewModelBase.DocumentType.Invoice, "9999:1");
+			Download(DocumentDownloadViewModelBase.DocumentType.Invoice, "9999:1", "DocumentDownloadView");
+			Until(() => Text("DocumentDownload_Status") == "Recent Dispatch was not found for DispatchID 9999:1", "the download's status");
 			Assert.Equal(before, TaskCount());
 		}
 
@@ -421,12 +422,12 @@ namespace Tests
 			On("HistoryQuoteDetailsView");
 		}
 
-		// Shows the download screen as a navigation to it would, and waits until it has closed again.
-		static void Download(DocumentDownloadViewModelBase.DocumentType type, string id)
+		// Shows the download screen as a navigation to it would, and waits until it has closed again (or stays on it).
+		static void Download(DocumentDownloadViewModelBase.DocumentType type, string id, string screen = "MainView")
 		{
 			Mvx.Resolve<IMvxViewDispatcher>().ShowViewModel(new MvxViewModelRequest(typeof(DocumentDownloadViewModel), new Dictionary<string, string> { ["Type"] = type.ToString(), ["ID"] = id }, null));
 			ActivityHost.RunPending();
-			On("MainView");
+			On(screen);
 		}
 
 		static string PictureFile()

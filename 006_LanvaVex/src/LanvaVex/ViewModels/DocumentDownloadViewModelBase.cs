@@ -160,7 +160,8 @@ namespace LanvaVex.ViewModels
 
 
                     IsBusy = false;
-                    Close(this);
+                    if (dl_doc != null)
+                        Close(this);
                 });
             }
         }
