@@ -144,7 +144,20 @@ namespace LanvaVex.ViewModels
             {
                 m_EquipmentSettings = value;
                 RaisePropertyChanged(() => EquipmentSettings);
+                RaiseShowCustomChanged();
             }
+        }
+
+        private void RaiseShowCustomChanged()
+        {
+            RaisePropertyChanged(() => ShowCustom1);
+            RaisePropertyChanged(() => ShowCustom2);
+            RaisePropertyChanged(() => ShowCustom3);
+            RaisePropertyChanged(() => ShowCustom4);
+            RaisePropertyChanged(() => ShowCustom5);
+            RaisePropertyChanged(() => ShowCustom6);
+            RaisePropertyChanged(() => ShowCustom7);
+            RaisePropertyChanged(() => ShowCustom8);
         }
         #endregion properties
 
@@ -170,6 +183,7 @@ namespace LanvaVex.ViewModels
                         {
                             EquipmentAddSettingsModel equipmentAddSettingsModel = await EquipmentController.LoadEquipmentAddSettings();
                             EquipmentSettings.FillFromEquipmentSettingsModel(equipmentAddSettingsModel);
+                            RaiseShowCustomChanged();
                             await DataStore.SaveEquipmentSettingsAsync(EquipmentSettings);
                             DidRefreshedEquipmentSettings = true;
                         }
