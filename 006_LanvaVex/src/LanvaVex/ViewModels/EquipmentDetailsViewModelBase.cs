@@ -52,6 +52,7 @@ namespace LanvaVex.ViewModels
                 if (!Dispatch.FindEquipment(Guid.Parse(_listID)))
                 {
                     Close(this);
+                    return;
                 }
                 Model = Dispatch.CurrentEquipmentEntry;
             }
@@ -79,7 +80,8 @@ namespace LanvaVex.ViewModels
                         return;
                     }
 
-                    Model.RaiseAllPropertiesChanged();
+                    if (Model != null)
+                        Model.RaiseAllPropertiesChanged();
 
                     IsBusy = false;
 
