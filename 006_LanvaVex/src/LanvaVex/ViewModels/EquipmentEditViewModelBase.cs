@@ -48,6 +48,7 @@ namespace LanvaVex.ViewModels
                 if (!Dispatch.FindEquipment(Guid.Parse(_listID)))
                 {
                     Close(this);
+                    return;
                 }
                 Model = new EquipmentEntry();
                 Model.CopyFrom(Dispatch.CurrentEquipmentEntry);
