@@ -54,7 +54,7 @@ namespace LanvaVex.ViewModels
                         return;
                     }
 
-                    if (SelectedType == m_TypeList[0])
+                    if (SelectedType == null || SelectedType == m_TypeList[0])
                     {
                         messenger.Publish(new DialogMessage(this)
                         {
