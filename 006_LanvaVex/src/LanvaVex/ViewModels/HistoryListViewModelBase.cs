@@ -89,12 +89,12 @@ namespace LanvaVex.ViewModels
 
 		public bool IsListEmpty
 		{
-			get { return m_Model.Items.Count == 0; }
+			get { return m_Model == null || m_Model.Items.Count == 0; }
 		}
 
 		public bool IsListNotEmpty
 		{
-			get { return m_Model.Items.Count > 0; }
+			get { return m_Model != null && m_Model.Items.Count > 0; }
 		}
 
 		public bool ShowMore
