@@ -130,6 +130,11 @@ namespace LanvaVex.ViewModels
 
         public void SetErrorText(String Message)
         {
+            if (_timer != null)
+            {
+                _timer.Dispose();
+                _timer = null;
+            }
             m_ErrorText = Message;
             RaisePropertyChanged(() => ErrorText);
             if (!String.IsNullOrEmpty(Message) && !this.PersistErrorText)
