@@ -215,6 +215,9 @@ namespace LanvaVex.ViewModels
 							Mvx.Resolve<IMvxMessenger>().Publish(new DialogMessage(this) { Title = "Unable to logout", Message = "Error communicating with the office" });
                             return;
 						}
+
+						IsBusy = false;
+						Mvx.Resolve<IMvxMessenger>().Publish(new DialogMessage(this) { Title = "Unable to logout", Message = ex.Message });
 					}
                 });
             }
