@@ -121,7 +121,7 @@ namespace LanvaVex.ViewModels
                                 });
                             }
                         }
-                        else if(getWeekNumeric != cal.GetWeekOfYear(((DateTime)dispatch.Date_And_Time_Off), dfi.CalendarWeekRule, DayOfWeek.Monday) && entryCount != dispatchesList.Count)
+                        else if(getWeekNumeric != cal.GetWeekOfYear(((DateTime)dispatch.Date_And_Time_Off), dfi.CalendarWeekRule, DayOfWeek.Monday))
                         {
                             // A change of week number closes the running week: its total row is
                             // written and added to hourTotal before the new week's header, so each
@@ -412,6 +412,7 @@ namespace LanvaVex.ViewModels
             // DayOfWeek counts Sunday as 0, so 1 minus it steps back to Monday: a Wednesday (3)
             // gives -2. The time of day is kept.
             int diff = 1 - (int)date.DayOfWeek;
+            if (diff > 0) diff -= 7;
             return date.AddDays(diff);
         }
         public DateTime LastDayOfWeek(DateTime date)
