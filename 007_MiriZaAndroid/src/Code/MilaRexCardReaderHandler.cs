@@ -110,6 +110,7 @@ namespace MiriZa.Android.Code
                 catch (Exception ex)
                 {
                     var message = ex.Message;
+                    this.RaiseStatusChange(MilaRexCardReaderStatus.Error, message);
                 }
             });
         }
@@ -436,6 +437,7 @@ namespace MiriZa.Android.Code
                 if (this.m_reader != null)
                 {
                     this.m_reader.UnregisterListen();
+                    this.m_reader.Release();
                     this.m_reader.Dispose();
                     this.m_reader = null;
                 }
