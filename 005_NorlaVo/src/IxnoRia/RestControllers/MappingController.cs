@@ -28,7 +28,8 @@ namespace IxnoRia.RestControllers
             {
                 NorlaVo.Communication.MiddleTierResponse res = await m_CurrentTransaction.RunTransaction(szRequest, "GetMappingDataResponse");
 
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
 
                 return GetResponseObject<MapDataBundleModel>(res);
             }
@@ -43,7 +44,8 @@ namespace IxnoRia.RestControllers
         public static async Task<MapDataBundleModel> GetTechMappingData(MapTechLocationsCriteriaModel criteria)
         {
             CancelTransaction(m_CurrentTransaction);
-            m_CurrentTransaction = TransactionInstance();
+            NorlaVo.RestControllers.ITransaction transaction = TransactionInstance();
+            m_CurrentTransaction = transaction;
 
             //Create the parameters for the Tech Mapping Request
             string szRequest = RequestWithParameters("GetTechMappingDataRequest", criteria);
@@ -52,13 +54,15 @@ namespace IxnoRia.RestControllers
             {
                 NorlaVo.Communication.MiddleTierResponse res = await m_CurrentTransaction.RunTransaction(szRequest, "GetTechMappingDataResponse");
 
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
 
                 return GetResponseObject<MapDataBundleModel>(res);
             }
             catch (Exception err)
             {
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
                 throw err;
             }
         }

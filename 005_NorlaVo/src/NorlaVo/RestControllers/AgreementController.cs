@@ -21,7 +21,8 @@ namespace NorlaVo.RestControllers
         public static async Task<List<AgreementModel>> List(string szCustNo, string szLocNo)
         {
             CancelTransaction();
-            m_CurrentTransaction = TransactionInstance();
+            ITransaction transaction = TransactionInstance();
+            m_CurrentTransaction = transaction;
 
             XElement xmlRequest = createEscmsg("MobileAgreementsListRequest");
             xmlRequest.Add(new XElement("CustNo", szCustNo));
@@ -31,13 +32,15 @@ namespace NorlaVo.RestControllers
             try
             {
                 MiddleTierResponse mtResponse = await m_CurrentTransaction.RunTransaction(m_sRequest, "MobileAgreementsListResponse");
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
 
                 return GetResponseObject<List<AgreementModel>>(mtResponse);
             }
             catch (Exception ex)
             {
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
                 throw ex;
             }
         }
@@ -45,7 +48,8 @@ namespace NorlaVo.RestControllers
         public static async Task<AgreementModel> Load (string szCustNo, string szLocNo, string szAgreement)
         {
             CancelTransaction();
-            m_CurrentTransaction = TransactionInstance();
+            ITransaction transaction = TransactionInstance();
+            m_CurrentTransaction = transaction;
 
             XElement xmlRequest = createEscmsg("MobileAgreementLoadRequest");
             xmlRequest.Add(new XElement("CustNo", szCustNo));
@@ -56,13 +60,15 @@ namespace NorlaVo.RestControllers
             try
             {
                 MiddleTierResponse mtResponse = await m_CurrentTransaction.RunTransaction(m_sRequest, "MobileAgreementLoadResponse");
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
 
                 return GetResponseObject<AgreementModel>(mtResponse);
             }
             catch (Exception ex)
             {
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
                 throw ex;
             }
         }
@@ -70,17 +76,20 @@ namespace NorlaVo.RestControllers
         public static async Task Add(AgreementModel model)
         {
             CancelTransaction();
-            m_CurrentTransaction = TransactionInstance();
+            ITransaction transaction = TransactionInstance();
+            m_CurrentTransaction = transaction;
 
             string sRequest = RequestWithParameters<AgreementModel>("MobileAgreementAddRequest", model);
             try
             {
                 await m_CurrentTransaction.RunTransaction(sRequest, "MobileAgreementAddResponse");
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
             }
             catch(Exception ex)
             {
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
                 throw ex;
             }
         }
@@ -88,17 +97,20 @@ namespace NorlaVo.RestControllers
         public static async Task Modify(AgreementModel model)
         {
             CancelTransaction();
-            m_CurrentTransaction = TransactionInstance();
+            ITransaction transaction = TransactionInstance();
+            m_CurrentTransaction = transaction;
 
             string sRequest = RequestWithParameters<AgreementModel>("MobileAgreementModifyRequest", model);
             try
             {
                 await m_CurrentTransaction.RunTransaction(sRequest, "MobileAgreementModifyResponse");
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
             }
             catch (Exception ex)
             {
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
                 throw ex;
             }
         }
@@ -106,7 +118,8 @@ namespace NorlaVo.RestControllers
         public static async Task<bool> HasActiveAgreement(string szCustNo, string szLocNo)
         {
             CancelTransaction();
-            m_CurrentTransaction = TransactionInstance();
+            ITransaction transaction = TransactionInstance();
+            m_CurrentTransaction = transaction;
 
             XElement xmlRequest = createEscmsg("MobileAgreementHasActiveRequest");
             xmlRequest.Add(new XElement("CustNo", szCustNo));
@@ -116,13 +129,15 @@ namespace NorlaVo.RestControllers
             try
             {
                 MiddleTierResponse mtResponse = await m_CurrentTransaction.RunTransaction(m_sRequest, "MobileAgreementHasActiveResponse");
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
 
                 return XElementToBoolean(mtResponse.Response.Element("ActiveAgreement"));
             }
             catch (Exception ex)
             {
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
                 throw ex;
             }
         }

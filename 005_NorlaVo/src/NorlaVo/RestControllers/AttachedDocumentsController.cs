@@ -21,7 +21,8 @@ namespace NorlaVo.RestControllers
 		public static async Task<List<AttachedDocumentModel>> List(string szCustNo, string szLocNo)
 		{
 			CancelTransaction ();
-			m_CurrentTransaction = TransactionInstance();
+			ITransaction transaction = TransactionInstance();
+			m_CurrentTransaction = transaction;
 
 			XElement xmlRequest = createEscmsg("MobileAttachedDocumentsByCustomerRequest");
 			xmlRequest.Add(new XElement("CustNo", szCustNo));
@@ -31,13 +32,15 @@ namespace NorlaVo.RestControllers
 			try
 			{
 				MiddleTierResponse mtResponse = await m_CurrentTransaction.RunTransaction(m_sRequest, "MobileAttachedDocumentsByCustomerResponse");
-				m_CurrentTransaction = null;
+				if (m_CurrentTransaction == transaction)
+					m_CurrentTransaction = null;
 
 				return GetResponseObject<List<AttachedDocumentModel>>(mtResponse);
 			}
 			catch (Exception ex)
 			{
-				m_CurrentTransaction = null;
+				if (m_CurrentTransaction == transaction)
+					m_CurrentTransaction = null;
 				throw ex;
 			}
 		}
@@ -45,7 +48,8 @@ namespace NorlaVo.RestControllers
         public static async Task<AttachedDocumentModel> Load(string szID)
         {
 			CancelTransaction ();
-            m_CurrentTransaction = TransactionInstance();
+            ITransaction transaction = TransactionInstance();
+            m_CurrentTransaction = transaction;
 
             XElement xmlRequest = createEscmsg("MobileAttachedDocumentLoadRequest");
             xmlRequest.Add(new XElement("ID", szID));
@@ -54,13 +58,15 @@ namespace NorlaVo.RestControllers
             try
             {
                 MiddleTierResponse mtResponse = await m_CurrentTransaction.RunTransaction(m_sRequest, "MobileAttachedDocumentLoadResponse");
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
 
                 return GetResponseObject<AttachedDocumentModel>(mtResponse);
             }
             catch (Exception ex)
             {
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
                 throw ex;
             }
         }
@@ -68,17 +74,20 @@ namespace NorlaVo.RestControllers
         public static async Task Add(AttachedDocumentModel model)
         {
 			CancelTransaction ();
-            m_CurrentTransaction = TransactionInstance();
+            ITransaction transaction = TransactionInstance();
+            m_CurrentTransaction = transaction;
 
             string sRequest = RequestWithParameters<AttachedDocumentModel>("MobileAttachedDocumentAddRequest", model);
             try
             {
                 await m_CurrentTransaction.RunTransaction(sRequest, "MobileAttachedDocumentAddResponse");
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
             }
             catch (Exception ex)
             {
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
                 throw ex;
             }
         }
@@ -86,17 +95,20 @@ namespace NorlaVo.RestControllers
         public static async Task Modify(AttachedDocumentModel model)
         {
 			CancelTransaction ();
-            m_CurrentTransaction = TransactionInstance();
+            ITransaction transaction = TransactionInstance();
+            m_CurrentTransaction = transaction;
 
             string sRequest = RequestWithParameters<AttachedDocumentModel>("MobileAttachedDocumentModifyRequest", model);
             try
             {
                 await m_CurrentTransaction.RunTransaction(sRequest, "MobileAttachedDocumentModifyResponse");
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
             }
             catch (Exception ex)
             {
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
                 throw ex;
             }
         }
@@ -104,7 +116,8 @@ namespace NorlaVo.RestControllers
         public static async Task<AttachedDocumentModel> Load(string szID, string szTechID, string szUser)
         {
 			CancelTransaction ();
-			m_CurrentTransaction = TransactionInstance();
+			ITransaction transaction = TransactionInstance();
+			m_CurrentTransaction = transaction;
 
 			EncryptString renbedorString = new EncryptString();
 
@@ -117,7 +130,8 @@ namespace NorlaVo.RestControllers
 			try
 			{
 				MiddleTierResponse mtResponse = await m_CurrentTransaction.RunTransaction(m_sRequest, "AttachedDocumentResponse");
-				m_CurrentTransaction = null;
+				if (m_CurrentTransaction == transaction)
+					m_CurrentTransaction = null;
 
 				XElement xelDoc = (XElement)mtResponse.Response.FirstNode;
                 String szExtension = XElementToString(xelDoc.Element("Extension"));
@@ -132,7 +146,8 @@ namespace NorlaVo.RestControllers
 			}
 			catch (Exception ex)
 			{
-				m_CurrentTransaction = null;
+				if (m_CurrentTransaction == transaction)
+					m_CurrentTransaction = null;
 				throw ex;
 			}
 		}
@@ -141,7 +156,8 @@ namespace NorlaVo.RestControllers
         public static async Task<List<AttachedDocumentEntry>> List(string szCustNo, string szLocNo, string szDispatchNo)
         {
             CancelTransaction();
-            m_CurrentTransaction = TransactionInstance();
+            ITransaction transaction = TransactionInstance();
+            m_CurrentTransaction = transaction;
 
             XElement xmlRequest = createEscmsg("AttachedDocumentsListRequest");
             xmlRequest.Add(new XElement("CustNo", szCustNo));
@@ -152,7 +168,8 @@ namespace NorlaVo.RestControllers
             try
             {
                 MiddleTierResponse mtResponse = await m_CurrentTransaction.RunTransaction(m_sRequest, "AttachedDocumentsListResponse");
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
 
                 List<AttachedDocumentEntry> entries = new List<AttachedDocumentEntry>();
                 foreach (XElement mDoc in mtResponse.Response.Descendants("AttachedDocument"))
@@ -168,7 +185,8 @@ namespace NorlaVo.RestControllers
             }
             catch (Exception ex)
             {
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
                 throw ex;
             }
         }
@@ -177,7 +195,8 @@ namespace NorlaVo.RestControllers
 		public static async Task AddImage(string szUser, string szDispatchNo, string szImageName, string szImage)
 		{
 			CancelTransaction();
-			m_CurrentTransaction = TransactionInstance();
+			ITransaction transaction = TransactionInstance();
+			m_CurrentTransaction = transaction;
 
 			EncryptString renbedorString = new EncryptString();
 
@@ -191,11 +210,13 @@ namespace NorlaVo.RestControllers
 			try
 			{
 				await m_CurrentTransaction.RunTransaction(m_sRequest, "AttachImageResponse");
-				m_CurrentTransaction = null;
+				if (m_CurrentTransaction == transaction)
+					m_CurrentTransaction = null;
 			}
 			catch (Exception ex)
 			{
-				m_CurrentTransaction = null;
+				if (m_CurrentTransaction == transaction)
+					m_CurrentTransaction = null;
 				throw ex;
 			}
 		}

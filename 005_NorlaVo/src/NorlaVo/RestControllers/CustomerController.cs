@@ -30,7 +30,8 @@ namespace NorlaVo.RestControllers
             try
             {
                 MiddleTierResponse mtResponse = await m_CurrentTransaction.RunTransaction(m_sRequest, "MobileCustomerLocationSearchResponse");
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
 
                 return GetResponseObject<List<CustomerLocationListModel>>(mtResponse);
             }
@@ -45,7 +46,8 @@ namespace NorlaVo.RestControllers
         public static async Task<CustomerModel> Load(string szCustNo, string szLocNo)
         {
             CancelTransaction();
-            m_CurrentTransaction = TransactionInstance();
+            ITransaction transaction = TransactionInstance();
+            m_CurrentTransaction = transaction;
 
             XElement xmlRequest = createEscmsg("MobileCustomerDetailsRequest");
             xmlRequest.Add(new XElement("CustNo", szCustNo));
@@ -55,13 +57,15 @@ namespace NorlaVo.RestControllers
             try
             {
                 MiddleTierResponse mtResponse = await m_CurrentTransaction.RunTransaction(m_sRequest, "MobileCustomerDetailsResponse");
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
 
                 return GetResponseObject<CustomerModel>(mtResponse);
             }
             catch (Exception ex)
             {
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
                 throw ex;
             }
         }
@@ -69,7 +73,8 @@ namespace NorlaVo.RestControllers
         public static async Task<CustomerLocationBundleModel> LoadBundle(string szCustNo, string szLocNo)
         {
             CancelTransaction();
-            m_CurrentTransaction = TransactionInstance();
+            ITransaction transaction = TransactionInstance();
+            m_CurrentTransaction = transaction;
 
             XElement xmlRequest = createEscmsg("MobileCustomerBundleRequest");
             xmlRequest.Add(new XElement("CustNo", szCustNo));
@@ -79,13 +84,15 @@ namespace NorlaVo.RestControllers
             try
             {
                 MiddleTierResponse mtResponse = await m_CurrentTransaction.RunTransaction(m_sRequest, "MobileCustomerBundleResponse");
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
 
                 return GetResponseObject<CustomerLocationBundleModel>(mtResponse);
             }
             catch (Exception ex)
             {
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
                 throw ex;
             }
         }
@@ -95,7 +102,8 @@ namespace NorlaVo.RestControllers
             int szLatitude = 0, int szLongitude = 0)
         {
             CancelTransaction();
-            m_CurrentTransaction = TransactionInstance();
+            ITransaction transaction = TransactionInstance();
+            m_CurrentTransaction = transaction;
 
             XElement xmlRequest = createEscmsg("CreateCustomerRequest");
             xmlRequest.Add(new XElement("Tech", szTech));
@@ -118,7 +126,8 @@ namespace NorlaVo.RestControllers
             try
             {
 				MiddleTierResponse mtResponse = await m_CurrentTransaction.RunTransaction(m_sRequest, "CreateCustomerResponse");
-				m_CurrentTransaction = null;
+				if (m_CurrentTransaction == transaction)
+					m_CurrentTransaction = null;
 
 				XElement xelDoc = (XElement)mtResponse.Response.FirstNode;
                 String szCustNo = XElementToString(mtResponse.Response.Element("CustNo"));
@@ -133,7 +142,8 @@ namespace NorlaVo.RestControllers
 			}
             catch (Exception ex)
             {
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
                 throw ex;
             }
         }
@@ -141,17 +151,20 @@ namespace NorlaVo.RestControllers
         public static async Task Modify(CustomerModel model)
         {
 			CancelTransaction ();
-            m_CurrentTransaction = TransactionInstance();
+            ITransaction transaction = TransactionInstance();
+            m_CurrentTransaction = transaction;
 
             string sRequest = RequestWithParameters<CustomerModel>("MobileCustomerModifyRequest", model);
             try
             {
                 await m_CurrentTransaction.RunTransaction(sRequest, "MobileCustomerModifyResponse");
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
             }
             catch (Exception ex)
             {
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
                 throw ex;
             }
         }
@@ -159,17 +172,20 @@ namespace NorlaVo.RestControllers
         public static async Task Modify(CustomerLocationModel model)
         {
 			CancelTransaction ();
-            m_CurrentTransaction = TransactionInstance();
+            ITransaction transaction = TransactionInstance();
+            m_CurrentTransaction = transaction;
 
             string sRequest = RequestWithParameters<CustomerLocationModel>("MobileCustomerLocationModifyRequest", model);
             try
             {
                 await m_CurrentTransaction.RunTransaction(sRequest, "MobileCustomerLocationModifyResponse");
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
             }
             catch (Exception ex)
             {
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
                 throw ex;
             }
         }

@@ -60,7 +60,8 @@ namespace NorlaVo.RestControllers
 			CancelTransaction(m_CurrentTransaction);
 
 			// create a new transaction
-			m_CurrentTransaction = TransactionInstance();
+			ITransaction transaction = TransactionInstance();
+			m_CurrentTransaction = transaction;
 
 			StringBuilder strRequestQuery = new StringBuilder();
 
@@ -245,7 +246,8 @@ namespace NorlaVo.RestControllers
                 MiddleTierResponse response = await m_CurrentTransaction.RunTransaction(request, "DispatchMobileChangesResponse");
 
     			// clear current transaction
-    			m_CurrentTransaction = null;
+    			if (m_CurrentTransaction == transaction)
+    				m_CurrentTransaction = null;
 
                 // Find nodes
                 XElement responseXML = XElement.Load(new StringReader(response.Response.ToString()));
@@ -279,7 +281,8 @@ namespace NorlaVo.RestControllers
             }
             catch (Exception ex)
             {
-    			m_CurrentTransaction = null;
+    			if (m_CurrentTransaction == transaction)
+    				m_CurrentTransaction = null;
                 throw ex;
             }
 		}
@@ -290,7 +293,8 @@ namespace NorlaVo.RestControllers
 			CancelTransaction(m_CurrentTransaction);
 
 			// create a new transaction
-			m_CurrentTransaction = TransactionInstance();
+			ITransaction transaction = TransactionInstance();
+			m_CurrentTransaction = transaction;
 
             XElement requestXML = createEscmsg("MobileDispatchListRequest");
             requestXML.Add(new XElement("Tech", szTechID));
@@ -301,7 +305,8 @@ namespace NorlaVo.RestControllers
                 MiddleTierResponse response = await m_CurrentTransaction.RunTransaction(request, "MobileDispatchListResponse");
 
     			// clear current transaction
-    			m_CurrentTransaction = null;
+    			if (m_CurrentTransaction == transaction)
+    				m_CurrentTransaction = null;
 
     			NorlaVo.RestControllers.RestBaseController.ConnectionServerVersion = XDocument.Parse(response.Envelope).Root.Attribute("ClientVersion").Value;
 
@@ -309,7 +314,8 @@ namespace NorlaVo.RestControllers
             }
             catch (Exception ex)
             {
-    			m_CurrentTransaction = null;
+    			if (m_CurrentTransaction == transaction)
+    				m_CurrentTransaction = null;
                 throw ex;
             }
         }
@@ -319,7 +325,8 @@ namespace NorlaVo.RestControllers
             CancelTransaction(m_CurrentTransaction);
 
             // create a new transaction
-            m_CurrentTransaction = TransactionInstance();
+            ITransaction transaction = TransactionInstance();
+            m_CurrentTransaction = transaction;
 
             XElement requestXML = createEscmsg("MobileDispatchRequest");
             requestXML.Add(new XElement("Dispatch", szDispatch));
@@ -334,13 +341,15 @@ namespace NorlaVo.RestControllers
                 MiddleTierResponse response = await m_CurrentTransaction.RunTransaction(request, "MobileDispatchResponse");
 
                 // clear current transaction
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
 
 							return GetResponseObject<MobileDispatch>(response);
             }
             catch (Exception ex)
             {
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
                 throw ex;
             }
         }
@@ -350,7 +359,8 @@ namespace NorlaVo.RestControllers
 			CancelTransaction(m_CurrentTransaction);
 
 			// create a new transaction
-			m_CurrentTransaction = TransactionInstance();
+			ITransaction transaction = TransactionInstance();
+			m_CurrentTransaction = transaction;
 
             XElement requestXML = createEscmsg("MobileDispatchDetailsRequest");
             requestXML.Add(new XElement("DispatchNo", szDispatchNo));
@@ -361,13 +371,15 @@ namespace NorlaVo.RestControllers
                 MiddleTierResponse response = await m_CurrentTransaction.RunTransaction(request, "MobileDispatchDetailsResponse");
 
     			// clear current transaction
-    			m_CurrentTransaction = null;
+    			if (m_CurrentTransaction == transaction)
+    				m_CurrentTransaction = null;
 
                 return GetResponseObject<DispatchModel>(response);
             }
             catch (Exception ex)
             {
-    			m_CurrentTransaction = null;
+    			if (m_CurrentTransaction == transaction)
+    				m_CurrentTransaction = null;
                 throw ex;
             }
         }
@@ -378,7 +390,8 @@ namespace NorlaVo.RestControllers
 			CancelTransaction(m_CurrentTransaction);
 
 			// create a new transaction
-			m_CurrentTransaction = TransactionInstance();
+			ITransaction transaction = TransactionInstance();
+			m_CurrentTransaction = transaction;
 
             XElement requestXML = createEscmsg("DispatchNotesUpdateReq");
             requestXML.Add(new XElement("Dispatch", szDispatch));
@@ -391,13 +404,15 @@ namespace NorlaVo.RestControllers
                 MiddleTierResponse response = await m_CurrentTransaction.RunTransaction(request, "DispatchNotesUpdateResponse");
 
     			// clear current transaction
-    			m_CurrentTransaction = null;
+    			if (m_CurrentTransaction == transaction)
+    				m_CurrentTransaction = null;
 
                 return response.Response.Element("UpdatedNotes").Value;
             }
             catch (Exception ex)
             {
-    			m_CurrentTransaction = null;
+    			if (m_CurrentTransaction == transaction)
+    				m_CurrentTransaction = null;
                 throw ex;
             }
         }
@@ -408,7 +423,8 @@ namespace NorlaVo.RestControllers
             CancelTransaction(m_CurrentTransaction);
 
             // create a new transaction
-            m_CurrentTransaction = TransactionInstance();
+            ITransaction transaction = TransactionInstance();
+            m_CurrentTransaction = transaction;
 
             XElement requestXML = createEscmsg("DispatchUpdateReq");
             requestXML.Add(new XElement("Name", model.Dispatch));
@@ -435,11 +451,13 @@ namespace NorlaVo.RestControllers
                 await m_CurrentTransaction.RunTransaction(request, "DispatchUpdateResponse");
 
                 // clear current transaction
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
             }
             catch (Exception ex)
             {
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
                 throw ex;
             }
 		}
@@ -449,7 +467,8 @@ namespace NorlaVo.RestControllers
             CancelTransaction(m_CurrentTransaction);
 
             // create a new transaction
-            m_CurrentTransaction = TransactionInstance();
+            ITransaction transaction = TransactionInstance();
+            m_CurrentTransaction = transaction;
 
             XElement requestXML = createEscmsg("CreateDispatchReq");
             requestXML.Add(new XElement("CustNo", model.CustNo));
@@ -475,11 +494,13 @@ namespace NorlaVo.RestControllers
                 await m_CurrentTransaction.RunTransaction(request, "CreateDispatchResponse");
 
                 // clear current transaction
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
             }
             catch (Exception ex)
             {
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
                 throw ex;
             }
 		}
@@ -490,7 +511,8 @@ namespace NorlaVo.RestControllers
             CancelTransaction(m_CurrentTransaction);
 
             // create a new transaction
-            m_CurrentTransaction = TransactionInstance();
+            ITransaction transaction = TransactionInstance();
+            m_CurrentTransaction = transaction;
 
             XElement requestXML = createEscmsg("MobileRemoveTechFromDispatchRequest");
             requestXML.Add(new XElement("DispatchNo", szDispatch));
@@ -502,11 +524,13 @@ namespace NorlaVo.RestControllers
                 await m_CurrentTransaction.RunTransaction(request, "MobileRemoveTechFromDispatchResponse");
 
                 // clear current transaction
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
             }
             catch (Exception ex)
             {
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
                 throw ex;
             }
         }
@@ -516,7 +540,8 @@ namespace NorlaVo.RestControllers
             CancelTransaction(m_CurrentTransaction);
 
             // create a new transaction
-            m_CurrentTransaction = TransactionInstance();
+            ITransaction transaction = TransactionInstance();
+            m_CurrentTransaction = transaction;
 
             XElement requestXML = createEscmsg("ListDispatchRequest");
             requestXML.Add(new XElement("Tech", szTech));
@@ -527,13 +552,15 @@ namespace NorlaVo.RestControllers
                 MiddleTierResponse response = await m_CurrentTransaction.RunTransaction(request, "ListDispatchResponse");
 
                 // clear current transaction
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
 
                 return GetResponseObject<List<ViewListDispatchesModel>>(response);
             }
             catch (Exception ex)
             {
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
                 throw ex;
             }
 		}

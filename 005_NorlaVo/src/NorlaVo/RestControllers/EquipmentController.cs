@@ -54,7 +54,8 @@ namespace NorlaVo.RestControllers
         public async static Task<EquipmentModel> Load(string szCustNo, string szLocNo, string szCounter)
         {
             CancelTransaction(m_CurrentTransaction);
-            m_CurrentTransaction = TransactionInstance();
+            ITransaction transaction = TransactionInstance();
+            m_CurrentTransaction = transaction;
 
             XElement xeRequest = createEscmsg("MobileEquipmentLoadRequest");
 
@@ -68,13 +69,15 @@ namespace NorlaVo.RestControllers
             {
                 MiddleTierResponse response = await m_CurrentTransaction.RunTransaction(szRequestXML, "MobileEquipmentLoadResponse");
 
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
 
                 return GetResponseObject<EquipmentModel>(response);
             }
             catch (Exception ex)
             {
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
 
                 throw ex;
             }
@@ -83,7 +86,8 @@ namespace NorlaVo.RestControllers
         public async static Task Add(EquipmentModel model)
         {
             CancelTransaction(m_CurrentTransaction);
-            m_CurrentTransaction = TransactionInstance();
+            ITransaction transaction = TransactionInstance();
+            m_CurrentTransaction = transaction;
 
             string szRequestXML = RequestWithParameters<EquipmentModel>("MobileEquipmentAddRequest", model);
 
@@ -91,13 +95,15 @@ namespace NorlaVo.RestControllers
             {
                 await m_CurrentTransaction.RunTransaction(szRequestXML, "MobileEquipmentAddResponse");
 
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
 
                 return;
             }
             catch (Exception ex)
             {
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
 
                 throw ex;
             }
@@ -106,7 +112,8 @@ namespace NorlaVo.RestControllers
         public async static Task Modify(EquipmentModel model)
         {
             CancelTransaction(m_CurrentTransaction);
-            m_CurrentTransaction = TransactionInstance();
+            ITransaction transaction = TransactionInstance();
+            m_CurrentTransaction = transaction;
 
             string szRequestXML = RequestWithParameters<EquipmentModel>("MobileEquipmentModifyRequest", model);
 
@@ -114,13 +121,15 @@ namespace NorlaVo.RestControllers
             {
                 await m_CurrentTransaction.RunTransaction(szRequestXML, "MobileEquipmentModifyResponse");
 
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
 
                 return;
             }
             catch (Exception ex)
             {
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
 
                 throw ex;
             }
@@ -134,7 +143,8 @@ namespace NorlaVo.RestControllers
         public async static Task<List<EquipmentEntry>> List(string szCustNo, string szLocNo, string szDispatch)
         {
             CancelTransaction(m_CurrentTransaction);
-            m_CurrentTransaction = TransactionInstance();
+            ITransaction transaction = TransactionInstance();
+            m_CurrentTransaction = transaction;
 
             XElement xeRequest = createEscmsg("EquipmentListReq");
 
@@ -148,13 +158,15 @@ namespace NorlaVo.RestControllers
             {
                 MiddleTierResponse response = await m_CurrentTransaction.RunTransaction(szRequestXML, "EquipmentListResponse");
 
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
 
                 return ProcessEquipmentListResult(response.Response.ToString());
             }
             catch (Exception ex)
             {
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
 
                 throw ex;
             }
@@ -214,7 +226,8 @@ namespace NorlaVo.RestControllers
         public async static Task<EquipmentAddSettingsModel> LoadEquipmentAddSettings()
         {
             CancelTransaction(m_CurrentTransaction);
-            m_CurrentTransaction = TransactionInstance();
+            ITransaction transaction = TransactionInstance();
+            m_CurrentTransaction = transaction;
 
             XElement xeRequest = createEscmsg("AddEquipmentInfoRequest");
 
@@ -224,13 +237,15 @@ namespace NorlaVo.RestControllers
             {
                 MiddleTierResponse response = await m_CurrentTransaction.RunTransaction(szRequestXML, "AddEquipmentInfoResponse");
 
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
 
                 return ParseEquipmentInfoXML(response.Response);
             }
             catch (Exception ex)
             {
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
 
                 throw ex;
             }

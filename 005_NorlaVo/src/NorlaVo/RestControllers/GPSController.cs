@@ -21,7 +21,8 @@ namespace NorlaVo.RestControllers
                                      double dblLongitude, double dblSpeed, DateTime dtTimestamp, string eGpsType)
         {
             CancelTransaction(m_CurrentTransaction);
-            m_CurrentTransaction = TransactionInstance();
+            ITransaction transaction = TransactionInstance();
+            m_CurrentTransaction = transaction;
 
             XElement xeRequest = createEscmsg("GPSLocationPostback");
 
@@ -40,13 +41,15 @@ namespace NorlaVo.RestControllers
             {
                 await m_CurrentTransaction.RunTransaction(szRequestXML, "GPSLocationPostbackResponse");
 
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
 
                 return;
             }
             catch (Exception ex)
             {
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
 
                 throw ex;
             }

@@ -22,7 +22,8 @@ namespace NorlaVo.RestControllers
         public async static Task<HistoryModel> List(string szCustNo, string szLocNo, int iBlockNo)
         {
             CancelTransaction(m_CurrentTransaction);
-            m_CurrentTransaction = TransactionInstance();
+            ITransaction transaction = TransactionInstance();
+            m_CurrentTransaction = transaction;
 
             XElement xeRequest = createEscmsg("MobileHistoryListRequest");
 
@@ -36,13 +37,15 @@ namespace NorlaVo.RestControllers
             {
                 MiddleTierResponse response = await m_CurrentTransaction.RunTransaction(szRequestXML, "MobileHistoryListResponse");
 
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
 
                 return GetResponseObject<HistoryModel>(response);
             }
             catch (Exception ex)
             {
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
 
                 throw ex;
             }
@@ -52,7 +55,8 @@ namespace NorlaVo.RestControllers
         public async static Task<List<HistoryEntry>> Load(string szInvoiceNo, string szLogonName)
         {
             CancelTransaction(m_CurrentTransaction);
-            m_CurrentTransaction = TransactionInstance();
+            ITransaction transaction = TransactionInstance();
+            m_CurrentTransaction = transaction;
 
             XElement xeRequest = createEscmsg("MobileHistoryDetailsRequest");
 
@@ -65,13 +69,15 @@ namespace NorlaVo.RestControllers
             {
                 MiddleTierResponse response = await m_CurrentTransaction.RunTransaction(szRequestXML, "MobileHistoryDetailsResponse");
 
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
 
                 return GetResponseObject<List<HistoryEntry>>(response);
             }
             catch (Exception ex)
             {
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
 
                 throw ex;
             }

@@ -22,7 +22,8 @@ namespace NorlaVo.RestControllers
         public async static Task<List<InventoryItemListModel>> List(string szSearchTerm)
         {
             CancelTransaction(m_CurrentTransaction);
-            m_CurrentTransaction = TransactionInstance();
+            ITransaction transaction = TransactionInstance();
+            m_CurrentTransaction = transaction;
 
             XElement xeRequest = createEscmsg("MobileInventorySearchRequest");
 
@@ -34,13 +35,15 @@ namespace NorlaVo.RestControllers
             {
                 MiddleTierResponse response = await m_CurrentTransaction.RunTransaction(szRequestXML, "MobileInventorySearchResponse");
 
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
 
                 return GetResponseObject<List<InventoryItemListModel>>(response);
             }
             catch (Exception ex)
             {
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
 
                 throw ex;
             }

@@ -24,7 +24,8 @@ namespace NorlaVo.RestControllers
         public async static Task<InvoiceInfoResultModel> GetInfo(string szDispatch, DateTime dtCompletedDateTime, bool bGetInvoiceNum)
         {
             CancelTransaction(m_CurrentTransaction);
-            m_CurrentTransaction = TransactionInstance();
+            ITransaction transaction = TransactionInstance();
+            m_CurrentTransaction = transaction;
             XElement MOBREQ = createEscmsg("MobileInvoiceInfoRequest");
             MOBREQ.Add(new XElement("Dispatch", szDispatch));
             MOBREQ.Add(new XElement("CompleteDateTime", dtCompletedDateTime.ToString()));
@@ -34,7 +35,8 @@ namespace NorlaVo.RestControllers
             {
                 MiddleTierResponse rsp = await m_CurrentTransaction.RunTransaction(request, "MobileInvoiceInfoResponse");
 
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
 
                 InvoiceInfoResultModel result = new InvoiceInfoResultModel() { 
                     TotalLaborHours = XElementToDecimal(rsp.Response.Element("TotalLaborHours")),
@@ -45,7 +47,8 @@ namespace NorlaVo.RestControllers
             }
             catch (Exception ex)
             {
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
                 throw ex;
             }
         }
@@ -67,7 +70,8 @@ namespace NorlaVo.RestControllers
             {
                 MiddleTierResponse rsp = await m_CurrentTransaction.RunTransaction(request, "MobileViewInvoiceResponse");
 
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == thisTransaction)
+                    m_CurrentTransaction = null;
                 XElement nod = (XElement)rsp.Response.FirstNode;
                 string szExtension = XElementToString(nod.Element("Extension"));
                 szExtension = szExtension.Replace(".", "");
@@ -94,7 +98,8 @@ namespace NorlaVo.RestControllers
         public async static Task<string> AssignNumber(string szDispatchNo)
         {
             CancelTransaction(m_CurrentTransaction);
-            m_CurrentTransaction = TransactionInstance();
+            ITransaction transaction = TransactionInstance();
+            m_CurrentTransaction = transaction;
             XElement MOBREQ = createEscmsg("AssignInvoiceNumberRequest");
             MOBREQ.Add(new XElement("DispatchNo", szDispatchNo));
             string request = MOBREQ.ToString(SaveOptions.DisableFormatting);
@@ -103,13 +108,15 @@ namespace NorlaVo.RestControllers
             {
                 MiddleTierResponse rsp = await m_CurrentTransaction.RunTransaction(request, "AssignInvoiceNumberResponse");
 
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
 
                 return XElementToString(rsp.Response.Element("Invoice"));
             }
             catch (Exception ex)
             {
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
                 throw ex;
             }
         }
@@ -117,7 +124,8 @@ namespace NorlaVo.RestControllers
         public async static Task Email(string szDispatchNo, string szInvoiceNo, string szTech, double dblSalesTotal, double dblSalesTotalTax, string szEmail, string szSubject, string szBody)
         {
             CancelTransaction(m_CurrentTransaction);
-            m_CurrentTransaction = TransactionInstance();
+            ITransaction transaction = TransactionInstance();
+            m_CurrentTransaction = transaction;
             XElement MOBREQ = createEscmsg("EmailMobileInvoiceRequest");
             MOBREQ.Add(new XElement("DispatchNo", szDispatchNo));
             MOBREQ.Add(new XElement("InvoiceNo", szInvoiceNo));
@@ -133,12 +141,14 @@ namespace NorlaVo.RestControllers
             {
                 MiddleTierResponse rsp = await m_CurrentTransaction.RunTransaction(request, "EmailMobileInvoiceRequestResponse");
 
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
 
             }
             catch (Exception ex)
             {
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
                 throw ex;
             }
         }
@@ -146,7 +156,8 @@ namespace NorlaVo.RestControllers
         public async static Task<MobileInvoice> Load(string szInvoiceNo, string szLogonName)
         {
             CancelTransaction(m_CurrentTransaction);
-            m_CurrentTransaction = TransactionInstance();
+            ITransaction transaction = TransactionInstance();
+            m_CurrentTransaction = transaction;
             XElement MOBREQ = createEscmsg("MobileInvoiceDetailsRequest");
             MOBREQ.Add(new XElement("InvoiceNo", szInvoiceNo));
             MOBREQ.Add(new XElement("LogonName", szLogonName));
@@ -155,13 +166,15 @@ namespace NorlaVo.RestControllers
             try
             {
                 MiddleTierResponse rsp = await m_CurrentTransaction.RunTransaction(request, "MobileInvoiceDetailsResponse");
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
                 return GetResponseObject<MobileInvoice>(rsp);
 
             }
             catch (Exception ex)
             {
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
                 throw ex;
             }
         }
@@ -169,7 +182,8 @@ namespace NorlaVo.RestControllers
         public async static Task<List<SaleEntry>> BatchProcessScanned(string szCustomer, string szLocation, List<SaleEntry> SaleEntries)
         {
             CancelTransaction(m_CurrentTransaction);
-            m_CurrentTransaction = TransactionInstance();
+            ITransaction transaction = TransactionInstance();
+            m_CurrentTransaction = transaction;
             XElement MOBREQ = createEscmsg("MobileBatchInventorySearchRequest");
             MOBREQ.Add(new XElement("Customer", szCustomer));
             MOBREQ.Add(new XElement("Location", szLocation));
@@ -190,13 +204,15 @@ namespace NorlaVo.RestControllers
             {
                 MiddleTierResponse rsp = await m_CurrentTransaction.RunTransaction(request, "MobileBatchInventorySearchResponse");
 
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
 
                 return GetResponseObject<List<SaleEntry>>(rsp);
             }
             catch (Exception ex)
             {
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
                 throw ex;
             }
         }

@@ -17,7 +17,8 @@ namespace NorlaVo.RestControllers
         public async static Task Send(string szPriority, string szSubject, string szBody, string szUser, string szTechID)
         {
             CancelTransaction(m_CurrentTransaction);
-            m_CurrentTransaction = TransactionInstance();
+            ITransaction transaction = TransactionInstance();
+            m_CurrentTransaction = transaction;
             XElement MOBREQ = createEscmsg("SendTextMessageReq");
             MOBREQ.Add(new XElement("Priority", szPriority));
             MOBREQ.Add(new XElement("Subject", szSubject));
@@ -29,12 +30,14 @@ namespace NorlaVo.RestControllers
             {
                 MiddleTierResponse rsp = await m_CurrentTransaction.RunTransaction(request, "SendTextMessageResponse");
 
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
 
             }
             catch (Exception ex)
             {
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
                 throw ex;
             }
         }

@@ -25,7 +25,8 @@ namespace NorlaVo.RestControllers
         public async static Task<MobileQuote> PreAddQuote(MobileQuote baseOn)
         {
             CancelTransaction(m_CurrentTransaction);
-            m_CurrentTransaction = TransactionInstance();
+            ITransaction transaction = TransactionInstance();
+            m_CurrentTransaction = transaction;
             XElement MOBREQ = createEscmsg("MobilePreAddQuoteRequest");
             MOBREQ.Add(new XElement("CustNo", baseOn.CustNo));
             MOBREQ.Add(new XElement("LocNo", baseOn.LocNo));
@@ -35,7 +36,8 @@ namespace NorlaVo.RestControllers
             {
                 MiddleTierResponse rsp = await m_CurrentTransaction.RunTransaction(request, "MobilePreAddQuoteResponse");
 
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
                 XElement mtr = rsp.Response;
 
 
@@ -92,7 +94,8 @@ namespace NorlaVo.RestControllers
             }
             catch (Exception ex)
             {
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
                 throw ex;
             }
         }
@@ -102,7 +105,8 @@ namespace NorlaVo.RestControllers
         public async static Task<QuoteAddModifyResponseModel> Add(string szTechNo, MobileQuote Model)
         {
             CancelTransaction(m_CurrentTransaction);
-            m_CurrentTransaction = TransactionInstance();
+            ITransaction transaction = TransactionInstance();
+            m_CurrentTransaction = transaction;
             XDocument doc = new XDocument();
             using (XmlWriter writer = doc.CreateWriter())
             {
@@ -117,7 +121,8 @@ namespace NorlaVo.RestControllers
             try
             {
                 MiddleTierResponse rsp = await m_CurrentTransaction.RunTransaction(request, "MobileAddQuoteResponse");
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
                 QuoteAddModifyResponseModel result = new QuoteAddModifyResponseModel();
                 result.Invoice = clsXML.XElementToString(rsp.Response.Element("Invoice"));
                 if (rsp.Response.Descendants("Notification").Count() > 0)
@@ -128,7 +133,8 @@ namespace NorlaVo.RestControllers
             }
             catch (Exception ex)
             {
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
                 throw ex;
             }
         }
@@ -139,7 +145,8 @@ namespace NorlaVo.RestControllers
         public async static Task<QuoteAddModifyResponseModel> Modify(string szTechNo, MobileQuote Model)
         {
             CancelTransaction(m_CurrentTransaction);
-            m_CurrentTransaction = TransactionInstance();
+            ITransaction transaction = TransactionInstance();
+            m_CurrentTransaction = transaction;
             XDocument doc = new XDocument();
             using (XmlWriter writer = doc.CreateWriter())
             {
@@ -154,7 +161,8 @@ namespace NorlaVo.RestControllers
             try
             {
                 MiddleTierResponse rsp = await m_CurrentTransaction.RunTransaction(request, "MobileUpdateQuoteResponse");
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
                 QuoteAddModifyResponseModel result = new QuoteAddModifyResponseModel();
                 result.Invoice = clsXML.XElementToString(rsp.Response.Element("Invoice"));
                 if (rsp.Response.Descendants("Notification").Count() > 0)
@@ -165,7 +173,8 @@ namespace NorlaVo.RestControllers
             }
             catch (Exception ex)
             {
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
                 throw ex;
             }
         }
@@ -176,7 +185,8 @@ namespace NorlaVo.RestControllers
         public async static Task<AttachedDocumentModel> View(string szQuoteNo, string szCustNo, string szLocNo, string szTech)
         {
             CancelTransaction(m_CurrentTransaction);
-            m_CurrentTransaction = TransactionInstance();
+            ITransaction transaction = TransactionInstance();
+            m_CurrentTransaction = transaction;
             XElement MOBREQ = createEscmsg("MobileViewQuoteRequest");
             MOBREQ.Add(new XElement("InvoiceNo", szQuoteNo));
             MOBREQ.Add(new XElement("Tech", szTech));
@@ -187,7 +197,8 @@ namespace NorlaVo.RestControllers
             {
                 MiddleTierResponse rsp = await m_CurrentTransaction.RunTransaction(request, "MobileViewQuoteResponse");
 
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
                 XElement nod = (XElement)rsp.Response.FirstNode;
                 string szExtension = XElementToString(nod.Element("Extension"));
                 szExtension = szExtension.Replace(".", "");
@@ -204,7 +215,8 @@ namespace NorlaVo.RestControllers
             }
             catch (Exception ex)
             {
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
                 throw ex;
             }
         }
@@ -213,7 +225,8 @@ namespace NorlaVo.RestControllers
         public async static Task Email(string szCustNo, string szLocNo, string szInvoiceNo, string szTech, string szEmail, string szSubject, string szBody)
         {
             CancelTransaction(m_CurrentTransaction);
-            m_CurrentTransaction = TransactionInstance();
+            ITransaction transaction = TransactionInstance();
+            m_CurrentTransaction = transaction;
             XElement MOBREQ = createEscmsg("EmailMobileQuoteRequest");
             MOBREQ.Add(new XElement("CustNo", szCustNo));
             MOBREQ.Add(new XElement("LocNo", szLocNo));
@@ -229,12 +242,14 @@ namespace NorlaVo.RestControllers
                 MiddleTierResponse rsp = await m_CurrentTransaction.RunTransaction(request, "EmailMobileQuoteRequestResponse");
 
 
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
 
             }
             catch (Exception ex)
             {
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
                 throw ex;
             }
         }
@@ -243,7 +258,8 @@ namespace NorlaVo.RestControllers
         public async static Task<MobileQuote> Load(string szQuoteNo, string szLogonName)
         {
             CancelTransaction(m_CurrentTransaction);
-            m_CurrentTransaction = TransactionInstance();
+            ITransaction transaction = TransactionInstance();
+            m_CurrentTransaction = transaction;
             XElement MOBREQ = createEscmsg("MobileQuoteDetailsRequest");
             MOBREQ.Add(new XElement("QuoteNo", szQuoteNo));
             MOBREQ.Add(new XElement("LogonName", szLogonName));
@@ -252,14 +268,16 @@ namespace NorlaVo.RestControllers
             try
             {
                 MiddleTierResponse rsp = await m_CurrentTransaction.RunTransaction(request, "MobileQuoteDetailsResponse");
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
 
                 return GetResponseObject<MobileQuote>(rsp);
 
             }
             catch (Exception ex)
             {
-                m_CurrentTransaction = null;
+                if (m_CurrentTransaction == transaction)
+                    m_CurrentTransaction = null;
                 throw ex;
             }
         }
