@@ -159,6 +159,33 @@ namespace Tests
 		}
 
 		[Fact]
+		public void ASixthOverlappingDispatchIsStillDrawn()
+		{
+			StandIn.Begin();
+			var day = DateTime.Today.AddDays(10);
+			foreach (var start in new[] { 9, 9.25, 9.5, 9.75, 10, 10.25 })
+				NorlaVo.RestControllers.DispatchController.Add(new SolveTia.Models.DispatchMobileAddModel { CustNo = "101", LocNo = "1", Tech = "100", Task = "MAINT", Priority = "High", Duration = 240, ScheduleDateTime = day.AddHours(start), CalledInBy = "Carl Dunn" }).Wait();
+			Phone.Start();
+			Phone.LogIn();
+			for (int i = 0; i < 10; i++)
+				Phone.Do("tap Main_NextDay");
+			var items = Phone.ViewModel<SolteRex.Core.ViewModels.MainViewModel>().AssignedDispatchcolumns.Single(c => c.ID == "100").Items;
+			Assert.Equal(6, items.Count);
+			Assert.All(items, i => Assert.NotNull(i.Rect));
+		}
+
+		[Fact]
+		public void ATabletBoardOpensWhenTheCompanyHasNoMaps()
+		{
+			With(() => State.D.Settings.AllowMaps = false, () => State.D.Settings.AllowMaps = true, () =>
+			{
+				Phone.Start(tablet: true);
+				Phone.LogIn();
+				Assert.Equal("MainView", Phone.Screen);
+			});
+		}
+
+		[Fact]
 		public void RefreshShowsWhatTheServerHasNow()
 		{
 			var added = new servers::Servers.Disp { No = "1299", CustNo = "901", LocNo = "1" };

@@ -207,6 +207,8 @@ namespace Tests
 			Assert.Equal("8:00 am", Phone.Text("ScheduleForTime"));
 			Assert.Equal("1.00", Phone.Text("EditDispatch_Hours"));
 			Assert.Equal("Thermostat reads two degrees high.", Phone.Text("EditDispatch_Notes"));
+			Phone.Do("type EditDispatch_Hours abc");   // a slip in the hours keeps the screen
+			Assert.Equal("EditDispatchView", Phone.Screen);
 		}
 
 		[Fact]

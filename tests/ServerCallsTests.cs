@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.IO;
 using System.Net;
@@ -258,6 +259,16 @@ namespace Tests
 			Assert.True(int.Parse(number) > 5003);
 			Assert.Equal(number, await InvoiceController.AssignNumber("1004"));
 			Assert.Equal(1.5m, (await InvoiceController.GetInfo("1001", DateTime.Now, false)).TotalLaborHours);
+			var culture = CultureInfo.CurrentCulture;
+			CultureInfo.CurrentCulture = new CultureInfo("de-DE");   // a phone that writes 1,5 reads the server's 1.5 alike
+			try
+			{
+				Assert.Equal(1.5m, (await InvoiceController.GetInfo("1001", DateTime.Now, false)).TotalLaborHours);
+			}
+			finally
+			{
+				CultureInfo.CurrentCulture = culture;
+			}
 		}
 
 		[Fact]
@@ -373,7 +384,7 @@ namespace Tests
 				body.Write(charge.RequestParams());
 			using (var answer = post.GetResponse())
 				Assert.False(charge.Parse(answer.Headers["Location"]));
-			Assert.Equal(("DECLINED", "DECLINED", false, "MOBDISP-1001_CTR:1"), (charge.Status, charge.ErrorDescription, charge.Success, Uri.UnescapeDataString(charge.TransactionID)));
+			Assert.Equal(("DECLINED", "DECLINED", false, "MOBDISP-1001_CTR:1"), (charge.Status, charge.ErrorDescription, charge.Success, charge.TransactionID));
 		}
 
 		// ---- errors the transport handles ----
