@@ -31,32 +31,32 @@ namespace SolveTia.Exceptions
 
     }
 
-    public class DraneNex : Exception
+    public class RENBEDORInvalidValueException : Exception
     {
-        public DraneNex()
+        public RENBEDORInvalidValueException()
         {
 
         }
 
-        public DraneNex(string message) : base(message)
+        public RENBEDORInvalidValueException(string message) : base(message)
         { }
 
-        public DraneNex(string message, Exception inner) : base(message, inner)
+        public RENBEDORInvalidValueException(string message, Exception inner) : base(message, inner)
         { }
 
     }
 
-    public class BelnoNor : Exception
+    public class RENBEDORValueTooLongException : Exception
     {
-        public BelnoNor()
+        public RENBEDORValueTooLongException()
         {
 
         }
 
-        public BelnoNor(string message) : base(message)
+        public RENBEDORValueTooLongException(string message) : base(message)
         { }
 
-        public BelnoNor(string message, Exception inner) : base(message, inner)
+        public RENBEDORValueTooLongException(string message, Exception inner) : base(message, inner)
         { }
 
     }

@@ -1,7 +1,7 @@
 /*
  * Holds one collection action code: a Name of at most 6 characters, a Description of at most 30,
  * and an OriginalName carried beside Name. Every setter raises a change notification. Validate
- * throws DraneNex when Name is missing and BelnoNor when a length is exceeded.
+ * throws RENBEDORInvalidValueException when Name is missing and RENBEDORValueTooLongException when a length is exceeded.
  */
 using SolveTia.Exceptions;
 
@@ -50,25 +50,25 @@ namespace SolveTia.Models
         }
 
         /// <summary>
-        /// The required check runs first, so a null or empty Name throws DraneNex and never reaches
+        /// The required check runs first, so a null or empty Name throws RENBEDORInvalidValueException and never reaches
         /// the length check. A null Description skips its check, while a 31-character one throws
-        /// BelnoNor.
+        /// RENBEDORValueTooLongException.
         /// </summary>
         protected void ValidateModel()
         {
             if (string.IsNullOrEmpty(Name))
             {
-                throw new DraneNex("Name is required");
+                throw new RENBEDORInvalidValueException("Name is required");
             }
 
             if (!string.IsNullOrEmpty(Name) && Name.Length > 6)
             {
-                throw new BelnoNor("Name can only have up to 6 characters");
+                throw new RENBEDORValueTooLongException("Name can only have up to 6 characters");
             }
 
             if (!string.IsNullOrEmpty(Description) && Description.Length > 30)
             {
-                throw new BelnoNor("Description can only have up to 30 characters");
+                throw new RENBEDORValueTooLongException("Description can only have up to 30 characters");
             }
         }
     }

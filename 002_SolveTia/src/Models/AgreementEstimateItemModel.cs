@@ -200,35 +200,35 @@ namespace SolveTia.Models
         {
             if (String.IsNullOrEmpty(CustNo))
             {
-                throw new DraneNex("CustNo is required");
+                throw new RENBEDORInvalidValueException("CustNo is required");
             }
             if (String.IsNullOrEmpty(LocNo))
             {
-                throw new DraneNex("LocNo is required");
+                throw new RENBEDORInvalidValueException("LocNo is required");
             }
             if (String.IsNullOrEmpty(Agreement))
             {
-                throw new DraneNex("Agreement is required");
+                throw new RENBEDORInvalidValueException("Agreement is required");
             }
             if (String.IsNullOrEmpty(Product))
             {
-                throw new DraneNex("Product is required");
+                throw new RENBEDORInvalidValueException("Product is required");
             }
             if (!String.IsNullOrEmpty(CustNo) && CustNo.Length > 7)
             {
-                throw new BelnoNor("CustNo can only have up to 7 characters");
+                throw new RENBEDORValueTooLongException("CustNo can only have up to 7 characters");
             }
             if (!String.IsNullOrEmpty(LocNo) && LocNo.Length > 5)
             {
-                throw new BelnoNor("LocNo can only have up to 5 characters");
+                throw new RENBEDORValueTooLongException("LocNo can only have up to 5 characters");
             }
             if (!String.IsNullOrEmpty(Agreement) && Agreement.Length > 7)
             {
-                throw new BelnoNor("Agreement can only have up to 7 characters");
+                throw new RENBEDORValueTooLongException("Agreement can only have up to 7 characters");
             }
             if (!String.IsNullOrEmpty(Product) && Product.Length > 36)
             {
-                throw new BelnoNor("Product can only have up to 36 characters");
+                throw new RENBEDORValueTooLongException("Product can only have up to 36 characters");
             }
         }
     }

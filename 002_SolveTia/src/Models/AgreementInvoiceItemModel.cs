@@ -225,45 +225,45 @@ namespace SolveTia.Models
         {
             if (String.IsNullOrEmpty(CustNo))
             {
-                throw new Exceptions.DraneNex("CustNo is required");
+                throw new Exceptions.RENBEDORInvalidValueException("CustNo is required");
             }
             if (String.IsNullOrEmpty(LocNo))
             {
-                throw new Exceptions.DraneNex("LocNo is required");
+                throw new Exceptions.RENBEDORInvalidValueException("LocNo is required");
             }
             if (String.IsNullOrEmpty(Agreement))
             {
-                throw new Exceptions.DraneNex("Agreement is required");
+                throw new Exceptions.RENBEDORInvalidValueException("Agreement is required");
             }
             if (String.IsNullOrEmpty(Item))
             {
-                throw new Exceptions.DraneNex("Item is required");
+                throw new Exceptions.RENBEDORInvalidValueException("Item is required");
             }
 
             // Do not allow save if any of the specified string fields have a length greater than the allowed number of characters
             if (!String.IsNullOrEmpty(CustNo) && CustNo.Length > 7)
             {
-                throw new Exceptions.BelnoNor("CustNo can only have up to 7 characters");
+                throw new Exceptions.RENBEDORValueTooLongException("CustNo can only have up to 7 characters");
             }
             if (!String.IsNullOrEmpty(LocNo) && LocNo.Length > 5)
             {
-                throw new Exceptions.BelnoNor("LocNo can only have up to 5 characters");
+                throw new Exceptions.RENBEDORValueTooLongException("LocNo can only have up to 5 characters");
             }
             if (!String.IsNullOrEmpty(Agreement) && Agreement.Length > 7)
             {
-                throw new Exceptions.BelnoNor("Agreement can only have up to 7 characters");
+                throw new Exceptions.RENBEDORValueTooLongException("Agreement can only have up to 7 characters");
             }
             if (!String.IsNullOrEmpty(Item) && Item.Length > 36)
             {
-                throw new Exceptions.BelnoNor("Item can only have up to 36 characters");
+                throw new Exceptions.RENBEDORValueTooLongException("Item can only have up to 36 characters");
             }
             if (!String.IsNullOrEmpty(JobClass) && JobClass.Length > 40)
             {
-                throw new Exceptions.BelnoNor("JobClass can only have up to 40 characters");
+                throw new Exceptions.RENBEDORValueTooLongException("JobClass can only have up to 40 characters");
             }
             if (!String.IsNullOrEmpty(ScheduledTask) && ScheduledTask.Length > 7)
             {
-                throw new Exceptions.BelnoNor("ScheduledTask can only have up to 7 characters");
+                throw new Exceptions.RENBEDORValueTooLongException("ScheduledTask can only have up to 7 characters");
             }
         }
     }

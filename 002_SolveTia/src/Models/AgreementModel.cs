@@ -1139,121 +1139,121 @@ namespace SolveTia.Models
         protected void ValidateModel()
         {
             if (string.IsNullOrEmpty(CustNo))
-                throw new DraneNex("CustNo is required");
+                throw new RENBEDORInvalidValueException("CustNo is required");
 
             if (string.IsNullOrEmpty(LocNo))
-                throw new DraneNex("LocNo is required");
+                throw new RENBEDORInvalidValueException("LocNo is required");
 
             if (string.IsNullOrEmpty(Agreement))
-                throw new DraneNex("Agreement is required");
+                throw new RENBEDORInvalidValueException("Agreement is required");
 
             if ((!string.IsNullOrEmpty(CustNo)) && (CustNo.Length > 7))
-                throw new BelnoNor("CustNo can only have up to 7 characters");
+                throw new RENBEDORValueTooLongException("CustNo can only have up to 7 characters");
 
             if ((!string.IsNullOrEmpty(LocNo)) && (LocNo.Length > 5))
-                throw new BelnoNor("LocNo can only have up to 5 characters");
+                throw new RENBEDORValueTooLongException("LocNo can only have up to 5 characters");
 
             if ((!string.IsNullOrEmpty(Agreement)) && (Agreement.Length > 7))
-                throw new BelnoNor("Agreement can only have up to 7 characters");
+                throw new RENBEDORValueTooLongException("Agreement can only have up to 7 characters");
 
             if ((!string.IsNullOrEmpty(AgreementType)) && (AgreementType.Length > 3))
-                throw new BelnoNor("AgreementType can only have up to 3 characters");
+                throw new RENBEDORValueTooLongException("AgreementType can only have up to 3 characters");
 
             if ((!string.IsNullOrEmpty(DeptID)) && (DeptID.Length > 2))
-                throw new BelnoNor("DeptID can only have up to 2 characters");
+                throw new RENBEDORValueTooLongException("DeptID can only have up to 2 characters");
 
             if ((!string.IsNullOrEmpty(SalesmanID)) && (SalesmanID.Length > 4))
-                throw new BelnoNor("SalesmanID can only have up to 4 characters");
+                throw new RENBEDORValueTooLongException("SalesmanID can only have up to 4 characters");
 
             if ((!string.IsNullOrEmpty(TechID)) && (TechID.Length > 4))
-                throw new BelnoNor("TechID can only have up to 4 characters");
+                throw new RENBEDORValueTooLongException("TechID can only have up to 4 characters");
 
             if ((!string.IsNullOrEmpty(JobNumber)) && (JobNumber.Length > 41))
-                throw new BelnoNor("JobNumber can only have up to 41 characters");
+                throw new RENBEDORValueTooLongException("JobNumber can only have up to 41 characters");
 
             if ((!string.IsNullOrEmpty(UsageLbl)) && (UsageLbl.Length > 20))
-                throw new BelnoNor("UsageLbl can only have up to 20 characters");
+                throw new RENBEDORValueTooLongException("UsageLbl can only have up to 20 characters");
 
             if ((!string.IsNullOrEmpty(UsagePer1)) && (UsagePer1.Length > 12))
-                throw new BelnoNor("UsagePer1 can only have up to 12 characters");
+                throw new RENBEDORValueTooLongException("UsagePer1 can only have up to 12 characters");
 
             if ((!string.IsNullOrEmpty(UsagePer2)) && (UsagePer2.Length > 12))
-                throw new BelnoNor("UsagePer2 can only have up to 12 characters");
+                throw new RENBEDORValueTooLongException("UsagePer2 can only have up to 12 characters");
 
             if ((!string.IsNullOrEmpty(UsagePer3)) && (UsagePer3.Length > 12))
-                throw new BelnoNor("UsagePer3 can only have up to 12 characters");
+                throw new RENBEDORValueTooLongException("UsagePer3 can only have up to 12 characters");
 
             if ((!string.IsNullOrEmpty(UsagePer4)) && (UsagePer4.Length > 12))
-                throw new BelnoNor("UsagePer4 can only have up to 12 characters");
+                throw new RENBEDORValueTooLongException("UsagePer4 can only have up to 12 characters");
 
             if ((!string.IsNullOrEmpty(UsagePer5)) && (UsagePer5.Length > 12))
-                throw new BelnoNor("UsagePer5 can only have up to 12 characters");
+                throw new RENBEDORValueTooLongException("UsagePer5 can only have up to 12 characters");
 
             if ((!string.IsNullOrEmpty(UsagePer6)) && (UsagePer6.Length > 12))
-                throw new BelnoNor("UsagePer6 can only have up to 12 characters");
+                throw new RENBEDORValueTooLongException("UsagePer6 can only have up to 12 characters");
 
             if ((!string.IsNullOrEmpty(UsagePer7)) && (UsagePer7.Length > 12))
-                throw new BelnoNor("UsagePer7 can only have up to 12 characters");
+                throw new RENBEDORValueTooLongException("UsagePer7 can only have up to 12 characters");
 
             if ((!string.IsNullOrEmpty(UsagePer8)) && (UsagePer8.Length > 12))
-                throw new BelnoNor("UsagePer8 can only have up to 12 characters");
+                throw new RENBEDORValueTooLongException("UsagePer8 can only have up to 12 characters");
 
             if ((!string.IsNullOrEmpty(UsagePer9)) && (UsagePer9.Length > 12))
-                throw new BelnoNor("UsagePer9 can only have up to 12 characters");
+                throw new RENBEDORValueTooLongException("UsagePer9 can only have up to 12 characters");
 
             if ((!string.IsNullOrEmpty(UsagePer10)) && (UsagePer10.Length > 12))
-                throw new BelnoNor("UsagePer10 can only have up to 12 characters");
+                throw new RENBEDORValueTooLongException("UsagePer10 can only have up to 12 characters");
 
             if ((!string.IsNullOrEmpty(UsagePer11)) && (UsagePer11.Length > 12))
-                throw new BelnoNor("UsagePer11 can only have up to 12 characters");
+                throw new RENBEDORValueTooLongException("UsagePer11 can only have up to 12 characters");
 
             if ((!string.IsNullOrEmpty(UsagePer12)) && (UsagePer12.Length > 12))
-                throw new BelnoNor("UsagePer12 can only have up to 12 characters");
+                throw new RENBEDORValueTooLongException("UsagePer12 can only have up to 12 characters");
 
             if ((!string.IsNullOrEmpty(UsageLbl2)) && (UsageLbl2.Length > 20))
-                throw new BelnoNor("UsageLbl2 can only have up to 20 characters");
+                throw new RENBEDORValueTooLongException("UsageLbl2 can only have up to 20 characters");
 
             if ((!string.IsNullOrEmpty(Usage2Per1)) && (Usage2Per1.Length > 12))
-                throw new BelnoNor("Usage2Per1 can only have up to 12 characters");
+                throw new RENBEDORValueTooLongException("Usage2Per1 can only have up to 12 characters");
 
             if ((!string.IsNullOrEmpty(Usage2Per2)) && (Usage2Per2.Length > 12))
-                throw new BelnoNor("Usage2Per2 can only have up to 12 characters");
+                throw new RENBEDORValueTooLongException("Usage2Per2 can only have up to 12 characters");
 
             if ((!string.IsNullOrEmpty(Usage2Per3)) && (Usage2Per3.Length > 12))
-                throw new BelnoNor("Usage2Per3 can only have up to 12 characters");
+                throw new RENBEDORValueTooLongException("Usage2Per3 can only have up to 12 characters");
 
             if ((!string.IsNullOrEmpty(Usage2Per4)) && (Usage2Per4.Length > 12))
-                throw new BelnoNor("Usage2Per4 can only have up to 12 characters");
+                throw new RENBEDORValueTooLongException("Usage2Per4 can only have up to 12 characters");
 
             if ((!string.IsNullOrEmpty(Usage2Per5)) && (Usage2Per5.Length > 12))
-                throw new BelnoNor("Usage2Per5 can only have up to 12 characters");
+                throw new RENBEDORValueTooLongException("Usage2Per5 can only have up to 12 characters");
 
             if ((!string.IsNullOrEmpty(Usage2Per6)) && (Usage2Per6.Length > 12))
-                throw new BelnoNor("Usage2Per6 can only have up to 12 characters");
+                throw new RENBEDORValueTooLongException("Usage2Per6 can only have up to 12 characters");
 
             if ((!string.IsNullOrEmpty(Usage2Per7)) && (Usage2Per7.Length > 12))
-                throw new BelnoNor("Usage2Per7 can only have up to 12 characters");
+                throw new RENBEDORValueTooLongException("Usage2Per7 can only have up to 12 characters");
 
             if ((!string.IsNullOrEmpty(Usage2Per8)) && (Usage2Per8.Length > 12))
-                throw new BelnoNor("Usage2Per8 can only have up to 12 characters");
+                throw new RENBEDORValueTooLongException("Usage2Per8 can only have up to 12 characters");
 
             if ((!string.IsNullOrEmpty(Usage2Per9)) && (Usage2Per9.Length > 12))
-                throw new BelnoNor("Usage2Per9 can only have up to 12 characters");
+                throw new RENBEDORValueTooLongException("Usage2Per9 can only have up to 12 characters");
 
             if ((!string.IsNullOrEmpty(Usage2Per10)) && (Usage2Per10.Length > 12))
-                throw new BelnoNor("Usage2Per10 can only have up to 12 characters");
+                throw new RENBEDORValueTooLongException("Usage2Per10 can only have up to 12 characters");
 
             if ((!string.IsNullOrEmpty(Usage2Per11)) && (Usage2Per11.Length > 12))
-                throw new BelnoNor("Usage2Per11 can only have up to 12 characters");
+                throw new RENBEDORValueTooLongException("Usage2Per11 can only have up to 12 characters");
 
             if ((!string.IsNullOrEmpty(Usage2Per12)) && (Usage2Per12.Length > 12))
-                throw new BelnoNor("Usage2Per12 can only have up to 12 characters");
+                throw new RENBEDORValueTooLongException("Usage2Per12 can only have up to 12 characters");
 
             if ((!string.IsNullOrEmpty(MemorizedTransactionID)) && (MemorizedTransactionID.Length > 36))
-                throw new BelnoNor("MemorizedTransactionID can only have up to 36 characters");
+                throw new RENBEDORValueTooLongException("MemorizedTransactionID can only have up to 36 characters");
 
             if ((!string.IsNullOrEmpty(RecurScheduleID)) && (RecurScheduleID.Length > 36))
-                throw new BelnoNor("RecurScheduleID can only have up to 36 characters");
+                throw new RENBEDORValueTooLongException("RecurScheduleID can only have up to 36 characters");
         }
     }
 }

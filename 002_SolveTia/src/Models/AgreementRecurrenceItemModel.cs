@@ -556,15 +556,15 @@ namespace SolveTia.Models
         {
             //Primary
             if (!String.IsNullOrEmpty(this.TransID) && this.TransID.Length > 36)
-                throw new BelnoNor("TransID can only have up to 36 characters");
+                throw new RENBEDORValueTooLongException("TransID can only have up to 36 characters");
             if (!String.IsNullOrEmpty(this.Task) && this.Task.Length > 7)
-                throw new BelnoNor("Task can only have up to 7 characters");
+                throw new RENBEDORValueTooLongException("Task can only have up to 7 characters");
             if (!String.IsNullOrEmpty(this.TaskID) && this.TaskID.Length > 36)
-                throw new BelnoNor("TaskID can only have up to 36 characters");
+                throw new RENBEDORValueTooLongException("TaskID can only have up to 36 characters");
             if (!String.IsNullOrEmpty(this.TimeOfDay) && this.TimeOfDay.Length > 10)
-                throw new BelnoNor("TimeOfDay can only have up to 10 characters");
+                throw new RENBEDORValueTooLongException("TimeOfDay can only have up to 10 characters");
             if (!String.IsNullOrEmpty(this.TaskDescription) && this.TaskDescription.Length > 30)
-                throw new BelnoNor("TaskDescription can only have up to 30 characters");
+                throw new RENBEDORValueTooLongException("TaskDescription can only have up to 30 characters");
         }
         #endregion
     }

@@ -250,19 +250,19 @@ namespace SolveTia.Models
         protected void ValidateModel()
         {
             if (!String.IsNullOrEmpty(this.CustNo) && this.CustNo.Length > 7)
-                throw new BelnoNor("CustNo can only have up to 7 characters");
+                throw new RENBEDORValueTooLongException("CustNo can only have up to 7 characters");
             if (!String.IsNullOrEmpty(this.LocNo) && this.LocNo.Length > 5)
-                throw new BelnoNor("LocNo can only have up to 5 characters");
+                throw new RENBEDORValueTooLongException("LocNo can only have up to 5 characters");
             if (!String.IsNullOrEmpty(this.Agreement) && this.Agreement.Length > 7)
-                throw new BelnoNor("Agreement can only have up to 7 characters");
+                throw new RENBEDORValueTooLongException("Agreement can only have up to 7 characters");
             if (!String.IsNullOrEmpty(this.Period) && this.Period.Length > 2)
-                throw new BelnoNor("Period can only have up to 2 characters");
+                throw new RENBEDORValueTooLongException("Period can only have up to 2 characters");
             if (!String.IsNullOrEmpty(this.TaskIndex) && this.TaskIndex.Length > 2)
-                throw new BelnoNor("TaskIndex can only have up to 2 characters");
+                throw new RENBEDORValueTooLongException("TaskIndex can only have up to 2 characters");
             if (!String.IsNullOrEmpty(this.Task) && this.Task.Length > 7)
-                throw new BelnoNor("Task can only have up to 7 characters");
+                throw new RENBEDORValueTooLongException("Task can only have up to 7 characters");
             if (!String.IsNullOrEmpty(this.DayDisp) && this.DayDisp.Length > 10)
-                throw new BelnoNor("DayDisp can only have up to 10 characters");
+                throw new RENBEDORValueTooLongException("DayDisp can only have up to 10 characters");
         }
         #endregion
     }

@@ -283,45 +283,45 @@ namespace SolveTia.Models
         {
             //Primary
             if (String.IsNullOrEmpty(this.CustNo))
-                throw new DraneNex("CustNo is required");
+                throw new RENBEDORInvalidValueException("CustNo is required");
             //Primary
             if (String.IsNullOrEmpty(this.LocNo))
-                throw new DraneNex("LocNo is required");
+                throw new RENBEDORInvalidValueException("LocNo is required");
             //Primary
             if (String.IsNullOrEmpty(this.Agreement))
-                throw new DraneNex("Agreement is required");
+                throw new RENBEDORInvalidValueException("Agreement is required");
             //Primary
             if (String.IsNullOrEmpty(this.MasterTask))
-                throw new DraneNex("MasterTask is required");
+                throw new RENBEDORInvalidValueException("MasterTask is required");
             //Primary
             if (String.IsNullOrEmpty(this.Counter))
-                throw new DraneNex("Counter is required");
+                throw new RENBEDORInvalidValueException("Counter is required");
             //Primary
             if (String.IsNullOrEmpty(this.Task))
-                throw new DraneNex("Task is required");
+                throw new RENBEDORInvalidValueException("Task is required");
 
             //Primary
             if (!String.IsNullOrEmpty(this.CustNo) && this.CustNo.Length > 7)
-                throw new BelnoNor("CustNo can only have up to 7 characters");
+                throw new RENBEDORValueTooLongException("CustNo can only have up to 7 characters");
             //Primary
             if (!String.IsNullOrEmpty(this.LocNo) && this.LocNo.Length > 5)
-                throw new BelnoNor("LocNo can only have up to 5 characters");
+                throw new RENBEDORValueTooLongException("LocNo can only have up to 5 characters");
             //Primary
             if (!String.IsNullOrEmpty(this.Agreement) && this.Agreement.Length > 7)
-                throw new BelnoNor("Agreement can only have up to 7 characters");
+                throw new RENBEDORValueTooLongException("Agreement can only have up to 7 characters");
             //Primary
             if (!String.IsNullOrEmpty(this.MasterTask) && this.MasterTask.Length > 7)
-                throw new BelnoNor("MasterTask can only have up to 7 characters");
+                throw new RENBEDORValueTooLongException("MasterTask can only have up to 7 characters");
             //Primary
             if (!String.IsNullOrEmpty(this.Counter) && this.Counter.Length > 3)
-                throw new BelnoNor("Counter can only have up to 3 characters");
+                throw new RENBEDORValueTooLongException("Counter can only have up to 3 characters");
             //Primary
             if (!String.IsNullOrEmpty(this.Task) && this.Task.Length > 7)
-                throw new BelnoNor("Task can only have up to 7 characters");
+                throw new RENBEDORValueTooLongException("Task can only have up to 7 characters");
             if (!String.IsNullOrEmpty(this.SkillLevel) && this.SkillLevel.Length > 2)
-                throw new BelnoNor("SkillLevel can only have up to 2 characters");
+                throw new RENBEDORValueTooLongException("SkillLevel can only have up to 2 characters");
             if (!String.IsNullOrEmpty(this.TaskDescription) && this.TaskDescription.Length > 30)
-                throw new BelnoNor("TaskDescription can only have up to 30 characters");
+                throw new RENBEDORValueTooLongException("TaskDescription can only have up to 30 characters");
         }
         #endregion
     }

@@ -179,35 +179,35 @@ namespace SolveTia.Models
         protected void ValidateModel()
         {
             if (String.IsNullOrEmpty(this.CustNo))
-                throw new DraneNex("CustNo is required");
+                throw new RENBEDORInvalidValueException("CustNo is required");
             //Primary
             if (String.IsNullOrEmpty(this.LocNo))
-                throw new DraneNex("LocNo is required");
+                throw new RENBEDORInvalidValueException("LocNo is required");
             //Primary
             if (String.IsNullOrEmpty(this.Agreement))
-                throw new DraneNex("Agreement is required");
+                throw new RENBEDORInvalidValueException("Agreement is required");
             //Primary
             if (String.IsNullOrEmpty(this.MasterTask))
-                throw new DraneNex("MasterTask is required");
+                throw new RENBEDORInvalidValueException("MasterTask is required");
             //Primary
             if (String.IsNullOrEmpty(this.Tool))
-                throw new DraneNex("Tool is required");
+                throw new RENBEDORInvalidValueException("Tool is required");
 
             //Primary
             if (!String.IsNullOrEmpty(this.CustNo) && this.CustNo.Length > 7)
-                throw new BelnoNor("CustNo can only have up to 7 characters");
+                throw new RENBEDORValueTooLongException("CustNo can only have up to 7 characters");
             //Primary
             if (!String.IsNullOrEmpty(this.LocNo) && this.LocNo.Length > 5)
-                throw new BelnoNor("LocNo can only have up to 5 characters");
+                throw new RENBEDORValueTooLongException("LocNo can only have up to 5 characters");
             //Primary
             if (!String.IsNullOrEmpty(this.Agreement) && this.Agreement.Length > 7)
-                throw new BelnoNor("Agreement can only have up to 7 characters");
+                throw new RENBEDORValueTooLongException("Agreement can only have up to 7 characters");
             //Primary
             if (!String.IsNullOrEmpty(this.MasterTask) && this.MasterTask.Length > 7)
-                throw new BelnoNor("MasterTask can only have up to 7 characters");
+                throw new RENBEDORValueTooLongException("MasterTask can only have up to 7 characters");
             //Primary
             if (!String.IsNullOrEmpty(this.Tool) && this.Tool.Length > 12)
-                throw new BelnoNor("Tool can only have up to 12 characters");
+                throw new RENBEDORValueTooLongException("Tool can only have up to 12 characters");
         }
         #endregion
     }

@@ -1,7 +1,7 @@
 /*
  * Holds one credit rating: a Name of at most 7 characters, an Active flag and a Color that start
  * at true and 14745599, and a RestrictDispatch flag. Each setter raises a change notification.
- * Validate throws DraneNex when Name is null or empty and BelnoNor when it is longer than 7
+ * Validate throws RENBEDORInvalidValueException when Name is null or empty and RENBEDORValueTooLongException when it is longer than 7
  * characters. No other property is checked.
  */
 using System.ComponentModel;
@@ -80,18 +80,18 @@ namespace SolveTia.Models
 
         /// <summary>
         /// The required check throws first, so the length check only ever sees a non-empty Name.
-        /// For example, an 8-character name throws BelnoNor.
+        /// For example, an 8-character name throws RENBEDORValueTooLongException.
         /// </summary>
         protected void ValidateModel()
         {
             if (string.IsNullOrEmpty(Name))
             {
-                throw new DraneNex("Name is required");
+                throw new RENBEDORInvalidValueException("Name is required");
             }
 
             if (!string.IsNullOrEmpty(Name) && Name.Length > 7)
             {
-                throw new BelnoNor("Name can only have up to 7 characters");
+                throw new RENBEDORValueTooLongException("Name can only have up to 7 characters");
             }
         }
     }

@@ -455,133 +455,133 @@ namespace SolveTia.Models
             // TableName
             if (!string.IsNullOrEmpty(this.TableName) && this.TableName.Length > 10)
             {
-                throw new Exceptions.BelnoNor("TableName can only have up to 10 characters");
+                throw new Exceptions.RENBEDORValueTooLongException("TableName can only have up to 10 characters");
             }
 
             // Label
             if (!string.IsNullOrEmpty(this.Label) && this.Label.Length > 20)
             {
-                throw new Exceptions.BelnoNor("Label can only have up to 20 characters");
+                throw new Exceptions.RENBEDORValueTooLongException("Label can only have up to 20 characters");
             }
 
             // ListItem1
             if (!string.IsNullOrEmpty(this.ListItem1) && this.ListItem1.Length > 40)
             {
-                throw new Exceptions.BelnoNor("ListItem1 can only have up to 40 characters");
+                throw new Exceptions.RENBEDORValueTooLongException("ListItem1 can only have up to 40 characters");
             }
 
             // ListItem2
             if (!string.IsNullOrEmpty(this.ListItem2) && this.ListItem2.Length > 40)
             {
-                throw new Exceptions.BelnoNor("ListItem2 can only have up to 40 characters");
+                throw new Exceptions.RENBEDORValueTooLongException("ListItem2 can only have up to 40 characters");
             }
 
             // ListItem3
             if (!string.IsNullOrEmpty(this.ListItem3) && this.ListItem3.Length > 40)
             {
-                throw new Exceptions.BelnoNor("ListItem3 can only have up to 40 characters");
+                throw new Exceptions.RENBEDORValueTooLongException("ListItem3 can only have up to 40 characters");
             }
 
             // ListItem4
             if (!string.IsNullOrEmpty(this.ListItem4) && this.ListItem4.Length > 40)
             {
-                throw new Exceptions.BelnoNor("ListItem4 can only have up to 40 characters");
+                throw new Exceptions.RENBEDORValueTooLongException("ListItem4 can only have up to 40 characters");
             }
 
             // ListItem5
             if (!string.IsNullOrEmpty(this.ListItem5) && this.ListItem5.Length > 40)
             {
-                throw new Exceptions.BelnoNor("ListItem5 can only have up to 40 characters");
+                throw new Exceptions.RENBEDORValueTooLongException("ListItem5 can only have up to 40 characters");
             }
 
             // ListItem6
             if (!string.IsNullOrEmpty(this.ListItem6) && this.ListItem6.Length > 40)
             {
-                throw new Exceptions.BelnoNor("ListItem6 can only have up to 40 characters");
+                throw new Exceptions.RENBEDORValueTooLongException("ListItem6 can only have up to 40 characters");
             }
 
             // ListItem7
             if (!string.IsNullOrEmpty(this.ListItem7) && this.ListItem7.Length > 40)
             {
-                throw new Exceptions.BelnoNor("ListItem7 can only have up to 40 characters");
+                throw new Exceptions.RENBEDORValueTooLongException("ListItem7 can only have up to 40 characters");
             }
 
             // ListItem8
             if (!string.IsNullOrEmpty(this.ListItem8) && this.ListItem8.Length > 40)
             {
-                throw new Exceptions.BelnoNor("ListItem8 can only have up to 40 characters");
+                throw new Exceptions.RENBEDORValueTooLongException("ListItem8 can only have up to 40 characters");
             }
 
             // ListItem9
             if (!string.IsNullOrEmpty(this.ListItem9) && this.ListItem9.Length > 40)
             {
-                throw new Exceptions.BelnoNor("ListItem9 can only have up to 40 characters");
+                throw new Exceptions.RENBEDORValueTooLongException("ListItem9 can only have up to 40 characters");
             }
 
             // ListItem10
             if (!string.IsNullOrEmpty(this.ListItem10) && this.ListItem10.Length > 40)
             {
-                throw new Exceptions.BelnoNor("ListItem10 can only have up to 40 characters");
+                throw new Exceptions.RENBEDORValueTooLongException("ListItem10 can only have up to 40 characters");
             }
 
             // ListItem11
             if (!string.IsNullOrEmpty(this.ListItem11) && this.ListItem11.Length > 40)
             {
-                throw new Exceptions.BelnoNor("ListItem11 can only have up to 40 characters");
+                throw new Exceptions.RENBEDORValueTooLongException("ListItem11 can only have up to 40 characters");
             }
 
             // ListItem12
             if (!string.IsNullOrEmpty(this.ListItem12) && this.ListItem12.Length > 40)
             {
-                throw new Exceptions.BelnoNor("ListItem12 can only have up to 40 characters");
+                throw new Exceptions.RENBEDORValueTooLongException("ListItem12 can only have up to 40 characters");
             }
 
             // ListItem13
             if (!string.IsNullOrEmpty(this.ListItem13) && this.ListItem13.Length > 40)
             {
-                throw new Exceptions.BelnoNor("ListItem13 can only have up to 40 characters");
+                throw new Exceptions.RENBEDORValueTooLongException("ListItem13 can only have up to 40 characters");
             }
 
             // ListItem14
             if (!string.IsNullOrEmpty(this.ListItem14) && this.ListItem14.Length > 40)
             {
-                throw new Exceptions.BelnoNor("ListItem14 can only have up to 40 characters");
+                throw new Exceptions.RENBEDORValueTooLongException("ListItem14 can only have up to 40 characters");
             }
 
             // ListItem15
             if (!string.IsNullOrEmpty(this.ListItem15) && this.ListItem15.Length > 40)
             {
-                throw new Exceptions.BelnoNor("ListItem15 can only have up to 40 characters");
+                throw new Exceptions.RENBEDORValueTooLongException("ListItem15 can only have up to 40 characters");
             }
 
             // ListItem16
             if (!string.IsNullOrEmpty(this.ListItem16) && this.ListItem16.Length > 40)
             {
-                throw new Exceptions.BelnoNor("ListItem16 can only have up to 40 characters");
+                throw new Exceptions.RENBEDORValueTooLongException("ListItem16 can only have up to 40 characters");
             }
 
             // ListItem17
             if (!string.IsNullOrEmpty(this.ListItem17) && this.ListItem17.Length > 40)
             {
-                throw new Exceptions.BelnoNor("ListItem17 can only have up to 40 characters");
+                throw new Exceptions.RENBEDORValueTooLongException("ListItem17 can only have up to 40 characters");
             }
 
             // ListItem18
             if (!string.IsNullOrEmpty(this.ListItem18) && this.ListItem18.Length > 40)
             {
-                throw new Exceptions.BelnoNor("ListItem18 can only have up to 40 characters");
+                throw new Exceptions.RENBEDORValueTooLongException("ListItem18 can only have up to 40 characters");
             }
 
             // ListItem19
             if (!string.IsNullOrEmpty(this.ListItem19) && this.ListItem19.Length > 40)
             {
-                throw new Exceptions.BelnoNor("ListItem19 can only have up to 40 characters");
+                throw new Exceptions.RENBEDORValueTooLongException("ListItem19 can only have up to 40 characters");
             }
 
             // ListItem20
             if (!string.IsNullOrEmpty(this.ListItem20) && this.ListItem20.Length > 40)
             {
-                throw new Exceptions.BelnoNor("ListItem20 can only have up to 40 characters");
+                throw new Exceptions.RENBEDORValueTooLongException("ListItem20 can only have up to 40 characters");
             }
             return;
         }

@@ -3,7 +3,7 @@
  * and the keys of its invoice. Each key and the date come in pairs: a current value marked
  * XmlIgnore and an Original value without it, so XmlSerializer writes only the Original copies.
  * Every setter raises a change notification. Validate checks maximum lengths only and throws
- * BelnoNor on the first field over its limit, so an item with every field empty passes.
+ * RENBEDORValueTooLongException on the first field over its limit, so an item with every field empty passes.
  */
 using System;
 using System.Xml.Serialization;
@@ -233,32 +233,32 @@ namespace SolveTia.Models
         {
             if (!string.IsNullOrEmpty(CustNo) && CustNo.Length > 7)
             { 
-                throw new BelnoNor("CustNo can only have up to 7 characters");
+                throw new RENBEDORValueTooLongException("CustNo can only have up to 7 characters");
             }
 
             if (!string.IsNullOrEmpty(LocNo) && LocNo.Length > 5)
             { 
-                throw new BelnoNor("LocNo can only have up to 5 characters");
+                throw new RENBEDORValueTooLongException("LocNo can only have up to 5 characters");
             }
 
             if (!string.IsNullOrEmpty(Invoice) && Invoice.Length > 10)
             { 
-                throw new BelnoNor("Invoice can only have up to 10 characters");
+                throw new RENBEDORValueTooLongException("Invoice can only have up to 10 characters");
             }
 
             if (!string.IsNullOrEmpty(Counter) && Counter.Length > 4)
             { 
-                throw new BelnoNor("Counter can only have up to 4 characters");
+                throw new RENBEDORValueTooLongException("Counter can only have up to 4 characters");
             }
 
             if (!string.IsNullOrEmpty(Code) && Code.Length > 36)
             { 
-                throw new BelnoNor("Code can only have up to 36 characters");
+                throw new RENBEDORValueTooLongException("Code can only have up to 36 characters");
             }
 
             if (!string.IsNullOrEmpty(Reference) && Reference.Length > 36)
             { 
-                throw new BelnoNor("Reference can only have up to 36 characters");
+                throw new RENBEDORValueTooLongException("Reference can only have up to 36 characters");
             }
         }
     }

@@ -3,7 +3,7 @@
  * number and date, employee, amounts, sort code and agreement, plus its line items. Several keys
  * and the invoice date have Original copies that the class never fills itself. Every setter raises
  * a change notification. Validate checks only the maximum lengths of header fields and throws
- * BelnoNor on the first one too long. It does not call the items' own Validate.
+ * RENBEDORValueTooLongException on the first one too long. It does not call the items' own Validate.
  */
 using System;
 using System.Collections.Generic;
@@ -259,37 +259,37 @@ namespace SolveTia.Models
         {
             if (!string.IsNullOrEmpty(CustNo) && CustNo.Length > 7)
             { 
-                throw new BelnoNor("CustNo can only have up to 7 characters");
+                throw new RENBEDORValueTooLongException("CustNo can only have up to 7 characters");
             }
 
             if (!string.IsNullOrEmpty(LocNo) && LocNo.Length > 5)
             { 
-                throw new BelnoNor("LocNo can only have up to 5 characters");
+                throw new RENBEDORValueTooLongException("LocNo can only have up to 5 characters");
             }
 
             if (!string.IsNullOrEmpty(Department) && Department.Length > 2)
             { 
-                throw new BelnoNor("Department can only have up to 2 characters");
+                throw new RENBEDORValueTooLongException("Department can only have up to 2 characters");
             }
 
             if (!string.IsNullOrEmpty(Invoice) && Invoice.Length > 10)
             { 
-                throw new BelnoNor("Invoice can only have up to 10 characters");
+                throw new RENBEDORValueTooLongException("Invoice can only have up to 10 characters");
             }
 
             if (!string.IsNullOrEmpty(EmployeeID) && EmployeeID.Length > 4)
             { 
-                throw new BelnoNor("EmployeeID can only have up to 4 characters");
+                throw new RENBEDORValueTooLongException("EmployeeID can only have up to 4 characters");
             }
 
             if (!string.IsNullOrEmpty(SortCode) && SortCode.Length > 20)
             { 
-                throw new BelnoNor("SortCode can only have up to 20 characters");
+                throw new RENBEDORValueTooLongException("SortCode can only have up to 20 characters");
             }
 
             if (!string.IsNullOrEmpty(Agreement) && Agreement.Length > 7)
             { 
-                throw new BelnoNor("Agreement can only have up to 7 characters");
+                throw new RENBEDORValueTooLongException("Agreement can only have up to 7 characters");
             }
         }
     }

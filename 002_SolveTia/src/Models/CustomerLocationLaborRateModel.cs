@@ -1,7 +1,7 @@
 /*
  * Holds one labor rate option: an ID of up to 36 characters, a Name of up to 10, a labor rate, a
  * helper rate and an Active flag that defaults to true. Each setter raises a change notification.
- * Validate checks only the two lengths and throws BelnoNor on the first one too long, so an empty
+ * Validate checks only the two lengths and throws RENBEDORValueTooLongException on the first one too long, so an empty
  * ID or Name passes.
  */
 using System.ComponentModel;
@@ -85,12 +85,12 @@ namespace SolveTia.Models
         {
             if (!string.IsNullOrEmpty(ID) && ID.Length > 36)
             {
-                throw new BelnoNor("ID can only have up to 36 characters");
+                throw new RENBEDORValueTooLongException("ID can only have up to 36 characters");
             }
 
             if (!string.IsNullOrEmpty(Name) && Name.Length > 10)
             {
-                throw new BelnoNor("Name can only have up to 10 characters");
+                throw new RENBEDORValueTooLongException("Name can only have up to 10 characters");
             }
         }
     }

@@ -1323,297 +1323,297 @@ namespace SolveTia.Models
 
             if (String.IsNullOrEmpty(CustNo))
             {
-                throw new SolveTia.Exceptions.DraneNex("CustNo is required");
+                throw new SolveTia.Exceptions.RENBEDORInvalidValueException("CustNo is required");
             }
             if (String.IsNullOrEmpty(LocNo))
             {
-                throw new SolveTia.Exceptions.DraneNex("LocNo is required");
+                throw new SolveTia.Exceptions.RENBEDORInvalidValueException("LocNo is required");
             }
             if (String.IsNullOrEmpty(Name))
             {
-                throw new Exceptions.DraneNex("Name is required");
+                throw new Exceptions.RENBEDORInvalidValueException("Name is required");
             }
             if (!String.IsNullOrEmpty(CustNo))
             {
-                if (CustNo.Length > 7) { throw new SolveTia.Exceptions.BelnoNor("CustNo can only have up to 7 characters"); }
+                if (CustNo.Length > 7) { throw new SolveTia.Exceptions.RENBEDORValueTooLongException("CustNo can only have up to 7 characters"); }
             }
             if (!String.IsNullOrEmpty(LocNo))
             {
-                if (LocNo.Length > 5) { throw new Exceptions.BelnoNor("LocNo can only have up to 5 characters"); }
+                if (LocNo.Length > 5) { throw new Exceptions.RENBEDORValueTooLongException("LocNo can only have up to 5 characters"); }
             }
 
             if (!String.IsNullOrEmpty(Address.Address1))
             {
-                if (Address.Address1.Length > 30) { throw new Exceptions.BelnoNor("Address.Address1 can only have up to 30 characters"); }
+                if (Address.Address1.Length > 30) { throw new Exceptions.RENBEDORValueTooLongException("Address.Address1 can only have up to 30 characters"); }
             }
             if (!String.IsNullOrEmpty(Address.Address2))
             {
-                if (Address.Address2.Length > 30) { throw new Exceptions.BelnoNor("Address.Address2 can only have up to 30 characters"); }
+                if (Address.Address2.Length > 30) { throw new Exceptions.RENBEDORValueTooLongException("Address.Address2 can only have up to 30 characters"); }
             }
             if (!String.IsNullOrEmpty(Address.City))
             {
-                if (Address.City.Length > 25) { throw new Exceptions.BelnoNor("Address.City can only have up to 25 characters"); }
+                if (Address.City.Length > 25) { throw new Exceptions.RENBEDORValueTooLongException("Address.City can only have up to 25 characters"); }
             }
             if (!String.IsNullOrEmpty(Address.State))
             {
-                if (Address.State.Length > 2) { throw new Exceptions.BelnoNor("Address.State can only have up to 2 characters"); }
+                if (Address.State.Length > 2) { throw new Exceptions.RENBEDORValueTooLongException("Address.State can only have up to 2 characters"); }
             }
             if (!String.IsNullOrEmpty(Address.Zip))
             {
-                if (Address.Zip.Length > 10) { throw new Exceptions.BelnoNor("Address.Zip can only have up to 10 characters"); }
+                if (Address.Zip.Length > 10) { throw new Exceptions.RENBEDORValueTooLongException("Address.Zip can only have up to 10 characters"); }
             }
 
             if (!String.IsNullOrEmpty(Phone1))
             {
-                if (Phone1.Length > 21) { throw new Exceptions.BelnoNor("Phone1 can only have up to 21 characters"); }
+                if (Phone1.Length > 21) { throw new Exceptions.RENBEDORValueTooLongException("Phone1 can only have up to 21 characters"); }
             }
             if (!String.IsNullOrEmpty(Phone2))
             {
-                if (Phone2.Length > 21) { throw new Exceptions.BelnoNor("Phone2 can only have up to 21 characters"); }
+                if (Phone2.Length > 21) { throw new Exceptions.RENBEDORValueTooLongException("Phone2 can only have up to 21 characters"); }
             }
 
             if (!String.IsNullOrEmpty(Fax))
             {
-                if (Fax.Length > 12) { throw new Exceptions.BelnoNor("Fax can only have up to 12 characters"); }
+                if (Fax.Length > 12) { throw new Exceptions.RENBEDORValueTooLongException("Fax can only have up to 12 characters"); }
             }
             if (!String.IsNullOrEmpty(TaxCode))
             {
-                if (TaxCode.Length > 8) { throw new Exceptions.BelnoNor("TaxCode can only have up to 8 characters"); }
+                if (TaxCode.Length > 8) { throw new Exceptions.RENBEDORValueTooLongException("TaxCode can only have up to 8 characters"); }
             }
             if (!String.IsNullOrEmpty(Zone))
             {
-                if (Zone.Length > 7) { throw new Exceptions.BelnoNor("Zone can only have up to 7 characters"); }
+                if (Zone.Length > 7) { throw new Exceptions.RENBEDORValueTooLongException("Zone can only have up to 7 characters"); }
             }
             if (!String.IsNullOrEmpty(Contact))
             {
-                if (Contact.Length > 40) { throw new Exceptions.BelnoNor("Contact can only have up to 40 characters"); }
+                if (Contact.Length > 40) { throw new Exceptions.RENBEDORValueTooLongException("Contact can only have up to 40 characters"); }
             }
             if (!String.IsNullOrEmpty(Extension))
             {
-                if (Extension.Length > 4) { throw new Exceptions.BelnoNor("Extension can only have up to 4 characters"); }
+                if (Extension.Length > 4) { throw new Exceptions.RENBEDORValueTooLongException("Extension can only have up to 4 characters"); }
             }
             if (!String.IsNullOrEmpty(Salutation))
             {
-                if (Salutation.Length > 40) { throw new Exceptions.BelnoNor("Salutation can only have up to 40 characters"); }
+                if (Salutation.Length > 40) { throw new Exceptions.RENBEDORValueTooLongException("Salutation can only have up to 40 characters"); }
             }
             if (!String.IsNullOrEmpty(Branch))
             {
-                if (Branch.Length > 15) { throw new Exceptions.BelnoNor("Branch can only have up to 15 characters"); }
+                if (Branch.Length > 15) { throw new Exceptions.RENBEDORValueTooLongException("Branch can only have up to 15 characters"); }
             }
             if (!String.IsNullOrEmpty(Street))
             {
-                if (Street.Length > 20) { throw new Exceptions.BelnoNor("Street can only have up to 20 characters"); }
+                if (Street.Length > 20) { throw new Exceptions.RENBEDORValueTooLongException("Street can only have up to 20 characters"); }
             }
             if (!String.IsNullOrEmpty(Email))
             {
-                if (Email.Length > 1000) { throw new Exceptions.BelnoNor("Email can only have up to 1000 characters"); }
+                if (Email.Length > 1000) { throw new Exceptions.RENBEDORValueTooLongException("Email can only have up to 1000 characters"); }
             }
             if (!String.IsNullOrEmpty(SalesRef))
             {
-                if (SalesRef.Length > 15) { throw new Exceptions.BelnoNor("SalesRef can only have up to 15 characters"); }
+                if (SalesRef.Length > 15) { throw new Exceptions.RENBEDORValueTooLongException("SalesRef can only have up to 15 characters"); }
             }
             if (!String.IsNullOrEmpty(StreetNum))
             {
-                if (StreetNum.Length > 20) { throw new Exceptions.BelnoNor("StreetNum can only have up to 20 characters"); }
+                if (StreetNum.Length > 20) { throw new Exceptions.RENBEDORValueTooLongException("StreetNum can only have up to 20 characters"); }
             }
             if (!String.IsNullOrEmpty(Phone3))
             {
-                if (Phone3.Length > 21) { throw new Exceptions.BelnoNor("Phone3 can only have up to 21 characters"); }
+                if (Phone3.Length > 21) { throw new Exceptions.RENBEDORValueTooLongException("Phone3 can only have up to 21 characters"); }
             }
             if (!String.IsNullOrEmpty(Phone4))
             {
-                if (Phone4.Length > 21) { throw new Exceptions.BelnoNor("Phone4 can only have up to 21 characters"); }
+                if (Phone4.Length > 21) { throw new Exceptions.RENBEDORValueTooLongException("Phone4 can only have up to 21 characters"); }
             }
 
             if (!String.IsNullOrEmpty(Custom1))
             {
-                if (Custom1.Length > 40) { throw new Exceptions.BelnoNor("Custom1 can only have up to 40 characters"); }
+                if (Custom1.Length > 40) { throw new Exceptions.RENBEDORValueTooLongException("Custom1 can only have up to 40 characters"); }
             }
             if (!String.IsNullOrEmpty(Custom2))
             {
-                if (Custom2.Length > 40) { throw new Exceptions.BelnoNor("Custom2 can only have up to 40 characters"); }
+                if (Custom2.Length > 40) { throw new Exceptions.RENBEDORValueTooLongException("Custom2 can only have up to 40 characters"); }
             }
             if (!String.IsNullOrEmpty(Custom3))
             {
-                if (Custom3.Length > 40) { throw new Exceptions.BelnoNor("Custom3 can only have up to 40 characters"); }
+                if (Custom3.Length > 40) { throw new Exceptions.RENBEDORValueTooLongException("Custom3 can only have up to 40 characters"); }
             }
             if (!String.IsNullOrEmpty(Custom4))
             {
-                if (Custom4.Length > 40) { throw new Exceptions.BelnoNor("Custom4 can only have up to 40 characters"); }
+                if (Custom4.Length > 40) { throw new Exceptions.RENBEDORValueTooLongException("Custom4 can only have up to 40 characters"); }
             }
             if (!String.IsNullOrEmpty(Custom5))
             {
-                if (Custom5.Length > 40) { throw new Exceptions.BelnoNor("Custom5 can only have up to 40 characters"); }
+                if (Custom5.Length > 40) { throw new Exceptions.RENBEDORValueTooLongException("Custom5 can only have up to 40 characters"); }
             }
             if (!String.IsNullOrEmpty(Custom6))
             {
-                if (Custom6.Length > 40) { throw new Exceptions.BelnoNor("Custom6 can only have up to 40 characters"); }
+                if (Custom6.Length > 40) { throw new Exceptions.RENBEDORValueTooLongException("Custom6 can only have up to 40 characters"); }
             }
             if (!String.IsNullOrEmpty(Custom7))
             {
-                if (Custom7.Length > 40) { throw new Exceptions.BelnoNor("Custom7 can only have up to 40 characters"); }
+                if (Custom7.Length > 40) { throw new Exceptions.RENBEDORValueTooLongException("Custom7 can only have up to 40 characters"); }
             }
             if (!String.IsNullOrEmpty(Custom8))
             {
-                if (Custom8.Length > 40) { throw new Exceptions.BelnoNor("Custom8 can only have up to 40 characters"); }
+                if (Custom8.Length > 40) { throw new Exceptions.RENBEDORValueTooLongException("Custom8 can only have up to 40 characters"); }
             }
             if (!String.IsNullOrEmpty(Custom9))
             {
-                if (Custom9.Length > 40) { throw new Exceptions.BelnoNor("Custom9 can only have up to 40 characters"); }
+                if (Custom9.Length > 40) { throw new Exceptions.RENBEDORValueTooLongException("Custom9 can only have up to 40 characters"); }
             }
             if (!String.IsNullOrEmpty(Custom10))
             {
-                if (Custom10.Length > 40) { throw new Exceptions.BelnoNor("Custom10 can only have up to 40 characters"); }
+                if (Custom10.Length > 40) { throw new Exceptions.RENBEDORValueTooLongException("Custom10 can only have up to 40 characters"); }
             }
             if (!String.IsNullOrEmpty(Custom11))
             {
-                if (Custom11.Length > 40) { throw new Exceptions.BelnoNor("Custom11 can only have up to 40 characters"); }
+                if (Custom11.Length > 40) { throw new Exceptions.RENBEDORValueTooLongException("Custom11 can only have up to 40 characters"); }
             }
             if (!String.IsNullOrEmpty(Custom12))
             {
-                if (Custom12.Length > 40) { throw new Exceptions.BelnoNor("Custom12 can only have up to 40 characters"); }
+                if (Custom12.Length > 40) { throw new Exceptions.RENBEDORValueTooLongException("Custom12 can only have up to 40 characters"); }
             }
             if (!String.IsNullOrEmpty(Custom13))
             {
-                if (Custom13.Length > 40) { throw new Exceptions.BelnoNor("Custom13 can only have up to 40 characters"); }
+                if (Custom13.Length > 40) { throw new Exceptions.RENBEDORValueTooLongException("Custom13 can only have up to 40 characters"); }
             }
             if (!String.IsNullOrEmpty(Custom14))
             {
-                if (Custom14.Length > 40) { throw new Exceptions.BelnoNor("Custom14 can only have up to 40 characters"); }
+                if (Custom14.Length > 40) { throw new Exceptions.RENBEDORValueTooLongException("Custom14 can only have up to 40 characters"); }
             }
             if (!String.IsNullOrEmpty(Custom15))
             {
-                if (Custom15.Length > 40) { throw new Exceptions.BelnoNor("Custom15 can only have up to 40 characters"); }
+                if (Custom15.Length > 40) { throw new Exceptions.RENBEDORValueTooLongException("Custom15 can only have up to 40 characters"); }
             }
             if (!String.IsNullOrEmpty(Custom16))
             {
-                if (Custom16.Length > 40) { throw new Exceptions.BelnoNor("Custom16 can only have up to 40 characters"); }
+                if (Custom16.Length > 40) { throw new Exceptions.RENBEDORValueTooLongException("Custom16 can only have up to 40 characters"); }
             }
 
             if (!String.IsNullOrEmpty(Name))
             {
-                if (Name.Length > 60) { throw new Exceptions.BelnoNor("Name can only have up to 60 characters"); }
+                if (Name.Length > 60) { throw new Exceptions.RENBEDORValueTooLongException("Name can only have up to 60 characters"); }
             }
             if (!String.IsNullOrEmpty(EncryptedPassword))
             {
-                if (EncryptedPassword.Length > 150) { throw new Exceptions.BelnoNor("EncryptedPassword can only have up to 150 characters"); }
+                if (EncryptedPassword.Length > 150) { throw new Exceptions.RENBEDORValueTooLongException("EncryptedPassword can only have up to 150 characters"); }
             }
             if (!String.IsNullOrEmpty(LaborRateID))
             {
-                if (LaborRateID.Length > 36) { throw new Exceptions.BelnoNor("LaborRateID can only have up to 36 characters"); }
+                if (LaborRateID.Length > 36) { throw new Exceptions.RENBEDORValueTooLongException("LaborRateID can only have up to 36 characters"); }
             }
 
             if (!String.IsNullOrEmpty(Phone5))
             {
-                if (Phone5.Length > 21) { throw new Exceptions.BelnoNor("Phone5 can only have up to 21 characters"); }
+                if (Phone5.Length > 21) { throw new Exceptions.RENBEDORValueTooLongException("Phone5 can only have up to 21 characters"); }
             }
             if (!String.IsNullOrEmpty(Phone6))
             {
-                if (Phone6.Length > 21) { throw new Exceptions.BelnoNor("Phone6 can only have up to 21 characters"); }
+                if (Phone6.Length > 21) { throw new Exceptions.RENBEDORValueTooLongException("Phone6 can only have up to 21 characters"); }
             }
             if (!String.IsNullOrEmpty(Contact2))
             {
-                if (Contact2.Length > 40) { throw new Exceptions.BelnoNor("Contact2 can only have up to 40 characters"); }
+                if (Contact2.Length > 40) { throw new Exceptions.RENBEDORValueTooLongException("Contact2 can only have up to 40 characters"); }
             }
             if (!String.IsNullOrEmpty(Contact3))
             {
-                if (Contact3.Length > 40) { throw new Exceptions.BelnoNor("Contact3 can only have up to 40 characters"); }
+                if (Contact3.Length > 40) { throw new Exceptions.RENBEDORValueTooLongException("Contact3 can only have up to 40 characters"); }
             }
             if (!String.IsNullOrEmpty(Contact4))
             {
-                if (Contact4.Length > 40) { throw new Exceptions.BelnoNor("Contact4 can only have up to 40 characters"); }
+                if (Contact4.Length > 40) { throw new Exceptions.RENBEDORValueTooLongException("Contact4 can only have up to 40 characters"); }
             }
             if (!String.IsNullOrEmpty(Contact5))
             {
-                if (Contact5.Length > 40) { throw new Exceptions.BelnoNor("Contact5 can only have up to 40 characters"); }
+                if (Contact5.Length > 40) { throw new Exceptions.RENBEDORValueTooLongException("Contact5 can only have up to 40 characters"); }
             }
             if (!String.IsNullOrEmpty(Contact6))
             {
-                if (Contact6.Length > 40) { throw new Exceptions.BelnoNor("Contact6 can only have up to 40 characters"); }
+                if (Contact6.Length > 40) { throw new Exceptions.RENBEDORValueTooLongException("Contact6 can only have up to 40 characters"); }
             }
             if (!String.IsNullOrEmpty(Email2))
             {
-                if (Email2.Length > 80) { throw new Exceptions.BelnoNor("Email2 can only have up to 80 characters"); }
+                if (Email2.Length > 80) { throw new Exceptions.RENBEDORValueTooLongException("Email2 can only have up to 80 characters"); }
             }
             if (!String.IsNullOrEmpty(Email3))
             {
-                if (Email3.Length > 80) { throw new Exceptions.BelnoNor("Email3 can only have up to 80 characters"); }
+                if (Email3.Length > 80) { throw new Exceptions.RENBEDORValueTooLongException("Email3 can only have up to 80 characters"); }
             }
             if (!String.IsNullOrEmpty(Email4))
             {
-                if (Email4.Length > 80) { throw new Exceptions.BelnoNor("Email4 can only have up to 80 characters"); }
+                if (Email4.Length > 80) { throw new Exceptions.RENBEDORValueTooLongException("Email4 can only have up to 80 characters"); }
             }
             if (!String.IsNullOrEmpty(Email5))
             {
-                if (Email5.Length > 80) { throw new Exceptions.BelnoNor("Email5 can only have up to 80 characters"); }
+                if (Email5.Length > 80) { throw new Exceptions.RENBEDORValueTooLongException("Email5 can only have up to 80 characters"); }
             }
             if (!String.IsNullOrEmpty(Email6))
             {
-                if (Email6.Length > 80) { throw new Exceptions.BelnoNor("Email6 can only have up to 80 characters"); }
+                if (Email6.Length > 80) { throw new Exceptions.RENBEDORValueTooLongException("Email6 can only have up to 80 characters"); }
             }
             if (!String.IsNullOrEmpty(Extension2))
             {
-                if (Extension2.Length > 4) { throw new Exceptions.BelnoNor("Extension2 can only have up to 4 characters"); }
+                if (Extension2.Length > 4) { throw new Exceptions.RENBEDORValueTooLongException("Extension2 can only have up to 4 characters"); }
             }
             if (!String.IsNullOrEmpty(Extension3))
             {
-                if (Extension3.Length > 4) { throw new Exceptions.BelnoNor("Extension3 can only have up to 4 characters"); }
+                if (Extension3.Length > 4) { throw new Exceptions.RENBEDORValueTooLongException("Extension3 can only have up to 4 characters"); }
             }
             if (!String.IsNullOrEmpty(Extension4))
             {
-                if (Extension4.Length > 4) { throw new Exceptions.BelnoNor("Extension4 can only have up to 4 characters"); }
+                if (Extension4.Length > 4) { throw new Exceptions.RENBEDORValueTooLongException("Extension4 can only have up to 4 characters"); }
             }
             if (!String.IsNullOrEmpty(Extension5))
             {
-                if (Extension5.Length > 4) { throw new Exceptions.BelnoNor("Extension5 can only have up to 4 characters"); }
+                if (Extension5.Length > 4) { throw new Exceptions.RENBEDORValueTooLongException("Extension5 can only have up to 4 characters"); }
             }
             if (!String.IsNullOrEmpty(Extension6))
             {
-                if (Extension6.Length > 4) { throw new Exceptions.BelnoNor("Extension6 can only have up to 4 characters"); }
+                if (Extension6.Length > 4) { throw new Exceptions.RENBEDORValueTooLongException("Extension6 can only have up to 4 characters"); }
             }
             if (!String.IsNullOrEmpty(Salutation2))
             {
-                if (Salutation2.Length > 40) { throw new Exceptions.BelnoNor("Salutation2 can only have up to 40 characters"); }
+                if (Salutation2.Length > 40) { throw new Exceptions.RENBEDORValueTooLongException("Salutation2 can only have up to 40 characters"); }
             }
             if (!String.IsNullOrEmpty(Salutation3))
             {
-                if (Salutation3.Length > 40) { throw new Exceptions.BelnoNor("Salutation3 can only have up to 40 characters"); }
+                if (Salutation3.Length > 40) { throw new Exceptions.RENBEDORValueTooLongException("Salutation3 can only have up to 40 characters"); }
             }
             if (!String.IsNullOrEmpty(Salutation4))
             {
-                if (Salutation4.Length > 40) { throw new Exceptions.BelnoNor("Salutation4 can only have up to 40 characters"); }
+                if (Salutation4.Length > 40) { throw new Exceptions.RENBEDORValueTooLongException("Salutation4 can only have up to 40 characters"); }
             }
             if (!String.IsNullOrEmpty(Salutation5))
             {
-                if (Salutation5.Length > 40) { throw new Exceptions.BelnoNor("Salutation5 can only have up to 40 characters"); }
+                if (Salutation5.Length > 40) { throw new Exceptions.RENBEDORValueTooLongException("Salutation5 can only have up to 40 characters"); }
             }
             if (!String.IsNullOrEmpty(Salutation6))
             {
-                if (Salutation6.Length > 40) { throw new Exceptions.BelnoNor("Salutation6 can only have up to 40 characters"); }
+                if (Salutation6.Length > 40) { throw new Exceptions.RENBEDORValueTooLongException("Salutation6 can only have up to 40 characters"); }
             }
             if (!String.IsNullOrEmpty(JobTitle1))
             {
-                if (JobTitle1.Length > 30) { throw new Exceptions.BelnoNor("JobTitle1 can only have up to 30 characters"); }
+                if (JobTitle1.Length > 30) { throw new Exceptions.RENBEDORValueTooLongException("JobTitle1 can only have up to 30 characters"); }
             }
             if (!String.IsNullOrEmpty(JobTitle2))
             {
-                if (JobTitle2.Length > 30) { throw new Exceptions.BelnoNor("JobTitle2 can only have up to 30 characters"); }
+                if (JobTitle2.Length > 30) { throw new Exceptions.RENBEDORValueTooLongException("JobTitle2 can only have up to 30 characters"); }
             }
             if (!String.IsNullOrEmpty(JobTitle3))
             {
-                if (JobTitle3.Length > 30) { throw new Exceptions.BelnoNor("JobTitle3 can only have up to 30 characters"); }
+                if (JobTitle3.Length > 30) { throw new Exceptions.RENBEDORValueTooLongException("JobTitle3 can only have up to 30 characters"); }
             }
             if (!String.IsNullOrEmpty(JobTitle4))
             {
-                if (JobTitle4.Length > 30) { throw new Exceptions.BelnoNor("JobTitle4 can only have up to 30 characters"); }
+                if (JobTitle4.Length > 30) { throw new Exceptions.RENBEDORValueTooLongException("JobTitle4 can only have up to 30 characters"); }
             }
             if (!String.IsNullOrEmpty(JobTitle5))
             {
-                if (JobTitle5.Length > 30) { throw new Exceptions.BelnoNor("JobTitle5 can only have up to 30 characters"); }
+                if (JobTitle5.Length > 30) { throw new Exceptions.RENBEDORValueTooLongException("JobTitle5 can only have up to 30 characters"); }
             }
             if (!String.IsNullOrEmpty(JobTitle6))
             {
-                if (JobTitle6.Length > 30) { throw new Exceptions.BelnoNor("JobTitle6 can only have up to 30 characters"); }
+                if (JobTitle6.Length > 30) { throw new Exceptions.RENBEDORValueTooLongException("JobTitle6 can only have up to 30 characters"); }
             }
         }
     }

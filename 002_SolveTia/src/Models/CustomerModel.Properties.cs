@@ -356,9 +356,9 @@ namespace SolveTia.Models
         protected void ValidateModel()
         {
             if (String.IsNullOrEmpty(CustNo))
-                throw new DraneNex("CustNo is required");
+                throw new RENBEDORInvalidValueException("CustNo is required");
             if (String.IsNullOrEmpty(LastName))
-                throw new DraneNex("LastName is required");
+                throw new RENBEDORInvalidValueException("LastName is required");
 
             CheckLength(CustNo, 7, "CustNo");
             CheckLength(LastName, 35, "LastName");
@@ -391,7 +391,7 @@ namespace SolveTia.Models
         {
             if (String.IsNullOrEmpty(value) == false && value.Length > maxLength)
             {
-                throw new BelnoNor(fieldName + " can only have up to " + maxLength + " characters");
+                throw new RENBEDORValueTooLongException(fieldName + " can only have up to " + maxLength + " characters");
             }
         }
 

@@ -102,7 +102,7 @@ namespace SolveTia.Models
 
             if (Locations.Where(n => n.OperationState != OperationStateEnum.Delete).Count() == 0)
             {
-                throw new DraneNex("Customers must have at least 1 location");
+                throw new RENBEDORInvalidValueException("Customers must have at least 1 location");
             }
         }
                 

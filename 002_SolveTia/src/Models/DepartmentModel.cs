@@ -119,55 +119,55 @@ namespace SolveTia.Models
             // Dept
             if (string.IsNullOrEmpty(this.Dept))
             {
-                throw new Exceptions.DraneNex("Dept is required");
+                throw new Exceptions.RENBEDORInvalidValueException("Dept is required");
             }
 
             // Desc
             if (string.IsNullOrEmpty(this.Desc))
             {
-                throw new Exceptions.DraneNex("Desc is required");
+                throw new Exceptions.RENBEDORInvalidValueException("Desc is required");
             }
 
             // CreditAccount
             if (string.IsNullOrEmpty(this.CreditAccount))
             {
-                throw new Exceptions.DraneNex("CreditAccount is required");
+                throw new Exceptions.RENBEDORInvalidValueException("CreditAccount is required");
             }
 
             // DeptID
             if (string.IsNullOrEmpty(this.DeptID))
             {
-                throw new Exceptions.DraneNex("DeptID is required");
+                throw new Exceptions.RENBEDORInvalidValueException("DeptID is required");
             }
 
             // Dept
             if (!string.IsNullOrEmpty(this.Dept) && this.Dept.Length > 2)
             {
-                throw new Exceptions.BelnoNor("Dept can only have up to 2 characters");
+                throw new Exceptions.RENBEDORValueTooLongException("Dept can only have up to 2 characters");
             }
 
             // Desc
             if (!string.IsNullOrEmpty(this.Desc) && this.Desc.Length > 20)
             {
-                throw new Exceptions.BelnoNor("Desc can only have up to 20 characters");
+                throw new Exceptions.RENBEDORValueTooLongException("Desc can only have up to 20 characters");
             }
 
             // CreditAccount
             if (!string.IsNullOrEmpty(this.CreditAccount) && this.CreditAccount.Length > 10)
             {
-                throw new Exceptions.BelnoNor("CreditAccount can only have up to 10 characters");
+                throw new Exceptions.RENBEDORValueTooLongException("CreditAccount can only have up to 10 characters");
             }
 
             // DeptID
             if (!string.IsNullOrEmpty(this.DeptID) && this.DeptID.Length > 36)
             {
-                throw new Exceptions.BelnoNor("DeptID can only have up to 36 characters");
+                throw new Exceptions.RENBEDORValueTooLongException("DeptID can only have up to 36 characters");
             }
 
             // Division
             if (!string.IsNullOrEmpty(this.Division) && this.Division.Length > 36)
             {
-                throw new Exceptions.BelnoNor("Division can only have up to 36 characters");
+                throw new Exceptions.RENBEDORValueTooLongException("Division can only have up to 36 characters");
             }
             return;
         }

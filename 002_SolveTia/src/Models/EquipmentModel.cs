@@ -422,67 +422,67 @@ namespace SolveTia.Models
         {
 
             if (!string.IsNullOrEmpty(CustNo) && CustNo.Length > 7)
-                throw new BelnoNor("CustNo can only have up to 7 characters"); ;
+                throw new RENBEDORValueTooLongException("CustNo can only have up to 7 characters"); ;
 
             if (!string.IsNullOrEmpty(LocNo) && LocNo.Length > 5)
-                throw new BelnoNor("LocNo can only have up to 5 characters"); ;
+                throw new RENBEDORValueTooLongException("LocNo can only have up to 5 characters"); ;
 
             if (!string.IsNullOrEmpty(Counter) && Counter.Length > 8)
-                throw new BelnoNor("Counter can only have up to 8 characters"); ;
+                throw new RENBEDORValueTooLongException("Counter can only have up to 8 characters"); ;
 
             if (!string.IsNullOrEmpty(Mfg) && Mfg.Length > 20)
-                throw new BelnoNor("Mfg can only have up to 20 characters"); ;
+                throw new RENBEDORValueTooLongException("Mfg can only have up to 20 characters"); ;
 
             if (!string.IsNullOrEmpty(Model) && Model.Length > 30)
-                throw new BelnoNor("Model can only have up to 30 characters"); ;
+                throw new RENBEDORValueTooLongException("Model can only have up to 30 characters"); ;
 
             if (!string.IsNullOrEmpty(Serial) && Serial.Length > 36)
-                throw new BelnoNor("Serial can only have up to 36 characters"); ;
+                throw new RENBEDORValueTooLongException("Serial can only have up to 36 characters"); ;
 
             if (!string.IsNullOrEmpty(Agreement) && Agreement.Length > 7)
-                throw new BelnoNor("Agreement can only have up to 7 characters"); ;
+                throw new RENBEDORValueTooLongException("Agreement can only have up to 7 characters"); ;
 
             if (!string.IsNullOrEmpty(EquipLoc) && EquipLoc.Length > 10)
-                throw new BelnoNor("EquipLoc can only have up to 10 characters"); ;
+                throw new RENBEDORValueTooLongException("EquipLoc can only have up to 10 characters"); ;
 
             if (!string.IsNullOrEmpty(SortCode) && SortCode.Length > 3)
-                throw new BelnoNor("SortCode can only have up to 3 characters"); ;
+                throw new RENBEDORValueTooLongException("SortCode can only have up to 3 characters"); ;
 
             if (!string.IsNullOrEmpty(Invoice) && Invoice.Length > 10)
-                throw new BelnoNor("Invoice can only have up to 10 characters"); ;
+                throw new RENBEDORValueTooLongException("Invoice can only have up to 10 characters"); ;
 
             if (!string.IsNullOrEmpty(Code) && Code.Length > 25)
-                throw new BelnoNor("Code can only have up to 25 characters"); ;
+                throw new RENBEDORValueTooLongException("Code can only have up to 25 characters"); ;
 
             if (!string.IsNullOrEmpty(EquipmentType) && EquipmentType.Length > 15)
-                throw new BelnoNor("EquipmentType can only have up to 15 characters"); ;
+                throw new RENBEDORValueTooLongException("EquipmentType can only have up to 15 characters"); ;
 
             if (!string.IsNullOrEmpty(Custom1) && Custom1.Length > 40)
-                throw new BelnoNor("Custom1 can only have up to 40 characters"); ;
+                throw new RENBEDORValueTooLongException("Custom1 can only have up to 40 characters"); ;
 
             if (!string.IsNullOrEmpty(Custom2) && Custom2.Length > 40)
-                throw new BelnoNor("Custom2 can only have up to 40 characters"); ;
+                throw new RENBEDORValueTooLongException("Custom2 can only have up to 40 characters"); ;
 
             if (!string.IsNullOrEmpty(Custom3) && Custom3.Length > 40)
-                throw new BelnoNor("Custom3 can only have up to 40 characters"); ;
+                throw new RENBEDORValueTooLongException("Custom3 can only have up to 40 characters"); ;
 
             if (!string.IsNullOrEmpty(Custom4) && Custom4.Length > 40)
-                throw new BelnoNor("Custom4 can only have up to 40 characters"); ;
+                throw new RENBEDORValueTooLongException("Custom4 can only have up to 40 characters"); ;
 
             if (!string.IsNullOrEmpty(Custom5) && Custom5.Length > 40)
-                throw new BelnoNor("Custom5 can only have up to 40 characters"); ;
+                throw new RENBEDORValueTooLongException("Custom5 can only have up to 40 characters"); ;
 
             if (!string.IsNullOrEmpty(Custom6) && Custom6.Length > 40)
-                throw new BelnoNor("Custom6 can only have up to 40 characters"); ;
+                throw new RENBEDORValueTooLongException("Custom6 can only have up to 40 characters"); ;
 
             if (!string.IsNullOrEmpty(Custom7) && Custom7.Length > 40)
-                throw new BelnoNor("Custom7 can only have up to 40 characters"); ;
+                throw new RENBEDORValueTooLongException("Custom7 can only have up to 40 characters"); ;
 
             if (!string.IsNullOrEmpty(Custom8) && Custom8.Length > 40)
-                throw new BelnoNor("Custom8 can only have up to 40 characters"); ;
+                throw new RENBEDORValueTooLongException("Custom8 can only have up to 40 characters"); ;
 
             if (!string.IsNullOrEmpty(ID) && ID.Length > 15)
-                throw new BelnoNor("ID can only have up to 15 characters"); ;
+                throw new RENBEDORValueTooLongException("ID can only have up to 15 characters"); ;
         }
 
 

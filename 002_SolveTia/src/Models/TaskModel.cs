@@ -11,7 +11,7 @@ namespace SolveTia.Models {
             int iTime = 0;
             if (!int.TryParse(Time, out iTime))
             {
-                throw new Exceptions.DraneNex("'Time' must be a numeric value");
+                throw new Exceptions.RENBEDORInvalidValueException("'Time' must be a numeric value");
             }
         }
 		private string _Name;
@@ -117,19 +117,19 @@ namespace SolveTia.Models {
 		{
 			if (!string.IsNullOrEmpty(Name) && Name.Length > 7)
 			{
-				throw new Exceptions.BelnoNor("Name can only have up to 7 characters");
+				throw new Exceptions.RENBEDORValueTooLongException("Name can only have up to 7 characters");
 			}
 			if (!string.IsNullOrEmpty(Description) && Description.Length > 30)
 			{
-				throw new Exceptions.BelnoNor("Description can only have up to 30 characters");
+				throw new Exceptions.RENBEDORValueTooLongException("Description can only have up to 30 characters");
 			}
 			if (!string.IsNullOrEmpty(Time) && Time.Length > 3)
 			{
-				throw new Exceptions.BelnoNor("Time can only have up to 3 characters");
+				throw new Exceptions.RENBEDORValueTooLongException("Time can only have up to 3 characters");
 			}
 			if (!string.IsNullOrEmpty(Skill) && Skill.Length > 2)
 			{
-				throw new Exceptions.BelnoNor("Skill can only have up to 2 characters");
+				throw new Exceptions.RENBEDORValueTooLongException("Skill can only have up to 2 characters");
 			}
 		}
 	  public TaskModel()

@@ -790,152 +790,152 @@ namespace SolveTia.Models
         {
             if (String.IsNullOrEmpty(Name))
             {
-                throw (new DraneNex("Name is required"));
+                throw (new RENBEDORInvalidValueException("Name is required"));
             }
 
             if (String.IsNullOrEmpty(Description))
             {
-                throw (new DraneNex("Description is required"));
+                throw (new RENBEDORInvalidValueException("Description is required"));
             }
 
             if (!String.IsNullOrEmpty(Name) && Name.Length > 8)
             {
-                throw (new BelnoNor("Name can only have up to 8 characters"));
+                throw (new RENBEDORValueTooLongException("Name can only have up to 8 characters"));
             }
 
             if (!String.IsNullOrEmpty(Description) && Description.Length > 40)
             {
-                throw (new BelnoNor("Description can only have up to 40 characters"));
+                throw (new RENBEDORValueTooLongException("Description can only have up to 40 characters"));
             }
 
             if (!String.IsNullOrEmpty(Acct1) && Acct1.Length > 10)
             {
-                throw (new BelnoNor("Acct1 can only have up to 10 characters"));
+                throw (new RENBEDORValueTooLongException("Acct1 can only have up to 10 characters"));
             }
 
             if (!String.IsNullOrEmpty(TDesc1) && TDesc1.Length > 20)
             {
-                throw (new BelnoNor("TDesc1 can only have up to 20 characters"));
+                throw (new RENBEDORValueTooLongException("TDesc1 can only have up to 20 characters"));
             }
 
             if (!String.IsNullOrEmpty(Vendor1) && Vendor1.Length > 4)
             {
-                throw (new BelnoNor("Vendor1 can only have up to 4 characters"));
+                throw (new RENBEDORValueTooLongException("Vendor1 can only have up to 4 characters"));
             }
 
             if (!String.IsNullOrEmpty(Acct2) && Acct2.Length > 10)
             {
-                throw (new BelnoNor("Acct2 can only have up to 10 characters"));
+                throw (new RENBEDORValueTooLongException("Acct2 can only have up to 10 characters"));
             }
 
             if (!String.IsNullOrEmpty(TDesc2) && TDesc2.Length > 20)
             {
-                throw (new BelnoNor("TDesc2 can only have up to 20 characters"));
+                throw (new RENBEDORValueTooLongException("TDesc2 can only have up to 20 characters"));
             }
 
             if (!String.IsNullOrEmpty(Vendor2) && Vendor2.Length > 4)
             {
-                throw (new BelnoNor("Vendor2 can only have up to 4 characters"));
+                throw (new RENBEDORValueTooLongException("Vendor2 can only have up to 4 characters"));
             }
 
             if (!String.IsNullOrEmpty(Acct3) && Acct3.Length > 10)
             {
-                throw (new BelnoNor("Acct3 can only have up to 10 characters"));
+                throw (new RENBEDORValueTooLongException("Acct3 can only have up to 10 characters"));
             }
 
             if (!String.IsNullOrEmpty(TDesc3) && TDesc3.Length > 20)
             {
-                throw (new BelnoNor("TDesc3 can only have up to 20 characters"));
+                throw (new RENBEDORValueTooLongException("TDesc3 can only have up to 20 characters"));
             }
 
             if (!String.IsNullOrEmpty(Vendor3) && Vendor3.Length > 4)
             {
-                throw (new BelnoNor("Vendor3 can only have up to 4 characters"));
+                throw (new RENBEDORValueTooLongException("Vendor3 can only have up to 4 characters"));
             }
 
             if (!String.IsNullOrEmpty(Acct4) && Acct4.Length > 10)
             {
-                throw (new BelnoNor("Acct4 can only have up to 10 characters"));
+                throw (new RENBEDORValueTooLongException("Acct4 can only have up to 10 characters"));
             }
 
             if (!String.IsNullOrEmpty(TDesc4) && TDesc4.Length > 20)
             {
-                throw (new BelnoNor("TDesc4 can only have up to 20 characters"));
+                throw (new RENBEDORValueTooLongException("TDesc4 can only have up to 20 characters"));
             }
 
             if (!String.IsNullOrEmpty(Vendor4) && Vendor4.Length > 4)
             {
-                throw (new BelnoNor("Vendor4 can only have up to 4 characters"));
+                throw (new RENBEDORValueTooLongException("Vendor4 can only have up to 4 characters"));
             }
 
             if (!String.IsNullOrEmpty(CostAcct) && CostAcct.Length > 10)
             {
-                throw (new BelnoNor("CostAcct can only have up to 10 characters"));
+                throw (new RENBEDORValueTooLongException("CostAcct can only have up to 10 characters"));
             }
 
             if (!String.IsNullOrEmpty(QBListID) && QBListID.Length > 20)
             {
-                throw (new BelnoNor("QBListID can only have up to 20 characters"));
+                throw (new RENBEDORValueTooLongException("QBListID can only have up to 20 characters"));
             }
 
             if (!String.IsNullOrEmpty(Name1) && Name1.Length > 36)
             {
-                throw (new BelnoNor("Name1 can only have up to 36 characters"));
+                throw (new RENBEDORValueTooLongException("Name1 can only have up to 36 characters"));
             }
 
             if (!String.IsNullOrEmpty(Name2) && Name2.Length > 36)
             {
-                throw (new BelnoNor("Name2 can only have up to 36 characters"));
+                throw (new RENBEDORValueTooLongException("Name2 can only have up to 36 characters"));
             }
 
             if (!String.IsNullOrEmpty(Name3) && Name3.Length > 36)
             {
-                throw (new BelnoNor("Name3 can only have up to 36 characters"));
+                throw (new RENBEDORValueTooLongException("Name3 can only have up to 36 characters"));
             }
 
             if (!String.IsNullOrEmpty(Name4) && Name4.Length > 36)
             {
-                throw (new BelnoNor("Name4 can only have up to 36 characters"));
+                throw (new RENBEDORValueTooLongException("Name4 can only have up to 36 characters"));
             }
 
             if (!String.IsNullOrEmpty(Acct5) && Acct5.Length > 10)
             {
-                throw (new BelnoNor("Acct5 can only have up to 10 characters"));
+                throw (new RENBEDORValueTooLongException("Acct5 can only have up to 10 characters"));
             }
 
             if (!String.IsNullOrEmpty(Acct6) && Acct6.Length > 10)
             {
-                throw (new BelnoNor("Acct6 can only have up to 10 characters"));
+                throw (new RENBEDORValueTooLongException("Acct6 can only have up to 10 characters"));
             }
 
             if (!String.IsNullOrEmpty(TDesc5) && TDesc5.Length > 20)
             {
-                throw (new BelnoNor("TDesc5 can only have up to 20 characters"));
+                throw (new RENBEDORValueTooLongException("TDesc5 can only have up to 20 characters"));
             }
 
             if (!String.IsNullOrEmpty(TDesc6) && TDesc6.Length > 20)
             {
-                throw (new BelnoNor("TDesc6 can only have up to 20 characters"));
+                throw (new RENBEDORValueTooLongException("TDesc6 can only have up to 20 characters"));
             }
 
             if (!String.IsNullOrEmpty(Vendor5) && Vendor5.Length > 4)
             {
-                throw (new BelnoNor("Vendor5 can only have up to 4 characters"));
+                throw (new RENBEDORValueTooLongException("Vendor5 can only have up to 4 characters"));
             }
 
             if (!String.IsNullOrEmpty(Vendor6) && Vendor6.Length > 4)
             {
-                throw (new BelnoNor("Vendor6 can only have up to 4 characters"));
+                throw (new RENBEDORValueTooLongException("Vendor6 can only have up to 4 characters"));
             }
 
             if (!String.IsNullOrEmpty(Name5) && Name5.Length > 36)
             {
-                throw (new BelnoNor("Name5 can only have up to 36 characters"));
+                throw (new RENBEDORValueTooLongException("Name5 can only have up to 36 characters"));
             }
 
             if (!String.IsNullOrEmpty(Name6) && Name6.Length > 36)
             {
-                throw (new BelnoNor("Name6 can only have up to 36 characters"));
+                throw (new RENBEDORValueTooLongException("Name6 can only have up to 36 characters"));
             }
 
 
