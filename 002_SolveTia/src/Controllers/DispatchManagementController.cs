@@ -185,7 +185,7 @@ namespace SolveTia.Controllers
                             _item.Rect.Y = YPositionFromDateTime(_item.StartDateTime);
 
                             // get potential new height in pixels
-                            int _newHeight = (_item.EndDateTime.Date > _item.StartDateTime.Date ? 24 * MINIMUM_ITEM_HEIGHT : YPositionFromDateTime(_item.EndDateTime)) - _item.Rect.Y;
+                            int _newHeight = EndYPosition(_item) - _item.Rect.Y;
 
                             // ensure the end priority pane is completely on the item
                             if (_newHeight < MINIMUM_PRIORITYPANE_HEIGHT)
@@ -220,6 +220,11 @@ namespace SolveTia.Controllers
         {
             int _hourPoints = value.Hour * MINIMUM_ITEM_HEIGHT;
             return value.Minute + _hourPoints;
+        }
+        // an item that ends on a later day than it starts ends at midnight (24:00)
+        private static int EndYPosition(DispatchScheduleItemModel item)
+        {
+            return item.EndDateTime.Date > item.StartDateTime.Date ? 24 * MINIMUM_ITEM_HEIGHT : YPositionFromDateTime(item.EndDateTime);
         }
         private static void FitItemIntoOverlapGroup(DispatchScheduleItemModel item, OverlapGroup group)
         {
@@ -331,9 +336,9 @@ namespace SolveTia.Controllers
         private static bool DoObjectsOverlap(DispatchScheduleItemModel obj1, DispatchScheduleItemModel obj2)
         {
             int _initialStart = YPositionFromDateTime(obj1.StartDateTime);
-            int _initialEnd = obj1.EndDateTime.Date > obj1.StartDateTime.Date ? 24 * MINIMUM_ITEM_HEIGHT : YPositionFromDateTime(obj1.EndDateTime);
+            int _initialEnd = EndYPosition(obj1);
             int _checkStart = YPositionFromDateTime(obj2.StartDateTime);
-            int _checkEnd = obj2.EndDateTime.Date > obj2.StartDateTime.Date ? 24 * MINIMUM_ITEM_HEIGHT : YPositionFromDateTime(obj2.EndDateTime);
+            int _checkEnd = EndYPosition(obj2);
 
             // adjust end values for MinimumItemHeight
             if ((_initialEnd - _initialStart) < MINIMUM_ITEM_HEIGHT)
