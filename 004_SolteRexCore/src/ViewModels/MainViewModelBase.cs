@@ -179,7 +179,8 @@ namespace SolteRex.Core.ViewModels
         {
             get
             {
-                return $"{Convert.ToDateTime(_selectedDispatchScheduleDate):ddd} {Convert.ToDateTime(_selectedDispatchScheduleDate):d}";
+                var date = Convert.ToDateTime(_selectedDispatchScheduleDate);
+                return $"{date:ddd} {date:d}";
             }
             set
             {
