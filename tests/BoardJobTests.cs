@@ -241,9 +241,15 @@ namespace Tests
 			Phone.Start();
 			Phone.LogIn();
 			Assert.DoesNotContain("Quinn Storage", Drawn("view1"));
+			var scroll = (Android.Widget.ScrollView)Device.Find("view1").Parent.Parent.Parent.Parent;
+			scroll.ScrollY = 100;
 			Phone.Do("menu menu_settings", "menu pmenu_switch_view");
 			Assert.Contains("\"Quinn Storage\"", Drawn("view1"));
 			Assert.Contains("\"" + DateTime.Today.AddDays(2).ToString("d") + "\"", Drawn("view1"));
+			Assert.Equal(0, scroll.ScrollY);
+			scroll.ScrollY = 100;
+			Assert.Contains("\"Quinn Storage\"", Drawn("view1"));
+			Assert.Equal(100, scroll.ScrollY);
 			Phone.Do("menu menu_settings", "menu pmenu_switch_view");
 			Assert.DoesNotContain("Quinn Storage", Drawn("view1"));
 		}

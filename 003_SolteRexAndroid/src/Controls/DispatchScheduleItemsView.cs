@@ -59,6 +59,7 @@ namespace SolteRex.Android.Controls
 		private DispatchItemCounter itemCounter;
 		private bool _showDetails;
 		private bool _canUpdateData = true;
+		private bool _scrollListToTop;
 
 
 		/// <summary>
@@ -617,7 +618,11 @@ namespace SolteRex.Android.Controls
 		        }
 	        }
 
-	        ((ScrollView) Parent.Parent.Parent.Parent).SmoothScrollTo(0, 0);
+	        if (_scrollListToTop)
+	        {
+		        ((ScrollView) Parent.Parent.Parent.Parent).SmoothScrollTo(0, 0);
+		        _scrollListToTop = false;
+	        }
         }
 		
 		
@@ -876,6 +881,8 @@ namespace SolteRex.Android.Controls
 			get { return showSchedule; }
 			set
 			{
+				if (showSchedule && !value)
+					_scrollListToTop = true;
 				showSchedule = value;
 				if (ShowSchedule)
 				{

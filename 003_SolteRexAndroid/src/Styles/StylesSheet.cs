@@ -68,7 +68,7 @@ namespace SolteRex.Android.Styles
         #endregion
 
         #region Time Scroller
-        public static int TIME_WIDTH = 32;
+        public const int TIME_WIDTH = 32;
         public static Color TIME_BACKGROUND = Color.White;
         public static Color TIME_FOREGROUND = Color.Black;
         public static Typeface TIME_TEXT_TYPEFACE = Typeface.DefaultBold;

@@ -112,7 +112,7 @@ namespace SolteRex.Core.ViewModels
 
 		private void DoAddGroupCommand()
 		{
-			// Opens the details screen with a placeholder name and isNewTech true; the edit path
+			// Opens the details screen with a placeholder name and AddNew true; the edit path
 			// passes false with an existing group name.
 			ShowViewModel<TechGroupDetailsViewModel>(new { groupName = "[New Group]", AddNew = true });
 		}

@@ -48,8 +48,9 @@ namespace LanvaVex.ViewModels
                     {
                         Model = await EquipmentController.Load(_custNo, _locNo, _counter);
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        SetErrorText(ex.Message);
                     }
                     IsBusy = false;
                 });
